@@ -1,6 +1,5 @@
 using System;
 using CYRETOR.Global.Value;
-using CYRETOR.Common.Data;
 
 namespace CYRETOR
 {

@@ -18,7 +18,6 @@ using System.Collections.Concurrent;
 using System.Threading;
 using System.Linq;
 using System.Runtime;
-using XA_DATASETLib;
 using DevExpress.Data.Filtering;
 using System.Text;
 using System.Drawing;

@@ -1,7 +1,5 @@
-using CYRETOR.FINAL.Xing;
 using CYRETOR.Global.Value;
 using CYRETOR.Trade.Hogameme;
-using CYRETOR.Trade.Hogameme.Xing;
 using DevExpress.XtraSplashScreen;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,7 @@
-using Account;
 using COPYTRADE;
 using FINAL;
-using CYRETOR.Global.Enum;
 using CYRETOR.Global.Value;
-using CYRETOR.Strategy.Dynamic;
 using CYRETOR.Trade;
-using CYRETOR.Trade.Input;
 using CYRETOR.Trade.Ranking;
 using System;
 using System.Collections.Concurrent;

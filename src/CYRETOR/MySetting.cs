@@ -35,6 +35,11 @@ namespace CYRETOR
 
         public static bool 이베스트실서버여부 { get; set; } = true;
 
+        // 카피트레이드 자동 리스타트 (reset.txt)
+        public static bool 자동리스타트여부 { get; set; }
+        public static bool 자동리스타트여부읽어옴 { get; set; }
+        public static DateTime 마지막자동리스타트일자 { get; set; } = DateTime.Now.AddDays(-1);
+
 
 
         /// <summary>

@@ -218,6 +218,31 @@ namespace CYRETOR
 			eventNewsContents?.Invoke(_sTitle, _sBody);
 		}
 
+		/// <summary>
+		/// 종목 마스터(t8436) 적재 뒤 랭킹용 사전과 목록을 채운다. ETF/ETN 은 ETFDic, 나머지는 JMDic 과 순위 목록.
+		/// listRankBU 는 스팩 제외, listRankBS 는 우선주 제외, listRankB 는 둘 다 제외.
+		/// </summary>
+		public static void 종목마스터반영(System.Collections.Generic.IEnumerable<JM> _jms, System.Func<JM, bool> _isSpac)
+		{
+			foreach (JM jm in _jms)
+			{
+				if (jm == null || string.IsNullOrEmpty(jm.종목코드)) continue;
+				if (jm.etf구분 == "1" || jm.etf구분 == "2")
+				{
+					ETFDic[jm.종목코드] = jm;
+					continue;
+				}
+				if (JMDic.ContainsKey(jm.종목코드)) continue;
+				JMDic[jm.종목코드] = jm;
+				bool 우선주 = jm.종목코드.Length == 6 && jm.종목코드[5] != '0';
+				bool 스팩 = _isSpac != null && _isSpac(jm);
+				listRankAll.Add(jm);
+				if (!스팩) listRankBU.Add(jm);
+				if (!우선주) listRankBS.Add(jm);
+				if (!스팩 && !우선주) listRankB.Add(jm);
+			}
+		}
+
 		public static System.Collections.Generic.Dictionary<string, JM> GetETFDic()
 		{
 			return ETFDic;

@@ -37,6 +37,15 @@ namespace FINAL
 			사용가능금액재설정하기();
 		}
 
+		/// <summary>
+		/// OBVORO.Init 이 잔고(0424)를 다시 반영하기 전에 사용금액을 비운다.
+		/// </summary>
+		public static void 사용금액초기화()
+		{
+			사용금액 = 0;
+			사용가능금액재설정하기();
+		}
+
 		public static void 사용금액가산(long 가산금액)
 		{
 			사용금액 += 가산금액;

@@ -594,6 +594,7 @@ namespace FINAL
 						DevExpress.XtraEditors.XtraMessageBox.Show("주문수량은 1보다 작을 수 없습니다.");
 						return;
 					}
+					OBVORO.CD매수혹은시장가매수(jm, jm.final.manualBuyQuantity);
 				}
 			}
 		}

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
-using FINAL.Viewer.DataSetViewer;
 using CYRETOR;
 using System.CodeDom;
 using System.CodeDom.Compiler;
@@ -152,6 +151,7 @@ namespace FINAL
             }
 
             MyGlobal.TotalBetAmount = value;
+            CashGlobal.사용가능금액재설정하기();
 
             LblTotalBetAmnt.Text = value.ToString("#,##0");
             // The bet amount is entered in 만원 units. The label shows won, so 500 displays as
@@ -273,6 +273,7 @@ namespace FINAL
                 }
 
                 // 정상 입력 시
+                NxtTradeGlobal.대체거래소일괄매도시각 = dt;
                 lblNxtSellTime.Text = dt.ToString("HH:mm");
             }
             else
@@ -617,7 +618,7 @@ namespace FINAL
                 ACCOUNT cacc = OBVORO.cACC;
                 if (cacc == null)
                 {
-                    XtraMessageBox.Show("", "오류");
+                    XtraMessageBox.Show("단타용 계좌가 지정되지 않았습니다. 계좌를 지정해주세요.", "오류");
                     return;
                 }
 
@@ -671,7 +672,7 @@ namespace FINAL
                 CYRETOR.JM jm = (dr as FINAL.Viewer.DataSetViewer.HAVERow).jmClass as CYRETOR.JM;
                 if (jm != null)
                 {
-                    if (!long.TryParse(txtCntMd.Text.Trim(), out long 판매수량))
+                    if (!long.TryParse(txtCntMd.Text.Trim(), System.Globalization.NumberStyles.AllowThousands, null, out long 판매수량))
                     {
                         XtraMessageBox.Show("수량을 입력하세요.");
                         return;
@@ -740,7 +741,7 @@ namespace FINAL
                 CYRETOR.JM jm = (dr as FINAL.Viewer.DataSetViewer.NONERow).jmClass as CYRETOR.JM;
                 if (jm != null)
                 {
-                    if (!long.TryParse(txtCntCancel.Text.Trim(), out long cnt))
+                    if (!long.TryParse(txtCntCancel.Text.Trim(), System.Globalization.NumberStyles.AllowThousands, null, out long cnt))
                     {
                         XtraMessageBox.Show("수량을 입력하세요.");
                         return;
@@ -818,11 +819,11 @@ namespace FINAL
                             ACCOUNT cacc = OBVORO.cACC;
                             if (cacc == null)
                             {
-                                XtraMessageBox.Show("", "오류");
+                                XtraMessageBox.Show("단타용 계좌가 지정되지 않았습니다. 계좌를 지정해주세요.", "오류");
                                 return;
                             }
 
-                            if (!long.TryParse(txtCntJJ.Text.Trim(), out long cnt))
+                            if (!long.TryParse(txtCntJJ.Text.Trim(), System.Globalization.NumberStyles.AllowThousands, null, out long cnt))
                             {
                                 XtraMessageBox.Show("수량을 입력하세요.");
                                 return;

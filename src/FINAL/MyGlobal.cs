@@ -25,7 +25,7 @@ namespace FINAL
         /// </summary>
         public static long cash { get { return OBVORO.Cash; } set { OBVORO.Cash = value; } }
         public static long 사용가능금액 { get; set; }
-        public static ConcurrentDictionary<string, JM> JmDic { get { return Global.Value.GlobalSise.jmDic; } }
+        public static ConcurrentDictionary<string, JM> JmDic { get { return CYRETOR.Global.Value.GlobalSise.jmDic; } }
         public static Candidate[] CandidateArray { get; set; }
         public static int CandidateCount { get; set; }
         public static Candidate[] CandidateFailArray { get; set; }
@@ -109,7 +109,7 @@ namespace FINAL
         }
         public static int cntCheyul { get; set; }
         public static int cntHoga { get; set; }
-        public static ConcurrentQueue<로그> 뷰어용로그 { get; set; }
+        public static ConcurrentQueue<로그> 뷰어용로그 { get; set; } = new ConcurrentQueue<로그>();
         public static void AddLog(로그구분 _구분, string _txt)
         {
             // 뷰어용로그 must be assigned before the first call.

@@ -35,6 +35,7 @@ namespace FINAL
 
             Interlocked.Exchange(ref _0424HandledOnce, 0);
             Interlocked.Exchange(ref _0425HandledOnce, 0);
+            CashGlobal.사용금액초기화();
 
             // Removing before adding keeps exactly one handler per event however often Init runs.
             GlobaObvoro.Loaded0424 -= OnMaster0424Loaded;
@@ -114,7 +115,7 @@ namespace FINAL
             if (cACC == null) return;
             if (!MyGlobal.JmDic.TryGetValue(_종목코드, out JM cjm)) return;
             // Any value other than "정정" or "취소" is sent as a new order.
-            신정취 ModyCancel = _매매구분 == "정정" ? 신정취.정정 : _매매구분 == "취소" ? 신정취.취소 : 신정취.신규;
+            신정취 ModyCancel = _매매구분 == "정정" ? 신정취.정정주문 : _매매구분 == "취소" ? 신정취.취소주문 : 신정취.신규주문;
             MaemaeTime.주문전송해야함(계좌번호, 계좌비밀번호, "FINAL", _회원사번호, cjm, ModyCancel, _주문수량, _주문가격, _매수매도구분, _호가유형코드, _원주문번호, "000", "");
         }
 
@@ -187,7 +188,7 @@ namespace FINAL
             if (cnt < 1) return;
             // Nothing is sent unless the static VI state is 정상. The order is a limit order at 하한가
             // on NXT.
-            if (jm.final.viState != 정적VI.정상) return;
+            if (jm.final.viState != vi상태.해제) return;
             매도가능수량차감(jm, cnt);
             SendOrder("신규", "1", jm.종목코드, "", "00", cnt, jm.하한가, "NXT");
         }
@@ -360,6 +361,7 @@ namespace FINAL
         {
             if (_직전거래일잔고내역.TryGetValue(_have.jm.종목코드, out HaveDto dto))
             {
+                _have.final.최초보유수량 = dto.firstAmount;
                 _have.final.최고수익률 = dto.highProfitRate;
                 _have.final.매입일자 = dto.buyDate;
                 _have.final._손절상태 = (손절상태)dto.stopLossState;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
-using OBVORO_SOCKET;
 using CYRETOR;
 using CYRETOR.Global.Value;
 
@@ -42,6 +41,8 @@ namespace FINAL.Xing
             GlobalSise.HogaReceived += Handle_Hoga;
             GlobalSise.ChegyulReceived += Handle_Chegyul;
             GlobalSise.ViReceived += Handle_Vi;
+            // 수정주가 예정 종목: 정규장 첫 체결에서 분할비율 적용
+            SujungPhase2.Init();
         }
 
 
@@ -153,7 +154,7 @@ namespace FINAL.Xing
             if (!isSell)
             {
                 // ── 매수 체결: CashGlobal 기반 ──────────────────────────
-                long orderPrice = have?.평균매수단가 ?? p.체결가격;
+                long orderPrice = p.체결가격;
                 CashGlobal.사용금액가산(orderPrice * p.체결수량);
                 return;
             }

@@ -56,7 +56,7 @@ namespace CYRETOR.Trade.Ranking
         public FrmFollowEtf()
         {
             InitializeComponent();
-            RankingValue.ApplyRankFont(this, isUseForm: true);
+            RankingValue.ApplyRankFont(this, true);
             jmDic = RankingValue.GetJMDic();
             ETFDic = RankingValue.GetETFDic();
 

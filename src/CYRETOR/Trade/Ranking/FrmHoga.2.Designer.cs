@@ -137,7 +137,7 @@ namespace CYRETOR.Trade.Ranking
             this.gridColumn22.Caption = "시총";
             this.gridColumn22.DisplayFormat.FormatString = "#,#";
             this.gridColumn22.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.gridColumn22.FieldName = "ranking.시총";
+            this.gridColumn22.FieldName = "시총";
             this.gridColumn22.Name = "gridColumn22";
             this.gridColumn22.OptionsColumn.AllowEdit = false;
             this.gridColumn22.OptionsColumn.ReadOnly = true;

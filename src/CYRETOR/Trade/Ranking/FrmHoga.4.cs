@@ -13,10 +13,7 @@ using DevExpress.Utils.Design;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing.Printing;
 using DevExpress.XtraBars;
-using CYRETOR.Public.DevEx;
 using System.IO.Compression;
-using CYRETOR.Misc;
-using CYRETOR.Misc.UTIL;
 
 namespace CYRETOR.Trade.Ranking
 {
@@ -26,48 +23,26 @@ namespace CYRETOR.Trade.Ranking
         // 가변비율 %
         private void btnVariableRate_Click(object sender, EventArgs e)
         {
-            string rate = StringExt.ConvertSimpleNumber(txtVariableRate.Text);
-
-            // A "0" result is never stored, so the earlier rate stays in effect.
-            if (rate == "0")
+            // Entered as a percent ("30" or "0.3" → 0.30); 0 or anything outside 0..100 is ignored.
+            if (!double.TryParse(txtVariableRate.Text.Trim().Replace(",", ""), out double rate) || rate <= 0 || rate >= 100)
             {
                 return;
             }
-
-            ConfigRanking.초기.가변비율 = rate;
-
-            // The rate is stored either way; the message only says a running ranking picks it up
-            // on its next signal.
-            if(RKR01.IsRunning && ConfigRanking.초기.랭킹설정.여부_가변예수금 == "O")
-            {
-                MessageBox.Show("[가변비율] 다음 랭킹 신호시 적용 됩니다.");
-            }
-
+            RankingHave.가변매수비율 = rate >= 1 ? rate / 100.0 : rate;
+            가변매수금액범위써주기();
         }
         // 가변매수금액 (만원)
         private void btnValueMsVarible_Click(object sender, EventArgs e)
         {
-            string value = StringExt.ConvertSimpleNumber(txtMax.Text);
-
-            if (value == "0")
+            long.TryParse(txtMin.Text.Trim().Replace(",", ""), out long min);
+            long.TryParse(txtMax.Text.Trim().Replace(",", ""), out long max);
+            if (max <= 0)
             {
                 return;
             }
-
-            ConfigRanking.초기.가변매수금액 = value;
-
-            if (RKR01.IsRunning)
-            {
-                if(ConfigRanking.초기.랭킹설정.여부_가변예수금 == "O")
-                {
-                    MessageBox.Show("[ 가변매수금액 ] 다음 랭킹 신호시 적용 됩니다.");
-                }
-                else if(ConfigRanking.초기.랭킹설정.여부_가변예수금 == "X")
-                {
-                    MessageBox.Show("[ 매매예정금액 - 가변금액 ] 설정이 '적용'일 경우만 반영됩니다.");
-                }
-               
-            }
+            RankingHave.가변매수최소금액 = min < 0 ? 0 : min;
+            RankingHave.가변매수최대금액 = max;
+            가변매수금액범위써주기();
         }
         private void txtMin_KeyDown(object sender, KeyEventArgs e)
         {
@@ -84,17 +59,16 @@ namespace CYRETOR.Trade.Ranking
             // Changes raised before _initload is true are not saved back to the config.
             if (!_initload ) return;
 
-            // Stored as the string "1" or "0", not as a bool.
-            ConfigRanking.초기.이벤트설정.자동로그인 = chkAutoLogin.Checked ? "1" : "0";
-            ConfigRanking.초기.Save();
+            GlobalLsLogin.AutoLogin = chkAutoLogin.Checked;
+            GlobalSetting.SaveAccountSetting();
         }
 
         private void chkAutoAcc_CheckedChanged(object sender, EventArgs e)
         {
             if (!_initload) return;
 
-            ConfigRanking.초기.이벤트설정.자동계좌지정 = chkAutoAcc.Checked ? "1" : "0";
-            ConfigRanking.초기.Save();
+            GlobalLsLogin.AutoAssignAcc = chkAutoAcc.Checked;
+            GlobalSetting.SaveAccountSetting();
 
         }
         #endregion
@@ -107,30 +81,11 @@ namespace CYRETOR.Trade.Ranking
         /// <param name="e"></param>
         private void btnAll_msValue_Click(object sender, EventArgs e)
         {
-            if (ConfigRanking.IsUsingDeposit() == true || ConfigRanking.IsUsingBalance() == true)
-            {
-                string rkId = ConfigRanking.초기.RKR01.ToString();
-                string acc = ConfigRanking.초기.AccNo.전략_계좌.ToString();
-
-                RankCondtion check = JLRankerFactory.Instance.FindRankCondition(rkId);
-                // Without a rank condition for this id, nothing is assigned and no message is
-                // shown.
-                if (check == null) return;
-
-                // While the rank condition is at MAXCNT, stop before any row is changed.
-                if (check.status == ConfigRanking.MAXCNT)
-                {
-                    _logger.Error($"RKR500 =>  [{rkId} -> {acc}] -> 매수를 중지 합니다. 탭의 숫자는 [보유접수중지(0)]을 나타냅니다");
-                    MessageBox.Show("보유접수중지 상태입니다.");
-                    return;
-                }
-            }
-
             // The spin value is in 만원, so the default 5000 becomes 50,000,000 won.
             decimal won = spinAll_msValue.Value * 10000;
 
             //최대 보유금액자리
-            decimal depo = Convert.ToDecimal(deposit);
+            decimal depo = Convert.ToDecimal(OBVORO.Cash);
             // Cap at 20% of the deposit, rounded away from zero: a deposit of 12,345,678 gives
             // 2,469,135.6, so 2,469,136.
             if (won > Math.Round(depo * 20 / 100, MidpointRounding.AwayFromZero))
@@ -138,14 +93,13 @@ namespace CYRETOR.Trade.Ranking
                 won = Math.Round(depo * 20 / 100, MidpointRounding.AwayFromZero);
             }
 
-            // "1=1" selects every row, so every item gets the same amount; an empty table changes
-            // nothing.
-            var findRow = dtRankingSettingJm.Select("1=1");
-
-            foreach (DataRow row in findRow)
+            // Every set stock gets the same buy amount (만원).
+            foreach (HAVE h in OBVORO.settedList.ToList())
             {
-                row["매수금액"] = Convert.ToSingle(won);
+                h.ranking.매수_예정금액 = (long)(won / 10000);
+                OBVORO.매매설정변경함(h, true, true);
             }
+            vGridSettingMs.Refresh();
         }
 
         private void spin_Click(object sender, EventArgs e)
@@ -155,44 +109,28 @@ namespace CYRETOR.Trade.Ranking
 
         #endregion // 전체종목 반영 관련
 
+        // "공통" toggles between the stock's settings page and the common page.
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            // -1 means no row is selected, so no popup opens.
-            if (m_nSelectedIndex == -1) return;
-            var drJm = dgvFindJm.GetFocusedRow() as DataRowView;
-            if (drJm == null) return;
-
-            string 전략키 = (string)drJm["전략키"];
-            PopupManager.Instance.ShowBars(this._launch, Const.PB_RANKING, this.btnJmSetting, 이력입력구분.최초, 전략키, 선택_계좌번호());
+            navigationFrame1.SelectedPage = navigationFrame1.SelectedPage == navigationPageGongtong
+                ? navigationPageJmSetting : navigationPageGongtong;
         }
 
         private void FrmHoga_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The timer may never have been created.
-            if (m_timeHogaJangoFirst != null)
-                m_timeHogaJangoFirst.Dispose();
-
-            JLRankerFactory.ResetVModel();
+            Ti.Stop();
+            TiCheRank.Stop();
         }
         private void btnJmSetting_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            // Right button opens the stock's trade-settings popup; the left click (Click) toggles 후보.
+            if (e.Button == MouseButtons.Right)
             {
-                if (m_nSelectedIndex == -1)
+                if (currentJm == null)
                 {
                     return;
                 }
-
-                var drJm = dgvFindJm.GetFocusedRow() as DataRowView;
-                if (drJm == null)
-                {
-                    return;
-                }
-
-                string 전략키 = (string)drJm["전략키"];
-                // cboRunning is set before ShowBars so the popup can use it.
-                PopupManager.Instance.cboRunning = this._launch.cboRunning as ComboBox;
-                PopupManager.Instance.ShowBars(this._launch, Const.PB_RANKING, this.btnJmSetting, 이력입력구분.변경, 전략키);
+                OBVORO.설정폼오픈(currentJm, Control.MousePosition.X, Control.MousePosition.Y);
             }
         }
 

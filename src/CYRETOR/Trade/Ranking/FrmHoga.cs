@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using CYRETOR.Trade.BaseInfo;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -157,7 +156,7 @@ namespace CYRETOR.Trade.Ranking
                 string s원인 = have.Is신용 ? " [신용 " + have.대출일자 +"]" : "";
                 // Market cap is shown in units of 100,000,000. For example, 523,400,000,000 shows
                 // as "5234억".
-                this.Text = "[A] " + currentJm.종목명 + " 시총:" + (currentJm.시총/100000000L).ToString() + "억" + s원인 + " " + sFollowEtf;
+                this.Text = "[A] " + currentJm.종목명 + " 시총:" + currentJm.시총.ToString() + "억" + s원인 + " " + sFollowEtf;
 
                 if (have.jm.ranking.후보여부)
                 {
@@ -287,7 +286,7 @@ namespace CYRETOR.Trade.Ranking
                 }
 
                 lblRateProfit.Text = have.수익률.ToString("0.00");
-                lblValueProfit.Text = (have.수익률/ 10000).ToString("#,0");
+                lblValueProfit.Text = (have.평가손익 / 10000).ToString("#,0");
 
                 lblCntHave.Text = have.보유수량.ToString("#,0");
                 lblCntMdAble.Text = have.매도가능수량.ToString("#,0");
@@ -366,7 +365,7 @@ namespace CYRETOR.Trade.Ranking
                 vGridSettingMd.Refresh();
 
 
-                lblSang.Text = "상매도: " + (hoga.상매도금액 / 100000000L).ToString("0.0") + "억 상매수: " + (hoga.상매수금액 / 100000000L).ToString("0.0") + "억 ";
+                lblSang.Text = "상매도: " + (hoga.상매도금액 / 100000000.0).ToString("0.0") + "억 상매수: " + (hoga.상매수금액 / 100000000.0).ToString("0.0") + "억 ";
                 // Residual shares are shown in units of 10,000 with one decimal. For example,
                 // 123,456 shows as "12.3".
                 lblTotalMdValue.Text = "매도잔량: " + (hoga.총매도잔량 / 10000.0).ToString("0.0") + "만주 금액: " + (tmpsum1 / 100000000L).ToString("#,0") + "억";

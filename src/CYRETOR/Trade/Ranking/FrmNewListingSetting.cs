@@ -91,7 +91,7 @@ namespace CYRETOR.Trade.Ranking
                 {
                     if (grid == vGridSettingMs)
                     {
-                        if (e.Row.Properties.FieldName == "조건_특정호가")
+                        if (e.Row.Properties.FieldName == "ranking.조건_특정호가")
                         {
                             // Only positive prices go through HOGASYS.HogaArrangeDown; zero or
                             // negative is stored unchanged. The long result is narrowed back to
@@ -116,7 +116,7 @@ namespace CYRETOR.Trade.Ranking
                     }
                     else if (grid == vGridSettingMd)
                     {
-                        if (e.Row.Properties.FieldName == "조건_특정호가청산")
+                        if (e.Row.Properties.FieldName == "ranking.조건_특정호가청산")
                         {
                             if (have.ranking.조건_특정호가청산 > 0)
                             {

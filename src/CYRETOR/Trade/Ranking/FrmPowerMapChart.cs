@@ -42,7 +42,7 @@ public class FrmPowerMapChart : XtraForm
     public FrmPowerMapChart()
     {
         InitializeComponent();
-        RankingValue.ApplyRankFont(this, applyHeader: true);
+        RankingValue.ApplyRankFont(this, true);
         chk외인.Checked = _보기외인;
         chk기관.Checked = _보기기관;
         chk합산.Checked = _보기합산;

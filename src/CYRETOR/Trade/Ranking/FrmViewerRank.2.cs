@@ -16,7 +16,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using XA_DATASETLib;
 
 namespace CYRETOR.Trade.Ranking
 {
@@ -878,7 +877,7 @@ namespace CYRETOR.Trade.Ranking
         {
             // The checked state of the radio item becomes the price basis that every later tick
             // reads.
-            MySetting.isKijunHoga = barRdoChegyul.Checked;
+            MySetting.isKijunHoga = !barRdoChegyul.Checked;
         }
     }
 }

@@ -5,8 +5,7 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Data;
-using CYRETOR.Data.Ranking;
-using static CYRETOR.Trade.Ranking.RankingValue;
+using static CYRETOR.RankingValue;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -18,8 +17,6 @@ namespace CYRETOR.Trade.Ranking
 {
     public partial class FrmViewerRank : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private GridView dgvHigab { get; set; }
-
         /// <summary>
         /// The cast assumes EditValue is a bool. The setting controls whether ToHts forwards the
         /// stock.

@@ -25,7 +25,7 @@ namespace CYRETOR.Trade.Ranking
             // Negative handles are group rows and the new-item row. Only real data rows are saved.
             if (e.RowHandle > -1)
             {
-                if (e.Column.Caption != "rank" || e.Column.Caption != "memoRank")
+                if (e.Column.FieldName == "rank" || e.Column.FieldName == "memoRank")
                 {
                     var jm = dgvUp.GetRowCellValue(e.RowHandle, "classJm") as JM;
                     if (jm != null)

@@ -1,13 +1,10 @@
 using DevExpress.XtraBars.Alerter;
-using CYRETOR.Trade.Chutoong;
-using CYRETOR.Trade.Chutoong.Link;
 using System;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using CYRETOR;
 
 using DevExpress.XtraBars;
-using CYRETOR.Neditor;
 using System.Drawing;
 using CYRETOR.Trade.Ranking;
 using System.Windows.Forms;

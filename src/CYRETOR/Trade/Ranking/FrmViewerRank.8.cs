@@ -6,18 +6,6 @@ using DevExpress.XtraEditors;
 using System.Security.Policy;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
-using CYRETOR.Etc;
-using CYRETOR.Brokerage.EBest.TR.t1107;
-using RALVILIA.Trade.Investor;
-using RALVILIA.Trade.Investor.t7634;
-using CYRETOR.Brokerage.EBest.TR_ClassMomo;
-using RALVILIA.Trade.Investor.t1903;
-using RALVILIA.Trade.CustomControl;
-using CYRETOR.Brokerage.EBest.TR.g3190;
-using RALVILIA.Trade.Ranking.Class.Accumulate;
-using RALVILIA.Trade.Ranking.Class.Smau;
-using RALVILIA.Trade.Chart.Accumulate;
-using RALVILIA.Trade.OutReport;
 
 namespace CYRETOR.Trade.Ranking
 {

@@ -7,16 +7,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using CYRETOR.Global.Service;
 using CYRETOR.Global.Value;
-using CYRETOR.Global.Model;
 using CYRETOR.Trade;
 using CYRETOR.Trade.Ranking.Choochool;
-using CYRETOR.Theme.Peer;
-using CYRETOR.Market;
-using CYRETOR.Common.Service;
-using CYRETOR.Common.Utils;
-using CYRETOR.Theme.AppConfig;
 
 namespace CYRETOR.Trade.Ranking
 {

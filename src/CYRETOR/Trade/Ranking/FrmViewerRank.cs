@@ -1,15 +1,5 @@
 using DevExpress.XtraGrid.Columns;
-using CYRETOR.Aws;
-using CYRETOR.Chart;
-using CYRETOR.Class;
-using CYRETOR.Future.Ranking;
-using CYRETOR.Library;
-using CYRETOR.Overseas;
-using CYRETOR.Overseas.Realtime;
-using CYRETOR.Overseas.Vps;
-using CYRETOR.Telegram;
 using CYRETOR.Trade.Ranking.Choochool;
-using CYRETOR.UC;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -101,11 +91,6 @@ namespace CYRETOR.Trade.Ranking
 
         // [추가] 이벤트로 선정된 항목으로 포커스 이동 중인지
         private bool _extFocusing = false;
-        /// <summary>
-        /// Static, so one value is shared by every instance of this form and survives closing and
-        /// reopening it. It is 0 until assigned.
-        /// </summary>
-        static int _수급LineH;
         #region S : 동시호가 적중 5조건
         /// <summary>
         /// Null until created. A disposed form keeps its non-null reference, so it takes both a

@@ -9,9 +9,6 @@ using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using CYRETOR.Server;
-using CYRETOR.Trade.Main;
-using CYRETOR.Trade.Order;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -588,7 +585,7 @@ namespace CYRETOR.Trade.Ranking
         {
             if (e.RowHandle > -1)
             {
-                if (e.Column.Caption != "rank" || e.Column.Caption != "memoRank")
+                if (e.Column.FieldName == "rank" || e.Column.FieldName == "memoRank")
                 {
                     JM jm = dgvUp.GetRowCellValue(e.RowHandle, "classJm") as JM;
                     if (jm != null)

@@ -5,13 +5,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
-using CYRETOR.Global.Code;
 using CYRETOR.Global.Value;
 using CYRETOR.Trade.Ranking.Choochool;
-using CYRETOR.Trade.Ranking.Comm;
-using CYRETOR.Trade.Ranking.Overseas;
-using CYRETOR.Trade.Ranking.Telegram;
-using CYRETOR.Trade.TR;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -316,7 +311,7 @@ namespace CYRETOR.Trade.Ranking
         public FrmViewerRank2()
         {
             InitializeComponent();
-            RankingValue.ApplyRankFont(this, updateDataSource: true);
+            RankingValue.ApplyRankFont(this, true);
             // ★ 첫 페인트 전에 행 높이 고정
             Load += (s, e) => RankingValue.FixThreeLineRowHeight(dgvUp);
             GridLayoutMemory.Attach(this);
@@ -442,7 +437,7 @@ namespace CYRETOR.Trade.Ranking
         private void FrmViewerRank_Load(object sender, EventArgs e)
         {
             // The stock dictionary is loaded before any grid is bound or any timer is started.
-            JMDic = CYRETOR.Trade.Ranking.RankingValue.GetJMDic();
+            JMDic = RankingValue.GetJMDic();
             gridUp.DataSource = upDt;
             // The snapshot is taken right after upDt is bound to gridUp.
             GridColumnHide.Snapshot("R2", dgvUp);

@@ -1,4 +1,3 @@
-using CYRETOR.Trade.SubOrder;
 
 namespace CYRETOR.Trade.Ranking
 {

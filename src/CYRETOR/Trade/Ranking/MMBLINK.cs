@@ -1,5 +1,4 @@
 using DevExpress.XtraVerticalGrid;
-using CYRETOR.Forms.Hoga;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -18,7 +18,6 @@ using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using static CYRETOR.Trade.Ranking.CYRETOR;
 
 
 namespace CYRETOR.Trade.Ranking
@@ -1237,8 +1236,9 @@ namespace CYRETOR.Trade.Ranking
             // "1"/"2" codes, and the original order number identifies the order.
             if (_none.수정가능수량 > 0)
             {
-                _none.수정가능수량조정(-1, _none.수정가능수량);
-                OBVORO.SendOrder("", "", _target._jm, 신정취.취소주문, _none.수정가능수량, _none.주문가격, (_none.매도수구분 == MDMSGB.매도 ? "1" : "2"), _none.호가유형코드, _none.주문번호, "000", "");
+                long 취소수량 = _none.수정가능수량;
+                _none.수정가능수량조정(-1, 취소수량);
+                OBVORO.SendOrder("", "", _target._jm, 신정취.취소주문, 취소수량, _none.주문가격, (_none.매도수구분 == MDMSGB.매도 ? "1" : "2"), _none.호가유형코드, _none.주문번호, "000", "");
             }
         }
 

@@ -11,7 +11,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Nodes;
-using CYRETOR.Real.Main;
 
 namespace CYRETOR.Trade.Ranking
 {
@@ -598,7 +597,7 @@ namespace CYRETOR.Trade.Ranking
 			{
 				if (e.Column.FieldName == "rate")
 				{
-					DataRow row = dgvUp.GetDataRow(e.RowHandle);
+					DataRow row = dgvDown.GetDataRow(e.RowHandle);
 					if (row != null)
 					{
 						string key = row["shcode"].ToString().Trim();

@@ -10,19 +10,14 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Collections;
 using ChartDirector;
 using System.Data.OleDb;
-using CYRETOR.Trade.PerformanceManager;
-using CYRETOR.Trade.DataManager;
 using System.Text.Json;
 using System.Data.Odbc;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using CYRETOR.Trade.DailyAnalysis;
-using CYRETOR.HTS.NXT;
 using System.Runtime.InteropServices.ComTypes;
 using System.Drawing.Drawing2D;
-using CYRETOR.Trade.SignalControl;
 
 
 namespace CYRETOR.Trade.Ranking

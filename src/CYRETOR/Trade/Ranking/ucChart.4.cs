@@ -7,13 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
-using CYRETOR.Chart;
-using CYRETOR.Chart.Base;
-using CYRETOR.Communication.Base;
-using CYRETOR.Communication.XAQUERY;
-using CYRETOR.MyTrade;
-using CYRETOR.MyTrade.Csv;
-using CYRETOR.XingLib;
 using System;
 using System.Windows.Forms;
 
@@ -445,7 +438,7 @@ namespace CYRETOR.Trade.Ranking
                 {
                     if (vGridControl == vGridControlMs)
                     {
-                        if (e.Row.Properties.FieldName == "조건_특정호가")
+                        if (e.Row.Properties.FieldName == "ranking.조건_특정호가")
                         {
                             if (have.ranking.조건_특정호가 > 0)
                             {
@@ -462,7 +455,7 @@ namespace CYRETOR.Trade.Ranking
                     }
                     else if (vGridControl == vGridControlMd)
                     {
-                        if (e.Row.Properties.FieldName == "조건_특정호가청산")
+                        if (e.Row.Properties.FieldName == "ranking.조건_특정호가청산")
                         {
                             if (have.ranking.조건_특정호가청산 > 0)
                             {

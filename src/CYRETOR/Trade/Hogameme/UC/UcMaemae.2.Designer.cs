@@ -152,6 +152,10 @@ namespace CYRETOR.Trade.Hogameme.UC
         static readonly System.Drawing.Color C_SellBg = System.Drawing.Color.FromArgb(13,27,42);
         static readonly System.Drawing.Color C_BuyBg = System.Drawing.Color.FromArgb(42,13,13);
 
+        /// <summary>호가 그리드(hogaView)에 컬럼 추가 — AddC 의 hogaView 고정판.</summary>
+        void AddCol(string field, int width, DevExpress.Utils.HorzAlignment align, float fontSize = 10f)
+            => AddC((DevExpress.XtraGrid.Views.Grid.GridView)gridHoga.MainView, field, width, align, fontSize);
+
         static void AddC(DevExpress.XtraGrid.Views.Grid.GridView g, string field, int width,
             DevExpress.Utils.HorzAlignment align, float fontSize = 10f)
         {

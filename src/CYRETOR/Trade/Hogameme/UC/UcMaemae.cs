@@ -9,13 +9,9 @@ using CYRETOR.Trade.Hogameme.ViewModels;
 using OpenAI;
 using OpenAI.Audio;
 using OpenAI.Chat;
-using NAudio.Wave;
 using System.Threading;
 using System.Text.Json;
-using static CYRETOR.Trade.Hogameme.Models.ApiContracts;
-using static CYRETOR.Trade.Hogameme.ViewModels.HogaViewModel;
 
-using ApiMarketStatus = CYRETOR.Trade.Hogameme.Models.ApiContracts.MarketStatus;
 using CYRETOR.Trade.Hogameme.Services;
 
 namespace CYRETOR.Trade.Hogameme.UC

@@ -1,16 +1,10 @@
 using DevExpress.Mvvm;
-using CYRETOR.Interfaces;
-using CYRETOR.Interfaces.View;
-using CYRETOR.Properties;
-using CYRETOR.Views;
-using CYRETOR.WebSocketClient.Events;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
 using System.Timers;
-using CYRETOR.Models;
 using System.Windows;
 using CYRETOR.Trade.Hogameme;
 

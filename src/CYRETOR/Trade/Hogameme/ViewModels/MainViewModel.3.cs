@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Threading;
 using DevExpress.Mvvm;
-using XA_DATASETLib;
 
 using MessageBox = System.Windows.MessageBox;
-using CYRETOR.Trade.Hogameme.XFrame.Forms;
 
 namespace CYRETOR.Trade.Hogameme.ViewModels
 {
@@ -201,18 +199,6 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
                 }
             }
             public bool HasInfo => !string.IsNullOrEmpty(InfoLine);
-        }
-        public enum OneClickMode
-        {
-            None,
-            CashPct,
-            CreditPct,
-            Qty,
-            Amt,
-            SellPct,
-            SellAll,
-            TestCredit1,
-            TestCreditSell
         }
     }
 }

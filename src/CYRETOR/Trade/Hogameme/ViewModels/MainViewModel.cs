@@ -1,23 +1,7 @@
 using DevExpress.Mvvm; // [260108] BindableBase 대체
-using CYRETOR.Foundation;
-using CYRETOR.Foundation.Controls;
-using CYRETOR.Foundation.Speech;
-using CYRETOR.Foundation.Trading;
-using CYRETOR.Foundation.Utils;
-using CYRETOR.Trade.Hogameme.Commands;
 using CYRETOR.Trade.Hogameme.Models;
-using CYRETOR.Trade.Hogameme.MockManager;
 using CYRETOR.Trade.Hogameme.Services;
-using CYRETOR.Trade.Hogameme.Services.Etf;
-using CYRETOR.Trade.Hogameme.Services.Syworks;
-using CYRETOR.Trade.Hogameme.Services.WebJ79;
-using CYRETOR.Trade.Hogameme.Services.Xing;
-using CYRETOR.Trade.Hogameme.Services.KWoom;
-using CYRETOR.Trade.Hogameme.Services.MarketOverlay;
-using CYRETOR.Trade.Hogameme.Services.Newz;
-using CYRETOR.Trade.Hogameme.Vcd;
 using CYRETOR.Trade.Hogameme.Views;
-using CYRETOR.Trade.Hogameme.Windows;
 using CYRETOR.Trade.Hogameme.Replay;
 using System;
 using System.Collections.Concurrent;
@@ -30,7 +14,6 @@ using System.Windows;
 using System.Windows.Threading;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using CYRETOR.Foundation.Stores;
 using System.Windows.Forms;
 
 namespace CYRETOR.Trade.Hogameme.ViewModels
@@ -199,12 +182,14 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
         public bool IsCash70       => ActiveBuyMode == OneClickMode.CashPct    && ActiveBuyParam == "70";
         public bool IsCash80       => ActiveBuyMode == OneClickMode.CashPct    && ActiveBuyParam == "80";
         public bool IsCash90       => ActiveBuyMode == OneClickMode.CashPct    && ActiveBuyParam == "90";
+        public bool IsCash100      => ActiveBuyMode == OneClickMode.CashPct    && ActiveBuyParam == "100";
         public bool IsTestCredit1  => ActiveBuyMode == OneClickMode.TestCredit1;
         public bool IsCredit50     => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "50";
         public bool IsCredit60     => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "60";
         public bool IsCredit70     => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "70";
         public bool IsCredit80     => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "80";
         public bool IsCredit90     => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "90";
+        public bool IsCredit100    => ActiveBuyMode == OneClickMode.CreditPct  && ActiveBuyParam == "100";
         public bool IsQty100       => ActiveBuyMode == OneClickMode.Qty        && ActiveBuyParam == "100";
         public bool IsQty1000      => ActiveBuyMode == OneClickMode.Qty        && ActiveBuyParam == "1000";
         public bool IsQty10000     => ActiveBuyMode == OneClickMode.Qty        && ActiveBuyParam == "10000";
@@ -231,10 +216,10 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
             // 매수
             RaisePropertyChanged(nameof(IsCash50));      RaisePropertyChanged(nameof(IsCash60));
             RaisePropertyChanged(nameof(IsCash70));      RaisePropertyChanged(nameof(IsCash80));
-            RaisePropertyChanged(nameof(IsCash90));
+            RaisePropertyChanged(nameof(IsCash90));      RaisePropertyChanged(nameof(IsCash100));
             RaisePropertyChanged(nameof(IsCredit50));    RaisePropertyChanged(nameof(IsCredit60));
             RaisePropertyChanged(nameof(IsCredit70));    RaisePropertyChanged(nameof(IsCredit80));
-            RaisePropertyChanged(nameof(IsCredit90));
+            RaisePropertyChanged(nameof(IsCredit90));    RaisePropertyChanged(nameof(IsCredit100));
             RaisePropertyChanged(nameof(IsQty100));      RaisePropertyChanged(nameof(IsQty1000));
             RaisePropertyChanged(nameof(IsQty10000));    RaisePropertyChanged(nameof(IsQty100000));
             RaisePropertyChanged(nameof(IsQty1000000));
@@ -284,6 +269,7 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
         public string CashBtnInfo70  => FormatBtnInfo(OneClickMode.CashPct, "70");
         public string CashBtnInfo80  => FormatBtnInfo(OneClickMode.CashPct, "80");
         public string CashBtnInfo90  => FormatBtnInfo(OneClickMode.CashPct, "90");
+        public string CashBtnInfo100 => FormatBtnInfo(OneClickMode.CashPct, "100");
         /// <summary>
         /// The credit label appears only while the margin rate is strictly between 0 and 100.
         /// </summary>
@@ -292,6 +278,7 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
         public string CreditBtnInfo70 => (_currentJm?.신용증거금율 > 0 && _currentJm.신용증거금율 < 100) ? FormatBtnInfo(OneClickMode.CreditPct, "70") : "";
         public string CreditBtnInfo80 => (_currentJm?.신용증거금율 > 0 && _currentJm.신용증거금율 < 100) ? FormatBtnInfo(OneClickMode.CreditPct, "80") : "";
         public string CreditBtnInfo90 => (_currentJm?.신용증거금율 > 0 && _currentJm.신용증거금율 < 100) ? FormatBtnInfo(OneClickMode.CreditPct, "90") : "";
+        public string CreditBtnInfo100 => (_currentJm?.신용증거금율 > 0 && _currentJm.신용증거금율 < 100) ? FormatBtnInfo(OneClickMode.CreditPct, "100") : "";
         /// <summary>
         /// A rate of 0 or less reads as still being looked up, and 100 or more as credit
         /// unavailable. No item shows nothing.
@@ -366,10 +353,10 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
         {
             RaisePropertyChanged(nameof(CashBtnInfo50)); RaisePropertyChanged(nameof(CashBtnInfo60));
             RaisePropertyChanged(nameof(CashBtnInfo70)); RaisePropertyChanged(nameof(CashBtnInfo80));
-            RaisePropertyChanged(nameof(CashBtnInfo90));
+            RaisePropertyChanged(nameof(CashBtnInfo90)); RaisePropertyChanged(nameof(CashBtnInfo100));
             RaisePropertyChanged(nameof(CreditBtnInfo50)); RaisePropertyChanged(nameof(CreditBtnInfo60));
             RaisePropertyChanged(nameof(CreditBtnInfo70)); RaisePropertyChanged(nameof(CreditBtnInfo80));
-            RaisePropertyChanged(nameof(CreditBtnInfo90));
+            RaisePropertyChanged(nameof(CreditBtnInfo90)); RaisePropertyChanged(nameof(CreditBtnInfo100));
             // CreditStatusText depends on the same item data, so it is refreshed along with the
             // labels.
             RaisePropertyChanged(nameof(CreditStatusText));

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using CYRETOR.ServerMapping.Grid.Pub;
 
 namespace CYRETOR.Trade.Ranking.Choochool
 {

@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using CYRETOR.Global.Value;
-using CYRETOR.ServerMapping.Grid.Pub;   // JM
 using CYRETOR.Trade.Hogameme;           // DailyCandle
 
 namespace CYRETOR.Trade.Ranking.Choochool

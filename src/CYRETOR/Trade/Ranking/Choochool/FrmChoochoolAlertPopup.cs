@@ -13,7 +13,7 @@ namespace CYRETOR.Trade.Ranking.Choochool
         public FrmChoochoolAlertPopup()
         {
             InitializeComponent();
-            RankingValue.ApplyRankFont(this, preserveBold: true);
+            RankingValue.ApplyRankFont(this, true);
         }
 
         /// <summary>

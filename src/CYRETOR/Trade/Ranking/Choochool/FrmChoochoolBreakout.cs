@@ -11,7 +11,7 @@ namespace CYRETOR.Trade.Ranking.Choochool
         public FrmChoochoolBreakout()
         {
             InitializeComponent();
-            RankingValue.ApplyRankFont(this, preserveBold: true);
+            RankingValue.ApplyRankFont(this, true);
             RefreshRows();
             // Subscribe only after the first fill. Unsubscribe on close, or the event would keep
             // calling into a closed form.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text.Json;
 using System.Windows.Forms;
-using XA_DATASETLib;
 
 namespace CYRETOR.Trade.Ranking.Choochool
 {

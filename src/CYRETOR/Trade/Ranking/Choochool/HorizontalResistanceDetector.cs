@@ -3,7 +3,6 @@ namespace CYRETOR.Trade.Ranking.Choochool
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using CandleData = CYRETOR.MdiChildForm.CandleData;
 
     /// <summary>
     /// Picks one horizontal resistance price from daily candles, with the last candle taken as

@@ -21,7 +21,8 @@ namespace CYRETOR.Trade.Ranking.Choochool
     {
         Break,
         Touch,
-        Below
+        Below,
+        Resistance
     }
 
 

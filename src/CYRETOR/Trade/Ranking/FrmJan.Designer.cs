@@ -1,0 +1,126 @@
+namespace CYRETOR.Trade.Ranking
+{
+    partial class FrmJan
+    {
+        /// <summary>Required designer variable.</summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>Clean up any resources being used.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblMdCap = new DevExpress.XtraEditors.LabelControl();
+            this.lblMdNow = new DevExpress.XtraEditors.LabelControl();
+            this.lblMdMax = new DevExpress.XtraEditors.LabelControl();
+            this.lblMsCap = new DevExpress.XtraEditors.LabelControl();
+            this.lblMsNow = new DevExpress.XtraEditors.LabelControl();
+            this.lblMsMax = new DevExpress.XtraEditors.LabelControl();
+            this.lblHead = new DevExpress.XtraEditors.LabelControl();
+            this.lblPrice = new DevExpress.XtraEditors.LabelControl();
+            this.SuspendLayout();
+            // 
+            // lblMdCap
+            // 
+            this.lblMdCap.Location = new System.Drawing.Point(10, 10);
+            this.lblMdCap.Size = new System.Drawing.Size(80, 18);
+            this.lblMdCap.Name = "lblMdCap";
+            this.lblMdCap.TabIndex = 0;
+            this.lblMdCap.Text = "매도상잔량";
+            // 
+            // lblMdNow
+            // 
+            this.lblMdNow.Location = new System.Drawing.Point(95, 10);
+            this.lblMdNow.Size = new System.Drawing.Size(75, 18);
+            this.lblMdNow.Name = "lblMdNow";
+            this.lblMdNow.TabIndex = 1;
+            this.lblMdNow.Text = "-";
+            // 
+            // lblMdMax
+            // 
+            this.lblMdMax.Location = new System.Drawing.Point(175, 10);
+            this.lblMdMax.Size = new System.Drawing.Size(75, 18);
+            this.lblMdMax.Name = "lblMdMax";
+            this.lblMdMax.TabIndex = 2;
+            this.lblMdMax.Text = "-";
+            // 
+            // lblMsCap
+            // 
+            this.lblMsCap.Location = new System.Drawing.Point(10, 36);
+            this.lblMsCap.Size = new System.Drawing.Size(80, 18);
+            this.lblMsCap.Name = "lblMsCap";
+            this.lblMsCap.TabIndex = 3;
+            this.lblMsCap.Text = "매수상잔량";
+            // 
+            // lblMsNow
+            // 
+            this.lblMsNow.Location = new System.Drawing.Point(95, 36);
+            this.lblMsNow.Size = new System.Drawing.Size(75, 18);
+            this.lblMsNow.Name = "lblMsNow";
+            this.lblMsNow.TabIndex = 4;
+            this.lblMsNow.Text = "-";
+            // 
+            // lblMsMax
+            // 
+            this.lblMsMax.Location = new System.Drawing.Point(175, 36);
+            this.lblMsMax.Size = new System.Drawing.Size(75, 18);
+            this.lblMsMax.Name = "lblMsMax";
+            this.lblMsMax.TabIndex = 5;
+            this.lblMsMax.Text = "-";
+            // 
+            // lblHead
+            // 
+            this.lblHead.Location = new System.Drawing.Point(10, 66);
+            this.lblHead.Size = new System.Drawing.Size(240, 18);
+            this.lblHead.Name = "lblHead";
+            this.lblHead.TabIndex = 6;
+            this.lblHead.Text = "현재 / 역대 (억, 유통%)";
+            // 
+            // lblPrice
+            // 
+            this.lblPrice.Location = new System.Drawing.Point(10, 92);
+            this.lblPrice.Size = new System.Drawing.Size(240, 18);
+            this.lblPrice.Name = "lblPrice";
+            this.lblPrice.TabIndex = 7;
+            this.lblPrice.Text = "-";
+            // 
+            // FrmJan
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(260, 130);
+            this.Controls.Add(this.lblMdCap);
+            this.Controls.Add(this.lblMdNow);
+            this.Controls.Add(this.lblMdMax);
+            this.Controls.Add(this.lblMsCap);
+            this.Controls.Add(this.lblMsNow);
+            this.Controls.Add(this.lblMsMax);
+            this.Controls.Add(this.lblHead);
+            this.Controls.Add(this.lblPrice);
+            this.Name = "FrmJan";
+            this.Text = "잔량";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmJan_FormClosed);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblMdCap;
+        private DevExpress.XtraEditors.LabelControl lblMdNow;
+        private DevExpress.XtraEditors.LabelControl lblMdMax;
+        private DevExpress.XtraEditors.LabelControl lblMsCap;
+        private DevExpress.XtraEditors.LabelControl lblMsNow;
+        private DevExpress.XtraEditors.LabelControl lblMsMax;
+        private DevExpress.XtraEditors.LabelControl lblHead;
+        private DevExpress.XtraEditors.LabelControl lblPrice;
+    }
+}

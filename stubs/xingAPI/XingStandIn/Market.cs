@@ -1,0 +1,232 @@
+// Stand-in for xingAPI.dll (LS Securities' brokerage API) — not the vendor's code.
+// A small exchange: every stock of XingData/stocks.txt follows a seeded random walk in KRX price ticks,
+// inside its ±30% band, with static VI (±10% from its VI base: 2 minutes without trades). Today's
+// minute bars start 390 minutes before the stand-in starts; daily bars go back 600 weekdays from the
+// previous close. Trades (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace XingStandIn
+{
+    internal sealed class Bar
+    {
+        public DateTime Time;
+        public long Open, High, Low, Close, Volume, Value;
+    }
+
+    internal sealed class Stock
+    {
+        public StockRow Row;
+        public string Code => Row.Code;
+        public long PrevClose, Upper, Lower, Price, Open, High, Low, Volume, Value, MsCnt, MdCnt, LastVol;
+        public DateTime HighTime, Time;
+        public double Vol;
+        public Random Rnd;
+        public long ViBase;
+        public DateTime ViUntil = DateTime.MinValue;
+        public bool LastUp = true;
+        public readonly List<Bar> Minutes = new List<Bar>();
+        public List<Bar> Days;
+        public bool InVi => DateTime.Now < ViUntil;
+        public double Rate => PrevClose > 0 ? (Price - PrevClose) * 100.0 / PrevClose : 0;
+
+        /// <summary>Sign code: 1 upper limit, 2 up, 3 flat, 4 lower limit, 5 down.</summary>
+        public string Sign => Price >= Upper ? "1" : Price <= Lower ? "4" : Price > PrevClose ? "2" : Price < PrevClose ? "5" : "3";
+
+        public long Ask(int i) => Math.Min(Upper, Market.AddTicks(Price, i + (LastUp ? 0 : 1)));
+        public long Bid(int i) => Math.Max(Lower, Market.AddTicks(Price, -(i + (LastUp ? 1 : 0))));
+    }
+
+    internal sealed class Market
+    {
+        private readonly Broker _broker;
+        public readonly Dictionary<string, Stock> Stocks = new Dictionary<string, Stock>();
+        public readonly List<Stock> Ordered = new List<Stock>();
+        private const int Seed = 20240607;
+
+        public Market(List<StockRow> rows, Broker broker)
+        {
+            _broker = broker;
+            DateTime now = DateTime.Now;
+            foreach (StockRow r in rows)
+            {
+                var s = new Stock { Row = r, PrevClose = r.PrevClose, Rnd = new Random(Seed ^ r.Code.GetHashCode()) };
+                s.Upper = TickDown((long)(r.PrevClose * 1.3));
+                s.Lower = TickUp((long)Math.Ceiling(r.PrevClose * 0.7));
+                s.Vol = 0.5 + s.Rnd.NextDouble() * 1.5;
+                s.Days = DailyHistory(s, now.Date, 600);
+                MinuteHistory(s, now);
+                // the day so far ran without VI; the static VI base is where it stands now
+                s.ViBase = s.Price;
+                Stocks[r.Code] = s;
+                Ordered.Add(s);
+            }
+        }
+
+        public Stock Find(string code)
+        {
+            code = (code ?? "").Trim();
+            if (code.Length == 7 && (code[0] == 'A' || code[0] == 'Q')) code = code.Substring(1);
+            return Stocks.TryGetValue(code, out Stock s) ? s : null;
+        }
+
+        // ── KRX tick sizes ──
+        public static long TickSize(long p) =>
+            p < 2000 ? 1 : p < 5000 ? 5 : p < 20000 ? 10 : p < 50000 ? 50 : p < 200000 ? 100 : p < 500000 ? 500 : 1000;
+        public static long TickDown(long p) { long t = TickSize(p); return p / t * t; }
+        public static long TickUp(long p) { long t = TickSize(p); return (p + t - 1) / t * t; }
+        public static bool OnTick(long p) => p > 0 && p % TickSize(p) == 0;
+        public static long AddTicks(long p, int n)
+        {
+            for (int i = 0; i < Math.Abs(n); i++)
+                p = n > 0 ? p + TickSize(p) : Math.Max(1, p - TickSize(p - 1));
+            return p;
+        }
+
+        private int MoveTicks(Stock s)
+        {
+            double u = s.Rnd.NextDouble();
+            int n = u < 0.7 ? 1 : u < 0.93 ? 2 : 3;
+            return s.Rnd.Next(2) == 0 ? n : -n;
+        }
+
+        private List<Bar> DailyHistory(Stock s, DateTime today, int count)
+        {
+            var rnd = new Random(Seed ^ (s.Code.GetHashCode() * 31));
+            var days = new List<Bar>();
+            long close = s.PrevClose;
+            DateTime d = today.AddDays(-1);
+            while (days.Count < count)
+            {
+                while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(-1);
+                double r = (rnd.NextDouble() - 0.5) * 0.06 * s.Vol;
+                long open = Math.Max(1, TickDown((long)(close / (1 + r))));
+                long hi = TickDown((long)(Math.Max(open, close) * (1 + rnd.NextDouble() * 0.02 * s.Vol)));
+                long lo = TickUp((long)(Math.Min(open, close) * (1 - rnd.NextDouble() * 0.02 * s.Vol)));
+                long vol = 50000 + rnd.Next(2000000);
+                days.Add(new Bar { Time = d, Open = open, High = Math.Max(hi, Math.Max(open, close)), Low = Math.Max(1, Math.Min(lo, Math.Min(open, close))), Close = close, Volume = vol, Value = vol * close });
+                // the previous day closed a little away from this day's open
+                close = Math.Max(1, TickDown((long)(open * (1 + (rnd.NextDouble() - 0.5) * 0.01))));
+                d = d.AddDays(-1);
+            }
+            days.Reverse();
+            return days;
+        }
+
+        private void MinuteHistory(Stock s, DateTime now)
+        {
+            DateTime t = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(-390);
+            s.Price = s.PrevClose;
+            s.Open = 0;
+            for (int m = 0; m < 390; m++, t = t.AddMinutes(1))
+                for (int k = 0; k < 12; k++) Trade(s, t.AddSeconds(k * 5), false);
+        }
+
+        /// <summary>One trade at time t: maybe a move, a volume, the day's and the minute's aggregates.</summary>
+        private void Trade(Stock s, DateTime t, bool live)
+        {
+            if (s.Rnd.NextDouble() < 0.06 * s.Vol)
+            {
+                int n = MoveTicks(s);
+                s.Price = Math.Min(s.Upper, Math.Max(s.Lower, AddTicks(s.Price, n)));
+                s.LastUp = n > 0;
+            }
+            else if (s.Rnd.NextDouble() < 0.3) s.LastUp = !s.LastUp;
+            long vol = 1 + (long)(s.Rnd.NextDouble() * s.Rnd.NextDouble() * 3000);
+            s.LastVol = vol;
+            s.Volume += vol;
+            s.Value += vol * s.Price;
+            if (s.LastUp) s.MsCnt++; else s.MdCnt++;
+            if (s.Open == 0) { s.Open = s.High = s.Low = s.Price; s.HighTime = t; }
+            if (s.Price > s.High) { s.High = s.Price; s.HighTime = t; }
+            if (s.Price < s.Low) s.Low = s.Price;
+            s.Time = t;
+            DateTime minute = new DateTime(t.Year, t.Month, t.Day, t.Hour, t.Minute, 0);
+            Bar b = s.Minutes.Count > 0 ? s.Minutes[s.Minutes.Count - 1] : null;
+            if (b == null || b.Time != minute) s.Minutes.Add(b = new Bar { Time = minute, Open = s.Price, High = s.Price, Low = s.Price });
+            b.High = Math.Max(b.High, s.Price); b.Low = Math.Min(b.Low, s.Price); b.Close = s.Price;
+            b.Volume += vol; b.Value += vol * s.Price;
+        }
+
+        /// <summary>One market tick (every 250 ms): trades, VI, and the feeds of advised codes.</summary>
+        public void Step()
+        {
+            DateTime now = DateTime.Now;
+            var tradeKeys = new HashSet<string>(_broker.AdvisedKeys("S3_").Concat(_broker.AdvisedKeys("K3_")));
+            var quoteKeys = new HashSet<string>(_broker.AdvisedKeys("H1_").Concat(_broker.AdvisedKeys("HA_")));
+            lock (_broker.Sync)
+            {
+                foreach (Stock s in Ordered)
+                {
+                    if (s.ViUntil != DateTime.MinValue && !s.InVi)
+                    {
+                        s.ViUntil = DateTime.MinValue;
+                        s.ViBase = s.Price;
+                        PostVi(s, "0", 0);
+                    }
+                    if (s.InVi || s.Rnd.NextDouble() > 0.35) continue;
+                    Trade(s, now, true);
+                    if (Math.Abs(s.Price - s.ViBase) * 10 >= s.ViBase)
+                    {
+                        s.ViUntil = now.AddMinutes(2);
+                        PostVi(s, "2", s.Price);
+                    }
+                    if (tradeKeys.Contains(s.Code)) PostTrade(s);
+                    if (quoteKeys.Contains(s.Code)) PostQuote(s);
+                }
+            }
+        }
+
+        private string TradeTr(Stock s) => s.Row.Market == "2" ? "K3_" : "S3_";
+        private string QuoteTr(Stock s) => s.Row.Market == "2" ? "HA_" : "H1_";
+
+        private void PostTrade(Stock s)
+        {
+            var r = new Rec
+            {
+                ["chetime"] = s.Time.ToString("HHmmss"), ["sign"] = s.Sign, ["change"] = Math.Abs(s.Price - s.PrevClose),
+                ["drate"] = Math.Round(s.Rate, 2), ["price"] = s.Price, ["opentime"] = "090000", ["open"] = s.Open,
+                ["hightime"] = s.HighTime.ToString("HHmmss"), ["high"] = s.High, ["lowtime"] = "", ["low"] = s.Low,
+                ["cgubun"] = s.LastUp ? "+" : "-", ["cvolume"] = s.LastVol, ["volume"] = s.Volume, ["value"] = s.Value / 1000000,
+                ["mdchecnt"] = s.MdCnt, ["mschecnt"] = s.MsCnt, ["w_avrg"] = s.Volume > 0 ? s.Value / s.Volume : s.Price,
+                ["offerho"] = s.Ask(0), ["bidho"] = s.Bid(0), ["status"] = "00", ["jnilvolume"] = 0, ["shcode"] = s.Code,
+            };
+            _broker.PostReal(TradeTr(s), s.Code, r);
+        }
+
+        public Rec QuoteRec(Stock s)
+        {
+            var r = new Rec { ["hotime"] = s.Time.ToString("HHmmss"), ["shcode"] = s.Code, ["donsigubun"] = "1" };
+            long totA = 0, totB = 0;
+            var q = new Random(unchecked((int)(s.Volume ^ s.Price)));
+            for (int i = 0; i < 10; i++)
+            {
+                long a = 100 + q.Next(20000), b = 100 + q.Next(20000);
+                totA += a; totB += b;
+                r["offerho" + (i + 1)] = s.Ask(i); r["bidho" + (i + 1)] = s.Bid(i);
+                r["offerrem" + (i + 1)] = a; r["bidrem" + (i + 1)] = b;
+            }
+            r["totofferrem"] = totA; r["totbidrem"] = totB;
+            return r;
+        }
+
+        private void PostQuote(Stock s)
+        {
+            Rec r = QuoteRec(s);
+            _broker.PostReal(QuoteTr(s), s.Code, r);
+        }
+
+        /// <summary>VI_ keyed by the code and by "000000" (all codes). vi_gubun 0 release, 2 static VI.</summary>
+        private void PostVi(Stock s, string gubun, long trigger)
+        {
+            var r = new Rec
+            {
+                ["vi_gubun"] = gubun, ["svi_recprice"] = s.ViBase, ["dvi_recprice"] = 0, ["vi_trgprice"] = trigger,
+                ["shcode"] = s.Code, ["ref_shcode"] = s.Code, ["time"] = DateTime.Now.ToString("HHmmss"), ["exchname"] = "KRX",
+            };
+            _broker.PostReal("VI_", s.Code, r);
+            _broker.PostReal("VI_", "000000", r);
+        }
+    }
+}

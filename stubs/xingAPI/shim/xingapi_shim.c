@@ -1,0 +1,177 @@
+/*
+ * Stand-in for xingAPI.dll (LS Securities' brokerage API) on Mono/Linux — not the vendor's code.
+ *
+ * libxingAPI.so exports the ETK_* functions XingApiLib/NativeMethods.cs binds (same names and
+ * arguments; stdcall means nothing on x86-64) plus user32's PostMessage, which Mono lacks.
+ *  - PostMessage goes to System.Windows.Forms.XplatUI.PostMessage (Mono's window queue).
+ *  - Every ETK_* call goes to the managed stand-in XingStandIn.dll (next to this .so), static method
+ *    XingStandIn.Entry.Call(int fn, long a0..a6) through Mono's embedding API. Strings travel as
+ *    pointers; the managed side reads and writes them.
+ * `_ETK_SetMainWnd@4` can't be named in C/ld ('@' means a symbol version), so the function is linked
+ * as `_ETK_SetMainWnd_4` and build.sh renames it in the .dynsym (shim/rename_sym.py).
+ */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <pthread.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <string.h>
+
+typedef void *P;
+typedef long long LL;
+
+static P (*m_get_root_domain)(void);
+static P (*m_thread_attach)(P);
+static P (*m_domain_assembly_open)(P, const char *);
+static P (*m_assembly_get_image)(P);
+static P (*m_class_from_name)(P, const char *, const char *);
+static P (*m_class_get_method_from_name)(P, const char *, int);
+static P (*m_runtime_invoke)(P, P, void **, P *);
+static P (*m_object_unbox)(P);
+static P (*m_object_to_string)(P, P *);
+static char *(*m_string_to_utf8)(P);
+
+static P post_method, call_method;
+static pthread_mutex_t init_lock = PTHREAD_MUTEX_INITIALIZER;
+
+static int load_syms(void)
+{
+    if (m_runtime_invoke) return 1;
+    m_get_root_domain = dlsym(RTLD_DEFAULT, "mono_get_root_domain");
+    m_thread_attach = dlsym(RTLD_DEFAULT, "mono_thread_attach");
+    m_domain_assembly_open = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
+    m_assembly_get_image = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    m_class_from_name = dlsym(RTLD_DEFAULT, "mono_class_from_name");
+    m_class_get_method_from_name = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
+    m_object_unbox = dlsym(RTLD_DEFAULT, "mono_object_unbox");
+    m_object_to_string = dlsym(RTLD_DEFAULT, "mono_object_to_string");
+    m_string_to_utf8 = dlsym(RTLD_DEFAULT, "mono_string_to_utf8");
+    P ri = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
+    if (!m_get_root_domain || !m_thread_attach || !m_domain_assembly_open || !m_assembly_get_image ||
+        !m_class_from_name || !m_class_get_method_from_name || !m_object_unbox || !ri) {
+        fprintf(stderr, "[xingAPI stand-in] Mono embedding API not found\n");
+        return 0;
+    }
+    m_runtime_invoke = ri;
+    return 1;
+}
+
+static P find_method(const char *assembly, const char *ns, const char *cls, const char *name, int argc)
+{
+    P dom = m_get_root_domain();
+    m_thread_attach(dom);
+    P asm_ = m_domain_assembly_open(dom, assembly);
+    if (!asm_) { fprintf(stderr, "[xingAPI stand-in] can't open %s\n", assembly); return 0; }
+    P klass = m_class_from_name(m_assembly_get_image(asm_), ns, cls);
+    if (!klass) { fprintf(stderr, "[xingAPI stand-in] no class %s.%s\n", ns, cls); return 0; }
+    P m = m_class_get_method_from_name(klass, name, argc);
+    if (!m) fprintf(stderr, "[xingAPI stand-in] no method %s.%s.%s/%d\n", ns, cls, name, argc);
+    return m;
+}
+
+/* XingStandIn.dll sits in the same folder as this library. */
+static int init_call(void)
+{
+    if (call_method) return 1;
+    pthread_mutex_lock(&init_lock);
+    if (!call_method && load_syms()) {
+        char path[4096] = "XingStandIn.dll";
+        Dl_info info;
+        if (dladdr((void *)&init_call, &info) && info.dli_fname) {
+            const char *slash = strrchr(info.dli_fname, '/');
+            if (slash && (size_t)(slash - info.dli_fname) < sizeof(path) - 20)
+                snprintf(path, sizeof(path), "%.*s/XingStandIn.dll", (int)(slash - info.dli_fname), info.dli_fname);
+        }
+        call_method = find_method(path, "XingStandIn", "Entry", "Call", 8);
+    }
+    pthread_mutex_unlock(&init_lock);
+    return call_method != 0;
+}
+
+static void report_exception(P exc)
+{
+    if (m_object_to_string && m_string_to_utf8) {
+        P inner = 0;
+        P s = m_object_to_string(exc, &inner);
+        if (s && !inner) { fprintf(stderr, "[xingAPI stand-in] %s\n", m_string_to_utf8(s)); return; }
+    }
+    fprintf(stderr, "[xingAPI stand-in] managed exception\n");
+}
+
+static LL call(int fn, LL a0, LL a1, LL a2, LL a3, LL a4, LL a5, LL a6)
+{
+    if (!init_call()) return 0;
+    m_thread_attach(m_get_root_domain());
+    void *args[8] = {&fn, &a0, &a1, &a2, &a3, &a4, &a5, &a6};
+    P exc = 0;
+    P r = m_runtime_invoke(call_method, 0, args, &exc);
+    if (exc) { report_exception(exc); return 0; }
+    return r ? *(LL *)m_object_unbox(r) : 0;
+}
+
+#define I(x) ((LL)(intptr_t)(x))
+
+/* Function numbers: XingStandIn/Entry.cs has the same list. */
+enum {
+    F_CONNECT = 1, F_ISCONNECTED, F_DISCONNECT, F_LOGIN, F_REQUEST, F_RELEASE_REQUEST, F_RELEASE_MESSAGE,
+    F_ADVISE, F_UNADVISE, F_UNADVISE_WINDOW, F_ACCOUNT_COUNT, F_ACCOUNT_LIST, F_LAST_ERROR, F_ERROR_MESSAGE,
+    F_ACCOUNT_NAME, F_ACCT_DETAIL_NAME, F_ACCT_NICKNAME, F_MEDIA, F_SET_MAIN_WND, F_REQUEST_SERVICE,
+    F_LINK_TO_HTS, F_DECOMPRESS, F_ADVISE_LINK, F_UNADVISE_LINK
+};
+
+int ETK_Connect(P hWnd, const char *ip, int port, int startMsg, int timeout, int maxPacket)
+{ return (int)call(F_CONNECT, I(hWnd), I(ip), port, startMsg, timeout, maxPacket, 0); }
+int ETK_IsConnected(void) { return (int)call(F_ISCONNECTED, 0, 0, 0, 0, 0, 0, 0); }
+int ETK_Disconnect(void) { return (int)call(F_DISCONNECT, 0, 0, 0, 0, 0, 0, 0); }
+int ETK_Login(P hWnd, const char *id, const char *pwd, const char *certPwd, int type, int showErrDlg)
+{ return (int)call(F_LOGIN, I(hWnd), I(id), I(pwd), I(certPwd), type, showErrDlg, 0); }
+int ETK_Request(P hWnd, const char *tr, P data, int size, int next, const char *contKey, int timeout)
+{ return (int)call(F_REQUEST, I(hWnd), I(tr), I(data), size, next, I(contKey), timeout); }
+void ETK_ReleaseRequestData(int id) { call(F_RELEASE_REQUEST, id, 0, 0, 0, 0, 0, 0); }
+void ETK_ReleaseMessageData(P data) { call(F_RELEASE_MESSAGE, I(data), 0, 0, 0, 0, 0, 0); }
+int ETK_AdviseRealData(P hWnd, const char *tr, const char *key, int keyLen)
+{ return (int)call(F_ADVISE, I(hWnd), I(tr), I(key), keyLen, 0, 0, 0); }
+int ETK_UnadviseRealData(P hWnd, const char *tr, const char *key, int keyLen)
+{ return (int)call(F_UNADVISE, I(hWnd), I(tr), I(key), keyLen, 0, 0, 0); }
+int ETK_UnadviseWindow(P hWnd) { return (int)call(F_UNADVISE_WINDOW, I(hWnd), 0, 0, 0, 0, 0, 0); }
+int ETK_GetAccountListCount(void) { return (int)call(F_ACCOUNT_COUNT, 0, 0, 0, 0, 0, 0, 0); }
+int ETK_GetAccountList(int index, char *buf, int size)
+{ return (int)call(F_ACCOUNT_LIST, index, I(buf), size, 0, 0, 0, 0); }
+int ETK_GetLastError(void) { return (int)call(F_LAST_ERROR, 0, 0, 0, 0, 0, 0, 0); }
+int ETK_GetErrorMessage(int code, char *buf, int size)
+{ return (int)call(F_ERROR_MESSAGE, code, I(buf), size, 0, 0, 0, 0); }
+int ETK_GetAccountName(const char *acc, char *buf, int size)
+{ return (int)call(F_ACCOUNT_NAME, I(acc), I(buf), size, 0, 0, 0, 0); }
+int ETK_GetAcctDetailName(const char *acc, char *buf, int size)
+{ return (int)call(F_ACCT_DETAIL_NAME, I(acc), I(buf), size, 0, 0, 0, 0); }
+int ETK_GetAcctNickname(const char *acc, char *buf, int size)
+{ return (int)call(F_ACCT_NICKNAME, I(acc), I(buf), size, 0, 0, 0, 0); }
+/* The caller's buffer size is not passed; XingApiClient gives 32 characters. */
+void ETK_GetETKMedia(char *buf) { call(F_MEDIA, I(buf), 32, 0, 0, 0, 0, 0); }
+void _ETK_SetMainWnd_4(P hWnd) { call(F_SET_MAIN_WND, I(hWnd), 0, 0, 0, 0, 0, 0); }
+/* Bound twice by NativeMethods: with szData as a string and as a raw pointer; both arrive as a pointer. */
+int ETK_RequestService(P hWnd, const char *code, const char *data)
+{ return (int)call(F_REQUEST_SERVICE, I(hWnd), I(code), I(data), 0, 0, 0, 0); }
+int ETK_RequestLinkToHTS(P hWnd, const char *linkKey, const char *data, const char *filler)
+{ return (int)call(F_LINK_TO_HTS, I(hWnd), I(linkKey), I(data), I(filler), 0, 0, 0); }
+int ETK_Decompress(P src, P dst, int srcLen) { return (int)call(F_DECOMPRESS, I(src), I(dst), srcLen, 0, 0, 0, 0); }
+void ETK_AdviseLinkFromHTS(P hWnd) { call(F_ADVISE_LINK, I(hWnd), 0, 0, 0, 0, 0, 0); }
+void ETK_UnAdviseLinkFromHTS(P hWnd) { call(F_UNADVISE_LINK, I(hWnd), 0, 0, 0, 0, 0, 0); }
+
+/* user32!PostMessage for Mono: queue the message on Mono's own window system. */
+int PostMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
+{
+    if (!post_method) {
+        pthread_mutex_lock(&init_lock);
+        if (!post_method && load_syms())
+            post_method = find_method("System.Windows.Forms", "System.Windows.Forms", "XplatUI", "PostMessage", 4);
+        pthread_mutex_unlock(&init_lock);
+        if (!post_method) return 0;
+    }
+    m_thread_attach(m_get_root_domain());
+    void *args[4] = {&hWnd, &msg, &wParam, &lParam};
+    P exc = 0;
+    P r = m_runtime_invoke(post_method, 0, args, &exc);
+    if (exc) return 0;
+    return r ? *(unsigned char *)m_object_unbox(r) : 1;
+}
