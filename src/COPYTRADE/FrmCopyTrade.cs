@@ -138,6 +138,7 @@ namespace COPYTRADE
             try
             {
                 CopyTxt.WriteTxt_Choojong();
+                GlobalSetting.SaveAccountSetting();   // F 운전자 계좌
                 MyGlobal.RunEventTrProcess("설정 저장");
             }
             catch (Exception ex) { XtraMessageBox.Show("저장 실패: " + ex.Message, "카피트레이드"); }

@@ -28,7 +28,7 @@ namespace CYRETOR
             };
             요청(tr, q =>
             {
-                if (_신정취 != 신정취.신규주문) q.SetFieldData(I, "OrgOrdNo", 0, _원주문번호 ?? "");
+                if (_신정취 != 신정취.신규주문) q.SetFieldData(I, "OrgOrdNo", 0, 주문번호(_원주문번호));
                 q.SetFieldData(I, "AcntNo", 0, _계좌번호);
                 q.SetFieldData(I, "InptPwd", 0, _비밀번호 ?? "");
                 q.SetFieldData(I, "IsuNo", 0, code);
@@ -48,9 +48,9 @@ namespace CYRETOR
                 q.SetFieldData(I, "MbrNo", 0, string.IsNullOrEmpty(_거래소) ? 현재거래소확인() : _거래소);
             }, q =>
             {
-                string ordNo = 필드(q, tr + "OutBlock2", "OrdNo");
-                bool ok = ordNo.Trim('0').Length > 0;
-                결과(ok, ordNo, ok ? "" : "주문번호 없음");
+                string ordNo = 주문번호(필드(q, tr + "OutBlock2", "OrdNo"));
+                bool ok = ordNo.Length > 0 && ordNo != "0";
+                결과(ok, ordNo, ok ? 메시지(q) : "주문 거부 " + 메시지(q));
             }, err => 결과(false, "", err));
         }
     }

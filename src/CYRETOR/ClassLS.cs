@@ -154,6 +154,17 @@ namespace CYRETOR
             }
         }
 
+        /// <summary>요청별 마지막 서버 메시지 (수신 처리에서 실패 사유로 쓴다).</summary>
+        static readonly ConcurrentDictionary<RawQuery, string> 마지막메시지 = new ConcurrentDictionary<RawQuery, string>();
+        static string 메시지(RawQuery q) => 마지막메시지.TryGetValue(q, out string m) ? m : "";
+
+        /// <summary>주문번호 표기 통일 (앞 0 과 공백 제거).</summary>
+        public static string 주문번호(string _no)
+        {
+            string s = (_no ?? "").Trim().TrimStart('0');
+            return s.Length == 0 && (_no ?? "").Trim().Length > 0 ? "0" : s;
+        }
+
         static void 보내기(TrJob job)
         {
             if (client == null) { job.실패?.Invoke("요청 실패: 로그인 전"); return; }
@@ -182,10 +193,12 @@ namespace CYRETOR
                 정리();
                 try { job.수신?.Invoke(q); }
                 catch (Exception ex) { MyLog.WriteNetLog("[LS-TR] " + job.tr + " 수신 처리 예외 " + ex); }
+                finally { 마지막메시지.TryRemove(q, out _); }
             };
             msg = (tr, text, isErr) =>
             {
                 job.마지막메시지 = text ?? "";
+                마지막메시지[q] = job.마지막메시지;
                 if (!isErr) return;
                 if (Interlocked.Exchange(ref 끝남, 1) == 1) return;
                 정리();
@@ -279,7 +292,7 @@ namespace CYRETOR
                 q.SetFieldData("CSPAQ12200InBlock1", "BalCreTp", 0, "0");
             }, q =>
             {
-                if (q.GetBlockCount("CSPAQ12200OutBlock2") <= 0) { _fail("비밀번호 불일치 또는 조회 불가"); return; }
+                if (q.GetBlockCount("CSPAQ12200OutBlock2") <= 0) { _fail("조회 불가 " + 메시지(q)); return; }
                 long cash = q.GetFieldDataLong("CSPAQ12200OutBlock2", "MnyOrdAbleAmt", 0);
                 acc.SetCash(0, cash);
                 _ok(cash);
@@ -377,7 +390,7 @@ namespace CYRETOR
                     string loandt = 필드(q, B, "loandt", i);
                     string singb = 필드(q, B, "singb", i);
                     bool 신용 = !string.IsNullOrEmpty(loandt) && loandt.Trim('0').Length > 0;
-                    acc.미체결생성(acc.계좌번호, jm, 필드(q, B, "ordno", i), 필드(q, B, "orgordno", i), side,
+                    acc.미체결생성(acc.계좌번호, jm, 주문번호(필드(q, B, "ordno", i)), 주문번호(필드(q, B, "orgordno", i)), side,
                         q.GetFieldDataLong(B, "qty", i), q.GetFieldDataLong(B, "cheqty", i), rem,
                         q.GetFieldDataLong(B, "price", i), 필드(q, B, "hogagb", i),
                         필드(q, B, "exchname", i).Contains("NXT") ? 거래소.NXT : 거래소.KRX,

@@ -42,6 +42,8 @@ namespace CYRETOR
             GlobalLsLogin.CertPw = Get(d, "CERTPW");
             GlobalLsLogin.AcctPw = Get(d, "ACCTPW");
             GlobalLsLogin.ExcludedAccounts = Get(d, "EXCLUDED");
+            // 보유를 운전자 F 로 서버에 올리는 계좌 (카피트레이드)
+            COPYTRADE.Choojong.운전자F계좌 = Get(d, "F_DRIVER_ACC");
             // 접속 서버 (없으면 기본값 유지)
             if (Get(d, "REAL_HOST").Length > 0) GlobalLsLogin.실서버주소 = Get(d, "REAL_HOST");
             if (Get(d, "DEMO_HOST").Length > 0) GlobalLsLogin.모의서버주소 = Get(d, "DEMO_HOST");
@@ -63,6 +65,7 @@ namespace CYRETOR
                 "CERTPW=" + (keepPw ? GlobalLsLogin.CertPw ?? "" : ""),
                 "ACCTPW=" + (keepPw ? GlobalLsLogin.AcctPw ?? "" : ""),
                 "EXCLUDED=" + (GlobalLsLogin.ExcludedAccounts ?? ""),
+                "F_DRIVER_ACC=" + (COPYTRADE.Choojong.운전자F계좌 ?? ""),
                 "REAL_HOST=" + GlobalLsLogin.실서버주소,
                 "DEMO_HOST=" + GlobalLsLogin.모의서버주소,
                 "PORT=" + GlobalLsLogin.서버포트,
@@ -116,7 +119,17 @@ namespace CYRETOR
             { "Hide Auto Filter Row", "자동 필터 행 숨기기" },
             { "Clear Filter", "필터 해제" },
         };
-        static readonly HashSet<object> 적용된뷰 = new HashSet<object>();
+        /// <summary>이미 처리한 뷰/컨트롤 (닫힌 창은 붙잡지 않는다).</summary>
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, object> 적용된뷰 =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<object, object>();
+
+        /// <summary>처음이면 표시하고 true.</summary>
+        static bool 처음(object o)
+        {
+            if (적용된뷰.TryGetValue(o, out _)) return false;
+            적용된뷰.Add(o, null);
+            return true;
+        }
 
         /// <summary>
         /// 컨트롤 아래 모든 그리드의 컬럼 메뉴를 한글로 바꾼다. 뒤에 추가되는 컨트롤과 MDI 자식 창에도 적용한다.
@@ -125,9 +138,8 @@ namespace CYRETOR
         {
             if (_root == null) return;
             ApplyTree(_root);
-            if (_root is Form f && f.IsMdiContainer && !적용된뷰.Contains(f))
+            if (_root is Form f && f.IsMdiContainer && 처음(f))
             {
-                적용된뷰.Add(f);
                 f.MdiChildActivate += (s, e) => { if (f.ActiveMdiChild != null) ApplyTree(f.ActiveMdiChild); };
             }
         }
@@ -137,12 +149,11 @@ namespace CYRETOR
             if (c is DevExpress.XtraGrid.GridControl gc)
             {
                 foreach (var v in gc.ViewCollection)
-                    if (v is DevExpress.XtraGrid.Views.Grid.GridView gv && 적용된뷰.Add(gv))
+                    if (v is DevExpress.XtraGrid.Views.Grid.GridView gv && 처음(gv))
                         gv.PopupMenuShowing += GridView_PopupMenuShowing;
             }
-            if (!적용된뷰.Contains(c))
+            if (처음(c))
             {
-                적용된뷰.Add(c);
                 c.ControlAdded += (s, e) => ApplyTree(e.Control);
             }
             foreach (Control ch in c.Controls) ApplyTree(ch);

@@ -23,19 +23,42 @@ namespace FINAL
 			jm = _jm;
 		}
 
+		private HAVE _빈보유;
 		/// <summary>
-		/// FINAL 계좌에서 이 종목의 보유 (없으면 null).
+		/// FINAL 계좌에서 이 종목의 보유. 보유가 없으면 수량 0 인 이 종목 전용 HAVE (null 이 아님).
 		/// </summary>
-		public HAVE have => OBVORO.보유찾기(jm.종목코드);
+		public HAVE have
+		{
+			get
+			{
+				HAVE h = OBVORO.cACC != null ? OBVORO.보유찾기(jm.종목코드) : null;
+				if (h != null) return h;
+				if (_빈보유 == null) _빈보유 = new HAVE(jm);
+				return _빈보유;
+			}
+		}
 
 		// ---- 개별 매매 옵션 ----
+		private long? _msAmount;
 		/// <summary>
-		/// 1회 매수금액 (만원)
+		/// 1회 매수금액 (만원) — 따로 정하지 않으면 전체 설정(MyGlobal.MsAmount)을 따른다.
 		/// </summary>
-		public long MsAmount = MyGlobal.MsAmount;
+		public long MsAmount
+		{
+			get => _msAmount ?? MyGlobal.MsAmount;
+			set => _msAmount = value;
+		}
 		public bool isAutoMs = true;
 		public bool isAutoMd = true;
-		public double StopLossRate = MyGlobal.StopLossRate;
+		private double? _stopLossRate;
+		/// <summary>
+		/// 손절 허용치(%) — 따로 정하지 않으면 전체 설정(MyGlobal.StopLossRate)을 따른다.
+		/// </summary>
+		public double StopLossRate
+		{
+			get => _stopLossRate ?? MyGlobal.StopLossRate;
+			set => _stopLossRate = value;
+		}
 
 		// ---- 수동 매수 (후보 그리드) ----
 		public long manualBuyPrice;

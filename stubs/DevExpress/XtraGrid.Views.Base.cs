@@ -597,7 +597,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 focusedRow = newFocus;
                 bool objChanged = focusedKey == null || newFocus < 0 || !Equals(RowKey(list[rows[newFocus]]), focusedKey);
-                if (objChanged || newFocus != prevFocus) OnFocusedRowChangedCore(prevFocus, newFocus, objChanged);
+                // A re-sort that only moves the focused row keeps it focused without an event.
+                if (objChanged) OnFocusedRowChangedCore(prevFocus, newFocus, true);
             }
             OnRowsRebuilt();
         }

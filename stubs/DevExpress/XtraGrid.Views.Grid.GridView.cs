@@ -463,8 +463,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var ir = new Rectangle(l.filterRow.X, l.filterRow.Y, l.indicator, l.filterRow.Height);
                 g.FillRectangle(cache.GetSolidBrush(HeaderAppearance(null).BackColor), ir);
-                using (var f = new Font(RowFont.FontFamily, Math.Max(6f, RowFont.Size - 1)))
-                    TextRenderer.DrawText(g, "🔍", f, ir, Color.Gray, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                // A small magnifier marks the filter row.
+                int cx = ir.X + ir.Width / 2 - 2, cy = ir.Y + ir.Height / 2 - 2;
+                var pen = cache.GetPen(Color.Gray);
+                g.DrawEllipse(pen, cx - 3, cy - 3, 6, 6);
+                g.DrawLine(pen, cx + 2, cy + 2, cx + 5, cy + 5);
             }
             for (int i = 0; i < l.cols.Count; i++)
             {

@@ -14,3 +14,4 @@ python3 "$here/shim/rename_sym.py" "$tmp/libxingAPI.so" _ETK_SetMainWnd_4 _ETK_S
 cp "$tmp/libxingAPI.so" "$out/libxingAPI.so"
 cp "$here"/Res/*.res "$out/Res/"
 cp "$here"/data/*.txt "$out/XingData/"
+cp "$here/XingApiLib.dll.config" "$out/"

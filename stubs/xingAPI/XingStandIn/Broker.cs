@@ -27,6 +27,7 @@ namespace XingStandIn
         public List<AccountRow> AccountRows;
         public Market Market;
         public Orders Orders;
+        public News News;
 
         /// <summary>Unmanaged blocks of each request id, freed by ETK_ReleaseRequestData.</summary>
         private readonly Dictionary<int, List<IntPtr>> _reqMem = new Dictionary<int, List<IntPtr>>();
@@ -44,6 +45,7 @@ namespace XingStandIn
             (Users, AccountRows) = DataFiles.LoadAccounts();
             Market = new Market(DataFiles.LoadStocks(), this);
             Orders = new Orders(this);
+            News = new News(this);
             _worker.Every(250, Tick);
         }
 
@@ -308,6 +310,7 @@ namespace XingStandIn
             if (!IsConnected) return;
             Market.Step();
             Orders.Match();
+            News.Step();
         }
     }
 

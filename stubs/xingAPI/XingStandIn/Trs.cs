@@ -47,7 +47,7 @@ namespace XingStandIn
                 case "CSPAT00801": return Order(b, tr, i, 2);
                 case "t8410": return T8410(b, i);
                 case "t8412": return T8412(b, i);
-                case "t3102": return T3102(i);
+                case "t3102": return T3102(b, i);
                 default: return null;
             }
         }
@@ -293,23 +293,18 @@ namespace XingStandIn
             return r;
         }
 
-        // ── t3102 뉴스본문 (XingData/news.txt: realkey|title|body, body lines split by "\n") ──
-        private static TrReply T3102(Rec i)
+        // ── t3102 뉴스본문 (the body of a news item sent on NWS) ──
+        private static TrReply T3102(Broker b, Rec i)
         {
-            string key = i.S("sNewsno");
-            string[] row = null;
-            string path = Path.Combine(DataFiles.DataDir, "news.txt");
-            if (File.Exists(path))
-                row = File.ReadAllLines(path, Encoding.UTF8).Where(l => !l.StartsWith("#")).Select(l => l.Split('|'))
-                    .FirstOrDefault(p => p.Length >= 3 && p[0].Trim() == key);
-            if (row == null) return TrReply.Error("00707", "조회할 자료가 없습니다.");
+            NewsItem n = b.News.Find(i.S("sNewsno"));
+            if (n == null) return TrReply.Error("00707", "조회할 자료가 없습니다.");
             var r = new TrReply();
-            r.Add("t3102OutBlock", new Rec { ["sJongcode"] = "" });
+            r.Add("t3102OutBlock", new Rec { ["sJongcode"] = n.Codes });
             ResBlockDef body = ResCatalog.Get("t3102")?.BlockMap.TryGetValue("t3102OutBlock1", out ResBlockDef bd) == true ? bd : null;
             int width = body?.FieldMap.TryGetValue("sBody", out ResFieldDef f) == true ? f.ByteSize : 100;
-            foreach (string line in row[2].Split(new[] { "\\n" }, StringSplitOptions.None))
+            foreach (string line in n.Body.Split(new[] { "\\n" }, StringSplitOptions.None))
                 foreach (string piece in SplitBytes(line, width)) r.Add("t3102OutBlock1", new Rec { ["sBody"] = piece });
-            r.Add("t3102OutBlock2", new Rec { ["sTitle"] = row[1].Trim() });
+            r.Add("t3102OutBlock2", new Rec { ["sTitle"] = n.Title });
             return r;
         }
 

@@ -11,7 +11,7 @@ namespace CYRETOR.Trade.Ranking
 {
     public static class ClientUsaKor
     {
-        static IPAddress ipAddress = IPAddress.Parse("203.0.113.10");
+        static IPAddress ipAddress = IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["ServerHost"] ?? "203.0.113.10");
         static int port = 5123;
         static TcpClient client = null;
 

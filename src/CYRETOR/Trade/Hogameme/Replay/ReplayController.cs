@@ -9,7 +9,7 @@ namespace CYRETOR.Trade.Hogameme.Replay
 {
     public static class ReplayController
     {
-        public const string DefaultReplayHost = "203.0.113.50";
+        public static readonly string DefaultReplayHost = System.Configuration.ConfigurationManager.AppSettings["ServerHost"] ?? "203.0.113.50";
         public const int DefaultReplayPort = 9301;
 
         /// <summary>
