@@ -44,11 +44,8 @@ namespace FINAL
 			MyGlobal.봉마지막시간 = MyGlobal.장종료시각;
 
 			// 계좌 콤보: FINAL 모듈에 지정된 계좌
-			if (MyGlobal.accList == null)
-			{
-				MyGlobal.accList = new List<ACCOUNT>();
-				if (OBVORO.cACC != null) MyGlobal.accList.Add(OBVORO.cACC);
-			}
+			MyGlobal.accList = new List<ACCOUNT>();
+			if (OBVORO.cACC != null) MyGlobal.accList.Add(OBVORO.cACC);
 
 			FinalEngine.Init();
 
