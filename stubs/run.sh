@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts the program under Mono (with Xvfb when no DISPLAY is set).
+# Starts the stand-in ranking server (stubs/RankingServer) and the program under Mono (with Xvfb when no DISPLAY is set).
+# The xingAPI stand-in (libxingAPI.so + XingStandIn.dll) is loaded by the program itself from its folder.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 [ -f src/bin/Debug/net48/CYRETOR.exe ] || bash stubs/build.sh
@@ -8,5 +9,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:${XVFB_DISPLAY:-77}
   pgrep -f "Xvfb $DISPLAY" >/dev/null || { Xvfb "$DISPLAY" -screen 0 1920x1080x24 >/dev/null 2>&1 & sleep 1; }
 fi
+srv=stubs/RankingServer/bin/Debug/net48
+pgrep -f "RankingServer.exe" >/dev/null || { (cd $srv && mono RankingServer.exe >/tmp/rankingserver.log 2>&1 &); sleep 1; }
 cd src/bin/Debug/net48
 exec mono CYRETOR.exe "$@"

@@ -806,8 +806,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>List box with the editors' Appearance and border style.</summary>
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
+
         AppearanceObject appearance;
         BorderStyles borderStyle;
 

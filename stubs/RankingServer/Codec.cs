@@ -118,7 +118,7 @@ namespace RankingServerStandIn
         //   (text yyyy-MM-dd HH:mm:ss or yyyyMMdd).
         // Data files keep the fields as text in the same order, so a record goes file ⇄ wire with one spec.
 
-        public static void WriteFields(Body w, string spec, string[] f)
+        public static Body WriteFields(Body w, string spec, string[] f)
         {
             for (int i = 0; i < spec.Length; i++)
             {
@@ -137,6 +137,7 @@ namespace RankingServerStandIn
                     default: throw new ArgumentException("spec " + spec);
                 }
             }
+            return w;
         }
 
         public static string[] ReadFields(Reader r, string spec)

@@ -1,8 +1,10 @@
 #!/usr/bin/env bash
 # Stand-in for xingAPI.dll (not the vendor's code): builds the native shim libxingAPI.so into the given
 # folder (e.g. the one holding CYRETOR.exe) and copies the stand-in's data next to it:
-#   <outdir>/libxingAPI.so, <outdir>/Res/*.res (TR layouts), <outdir>/XingData/*.txt (accounts, stocks, news).
-# XingStandIn.dll itself is built by the solution (stubs/xingAPI/XingStandIn/XingStandIn.csproj).
+#   <outdir>/libxingAPI.so, <outdir>/Res/*.res (TR layouts), <outdir>/XingData/*.txt (accounts, stocks, news),
+#   <outdir>/XingApiLib.dll.config (Mono dllmaps for XingApiLib's imports of xingAPI.dll and user32!PostMessage).
+# XingStandIn.dll itself is built by XingStandIn/XingStandIn.csproj, which also runs this script and hands
+# the files above to the projects that reference it.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 out="${1:?usage: build.sh <outdir>}"

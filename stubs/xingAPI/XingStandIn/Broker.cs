@@ -33,15 +33,16 @@ namespace XingStandIn
         private readonly Dictionary<int, List<IntPtr>> _reqMem = new Dictionary<int, List<IntPtr>>();
         /// <summary>MSG_PACKET → its text block, freed by ETK_ReleaseMessageData.</summary>
         private readonly Dictionary<IntPtr, IntPtr> _msgMem = new Dictionary<IntPtr, IntPtr>();
-        /// <summary>Blocks no release call covers (login strings, real-time packets): freed a while after posting.</summary>
+        /// <summary>Blocks no release call covers (login strings, real-time packets): freed a minute after posting.</summary>
         private readonly Queue<(DateTime at, IntPtr p)> _lateFree = new Queue<(DateTime, IntPtr)>();
         /// <summary>(TR, key) → windows that advised it; key "" = every key (order events).</summary>
         private readonly Dictionary<(string tr, string key), HashSet<IntPtr>> _advised = new Dictionary<(string, string), HashSet<IntPtr>>();
 
-        private readonly Worker _worker = new Worker();
+        private readonly Worker _worker;
 
         private Broker()
         {
+            _worker = new Worker(FlushOutbox);
             (Users, AccountRows) = DataFiles.LoadAccounts();
             Market = new Market(DataFiles.LoadStocks(), this);
             Orders = new Orders(this);
@@ -162,7 +163,7 @@ namespace XingStandIn
             TrReply reply = null;
             if (layout != null)
             {
-                try { reply = Trs.Handle(this, tr, Codec2.Decode(layout, data)); }
+                try { reply = Trs.Handle(this, tr, RecordCodec.Decode(layout, data)); }
                 catch (Exception ex) { reply = TrReply.Error("99999", "처리 중 오류: " + ex.Message); }
             }
             if (reply == null)
@@ -289,19 +290,33 @@ namespace XingStandIn
                 if (_advised.TryGetValue((tr, key ?? ""), out var a)) targets.AddRange(a);
                 if (!string.IsNullOrEmpty(key) && _advised.TryGetValue((tr, ""), out var b)) targets.AddRange(b);
             }
-            byte[] bytes = Codec2.Encode(blk, values);
+            byte[] bytes = RecordCodec.Encode(blk, values);
             foreach (IntPtr h in targets.Distinct())
             {
                 IntPtr[] p = Packets.Real(tr, key, bytes);
                 FreeLater(p[0]); FreeLater(p[1]);
-                WinMsg.Post(h, _msgBase + WinMsg.RECEIVE_REAL_DATA, IntPtr.Zero, p[0]);
+                int msg = _msgBase + WinMsg.RECEIVE_REAL_DATA;
+                lock (_outbox) _outbox.Enqueue(() => WinMsg.Post(h, msg, IntPtr.Zero, p[0]));
+            }
+        }
+
+        /// <summary>Real-time posts wait here until the worker has let go of every lock (see Worker's flush).</summary>
+        private readonly Queue<Action> _outbox = new Queue<Action>();
+
+        private void FlushOutbox()
+        {
+            while (true)
+            {
+                Action a;
+                lock (_outbox) { if (_outbox.Count == 0) return; a = _outbox.Dequeue(); }
+                a();
             }
         }
 
         /// <summary>Runs a on the worker after what it is doing now (e.g. order events after the order's reply).</summary>
         public void Later(Action a) => _worker.After(0, a);
 
-        private void FreeLater(IntPtr p) { lock (_lateFree) _lateFree.Enqueue((DateTime.UtcNow.AddSeconds(30), p)); }
+        private void FreeLater(IntPtr p) { lock (_lateFree) _lateFree.Enqueue((DateTime.UtcNow.AddSeconds(60), p)); }
 
         private void Tick()
         {
@@ -320,8 +335,11 @@ namespace XingStandIn
         private readonly List<(DateTime at, long seq, Action a)> _q = new List<(DateTime, long, Action)>();
         private long _seq;
 
-        public Worker()
+        private readonly Action _afterEach;
+
+        public Worker(Action afterEach)
         {
+            _afterEach = afterEach;
             new Thread(Run) { IsBackground = true, Name = "xingAPI stand-in" }.Start();
         }
 
@@ -355,7 +373,7 @@ namespace XingStandIn
                     a = _q[0].a;
                     _q.RemoveAt(0);
                 }
-                try { a(); }
+                try { a(); _afterEach?.Invoke(); }
                 catch (Exception ex) { Console.Error.WriteLine("[xingAPI stand-in] " + ex); }
             }
         }

@@ -105,7 +105,7 @@ namespace XingStandIn
     }
 
     /// <summary>Packs records into the fixed-width CP949 text of a layout block, and reads input blocks back.</summary>
-    internal static class Codec2
+    internal static class RecordCodec
     {
         public static byte[] Encode(ResBlockDef blk, Rec rec)
         {

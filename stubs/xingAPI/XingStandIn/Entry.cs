@@ -59,12 +59,8 @@ namespace XingStandIn
         /// <summary>An ANSI argument as the runtime marshalled it (Mono: UTF-8).</summary>
         private static string Str(long p) => p == 0 ? "" : (Marshal.PtrToStringAnsi(P(p)) ?? "");
 
-        /// <summary>A real-time key: keyLen bytes (CP949 count), read no further than the terminating NUL.</summary>
-        private static string KeyStr(long p, int len)
-        {
-            string s = Str(p);
-            return s.Trim();
-        }
+        /// <summary>A real-time key as passed (the runtime NUL-terminates it; keyLen only repeats its byte count).</summary>
+        private static string KeyStr(long p, int len) => Str(p).Trim();
 
         /// <summary>Writes s NUL-terminated into the caller's buffer of size bytes (ANSI as the runtime reads it back).</summary>
         private static bool Put(long buf, int size, string s)

@@ -16,6 +16,8 @@ namespace XingStandIn
     internal sealed class TrReply
     {
         public bool IsError;
+        /// <summary>The request asked comp_yn=Y: occurs blocks go out compressed (see Codec), for RawQuery.Decompress.</summary>
+        public bool Compressed;
         public string Code = "00000", Message = "조회가 완료되었습니다.";
         public readonly Dictionary<string, List<Rec>> Blocks = new Dictionary<string, List<Rec>>(StringComparer.OrdinalIgnoreCase);
 
@@ -28,13 +30,14 @@ namespace XingStandIn
 
     internal static class Trs
     {
-        /// <summary>
-        /// TRs whose reply is one packet of all blocks back to back with no occurs count: RankingHandlers
-        /// reads t3102 straight from the packet (first block, body records, title block last).
-        /// </summary>
-        private static readonly HashSet<string> OnePacketNoCount = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "t3102" };
-
         public static TrReply Handle(Broker b, string tr, Rec i)
+        {
+            TrReply r = Answer(b, tr, i);
+            if (r != null) r.Compressed = i.S("comp_yn").Equals("Y", StringComparison.OrdinalIgnoreCase);
+            return r;
+        }
+
+        private static TrReply Answer(Broker b, string tr, Rec i)
         {
             switch (tr)
             {
@@ -55,7 +58,7 @@ namespace XingStandIn
         /// <summary>(block name for the packet, bytes) in send order.</summary>
         public static IEnumerable<(string, byte[])> Layout(ResLayout layout, TrReply reply)
         {
-            bool perBlock = layout.HeadType == 'A' && !OnePacketNoCount.Contains(layout.TrCode);
+            bool perBlock = layout.HeadType == 'A';
             var all = new List<byte>();
             foreach (ResBlockDef blk in layout.OutputBlocks)
             {
@@ -64,13 +67,13 @@ namespace XingStandIn
                 if (!blk.IsOccurs && rows.Count == 0) rows.Add(new Rec());
                 if (!blk.IsOccurs && rows.Count > 1) rows = rows.Take(1).ToList();
                 var bytes = new List<byte>();
-                if (blk.IsOccurs && !perBlock && !OnePacketNoCount.Contains(layout.TrCode))
+                if (blk.IsOccurs && !perBlock)
                     bytes.AddRange(Encoding.ASCII.GetBytes(rows.Count.ToString("D5")));
-                foreach (Rec r in rows) bytes.AddRange(Codec2.Encode(blk, r));
-                if (perBlock) yield return (blk.Name, bytes.ToArray());
+                foreach (Rec r in rows) bytes.AddRange(RecordCodec.Encode(blk, r));
+                if (perBlock) yield return (blk.Name, blk.IsOccurs && reply.Compressed ? Codec.Compress(bytes.ToArray()) : bytes.ToArray());
                 else all.AddRange(bytes);
             }
-            if (!perBlock) yield return (OnePacketNoCount.Contains(layout.TrCode) ? layout.LastOutputBlock?.Name ?? "" : "", all.ToArray());
+            if (!perBlock) yield return ("", all.ToArray());
         }
 
         private static string Today => DateTime.Now.ToString("yyyyMMdd");

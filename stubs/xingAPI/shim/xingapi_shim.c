@@ -7,6 +7,10 @@
  *  - Every ETK_* call goes to the managed stand-in XingStandIn.dll (next to this .so), static method
  *    XingStandIn.Entry.Call(int fn, long a0..a6) through Mono's embedding API. Strings travel as
  *    pointers; the managed side reads and writes them.
+ *  - These functions run inside a P/Invoke, where Mono has put the thread in GC-safe ("blocking") mode;
+ *    calling the runtime from there aborts ("Cannot transition thread ... from STATE_BLOCKING"). Each call
+ *    is therefore wrapped in mono_threads_attach_coop / mono_threads_detach_coop, which switch the thread to
+ *    GC-unsafe mode (attaching it first if it is a foreign thread) and back.
  * `_ETK_SetMainWnd@4` can't be named in C/ld ('@' means a symbol version), so the function is linked
  * as `_ETK_SetMainWnd_4` and build.sh renames it in the .dynsym (shim/rename_sym.py).
  */
@@ -21,7 +25,9 @@ typedef void *P;
 typedef long long LL;
 
 static P (*m_get_root_domain)(void);
-static P (*m_thread_attach)(P);
+static P (*m_domain_get)(void);
+static P (*m_attach_coop)(P, void **);
+static void (*m_detach_coop)(P, void **);
 static P (*m_domain_assembly_open)(P, const char *);
 static P (*m_assembly_get_image)(P);
 static P (*m_class_from_name)(P, const char *, const char *);
@@ -38,7 +44,9 @@ static int load_syms(void)
 {
     if (m_runtime_invoke) return 1;
     m_get_root_domain = dlsym(RTLD_DEFAULT, "mono_get_root_domain");
-    m_thread_attach = dlsym(RTLD_DEFAULT, "mono_thread_attach");
+    m_domain_get = dlsym(RTLD_DEFAULT, "mono_domain_get");
+    m_attach_coop = dlsym(RTLD_DEFAULT, "mono_threads_attach_coop");
+    m_detach_coop = dlsym(RTLD_DEFAULT, "mono_threads_detach_coop");
     m_domain_assembly_open = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
     m_assembly_get_image = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
     m_class_from_name = dlsym(RTLD_DEFAULT, "mono_class_from_name");
@@ -47,7 +55,7 @@ static int load_syms(void)
     m_object_to_string = dlsym(RTLD_DEFAULT, "mono_object_to_string");
     m_string_to_utf8 = dlsym(RTLD_DEFAULT, "mono_string_to_utf8");
     P ri = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    if (!m_get_root_domain || !m_thread_attach || !m_domain_assembly_open || !m_assembly_get_image ||
+    if (!m_get_root_domain || !m_attach_coop || !m_detach_coop || !m_domain_assembly_open || !m_assembly_get_image ||
         !m_class_from_name || !m_class_get_method_from_name || !m_object_unbox || !ri) {
         fprintf(stderr, "[xingAPI stand-in] Mono embedding API not found\n");
         return 0;
@@ -56,11 +64,16 @@ static int load_syms(void)
     return 1;
 }
 
+/* The caller's AppDomain (a P/Invoke from managed code), else the root domain: messages and calls stay in the domain that made them. */
+static P cur_domain(void)
+{
+    P d = m_domain_get ? m_domain_get() : 0;
+    return d ? d : m_get_root_domain();
+}
+
 static P find_method(const char *assembly, const char *ns, const char *cls, const char *name, int argc)
 {
-    P dom = m_get_root_domain();
-    m_thread_attach(dom);
-    P asm_ = m_domain_assembly_open(dom, assembly);
+    P asm_ = m_domain_assembly_open(cur_domain(), assembly);
     if (!asm_) { fprintf(stderr, "[xingAPI stand-in] can't open %s\n", assembly); return 0; }
     P klass = m_class_from_name(m_assembly_get_image(asm_), ns, cls);
     if (!klass) { fprintf(stderr, "[xingAPI stand-in] no class %s.%s\n", ns, cls); return 0; }
@@ -70,12 +83,18 @@ static P find_method(const char *assembly, const char *ns, const char *cls, cons
 }
 
 /* XingStandIn.dll sits in the same folder as this library. */
+static char path[4096] = "XingStandIn.dll";
+static P path_domain;
+
 static int init_call(void)
 {
-    if (call_method) return 1;
+    if (call_method) {
+        P d = cur_domain();
+        if (d != path_domain) { m_domain_assembly_open(d, path); path_domain = d; }
+        return 1;
+    }
     pthread_mutex_lock(&init_lock);
-    if (!call_method && load_syms()) {
-        char path[4096] = "XingStandIn.dll";
+    if (!call_method) {
         Dl_info info;
         if (dladdr((void *)&init_call, &info) && info.dli_fname) {
             const char *slash = strrchr(info.dli_fname, '/');
@@ -83,6 +102,7 @@ static int init_call(void)
                 snprintf(path, sizeof(path), "%.*s/XingStandIn.dll", (int)(slash - info.dli_fname), info.dli_fname);
         }
         call_method = find_method(path, "XingStandIn", "Entry", "Call", 8);
+        path_domain = cur_domain();
     }
     pthread_mutex_unlock(&init_lock);
     return call_method != 0;
@@ -100,13 +120,19 @@ static void report_exception(P exc)
 
 static LL call(int fn, LL a0, LL a1, LL a2, LL a3, LL a4, LL a5, LL a6)
 {
-    if (!init_call()) return 0;
-    m_thread_attach(m_get_root_domain());
-    void *args[8] = {&fn, &a0, &a1, &a2, &a3, &a4, &a5, &a6};
-    P exc = 0;
-    P r = m_runtime_invoke(call_method, 0, args, &exc);
-    if (exc) { report_exception(exc); return 0; }
-    return r ? *(LL *)m_object_unbox(r) : 0;
+    if (!load_syms()) return 0;
+    void *dummy;
+    P cookie = m_attach_coop(cur_domain(), &dummy);
+    LL result = 0;
+    if (init_call()) {
+        void *args[8] = {&fn, &a0, &a1, &a2, &a3, &a4, &a5, &a6};
+        P exc = 0;
+        P r = m_runtime_invoke(call_method, 0, args, &exc);
+        if (exc) report_exception(exc);
+        else if (r) result = *(LL *)m_object_unbox(r);
+    }
+    m_detach_coop(cookie, &dummy);
+    return result;
 }
 
 #define I(x) ((LL)(intptr_t)(x))
@@ -161,17 +187,22 @@ void ETK_UnAdviseLinkFromHTS(P hWnd) { call(F_UNADVISE_LINK, I(hWnd), 0, 0, 0, 0
 /* user32!PostMessage for Mono: queue the message on Mono's own window system. */
 int PostMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
 {
+    if (!load_syms()) return 0;
+    void *dummy;
+    P cookie = m_attach_coop(cur_domain(), &dummy);
+    int result = 0;
     if (!post_method) {
         pthread_mutex_lock(&init_lock);
-        if (!post_method && load_syms())
+        if (!post_method)
             post_method = find_method("System.Windows.Forms", "System.Windows.Forms", "XplatUI", "PostMessage", 4);
         pthread_mutex_unlock(&init_lock);
-        if (!post_method) return 0;
     }
-    m_thread_attach(m_get_root_domain());
-    void *args[4] = {&hWnd, &msg, &wParam, &lParam};
-    P exc = 0;
-    P r = m_runtime_invoke(post_method, 0, args, &exc);
-    if (exc) return 0;
-    return r ? *(unsigned char *)m_object_unbox(r) : 1;
+    if (post_method) {
+        void *args[4] = {&hWnd, &msg, &wParam, &lParam};
+        P exc = 0;
+        P r = m_runtime_invoke(post_method, 0, args, &exc);
+        result = exc ? 0 : r ? *(unsigned char *)m_object_unbox(r) : 1;
+    }
+    m_detach_coop(cookie, &dummy);
+    return result;
 }
