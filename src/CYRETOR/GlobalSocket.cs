@@ -278,11 +278,12 @@ namespace CYRETOR
             접속끊김팝업 = false;
             if (isConnect)
             {
-                // The disconnect notice is sent after isConnect is cleared. 메세지송신 checks only the
-                // socket, so it still goes out.
+                // The disconnect notice is sent after isConnect is cleared. It is written
+                // synchronously: 메세지송신's unawaited WriteAsync was still pending when the socket
+                // was closed below, so the notice never reached the server.
                 isConnect = false;
                 // 명시적 접속해제 패킷 송신 — 서버가 즉시 소켓을 제거하도록
-                메세지송신(GenBytes접속해제());
+                try { byte[] bye = GenBytes접속해제(); client.GetStream().Write(bye, 0, bye.Length); } catch { }
 
                 client.Close();
                 // The settings handler is detached only on this path. It is never attached again

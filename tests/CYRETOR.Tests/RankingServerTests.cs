@@ -112,6 +112,8 @@ namespace CYRETOR.Tests
         public void Theme_and_memo_edits_reach_the_server_and_come_back_after_a_restart()
         {
             var srv = Server(DataCopy());
+            var log = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            srv.Log = log.Enqueue;
             Environment.SetEnvironmentVariable(PortVar, srv.Port + "," + srv.UsaKorPort);
             try
             {
@@ -161,6 +163,9 @@ namespace CYRETOR.Tests
                     Wait(() => !Jm("005930").테마IDs.Contains(thema.ID), "테종삭제 with the theme");
                     GlobalSocket.연결정상해제();
                 });
+                // Each close told the server (접속해제) before the socket went.
+                Thread.Sleep(300);
+                Assert.Equal(2, log.Count(l => l.EndsWith(" 접속해제")));
             }
             finally { srv.Stop(); }
         }
