@@ -107,7 +107,8 @@ namespace RankingServerStandIn
             try { usaListener?.Stop(); } catch { }
             Client[] all;
             lock (clients) { all = clients.ToArray(); clients.Clear(); }
-            foreach (var c in all) try { c.Tcp.Close(); } catch { }
+            // Tells GlobalSocket the server is going (its 접속해제 case), then closes.
+            foreach (var c in all) { Send(c, new Codec.Body("접속해제")); try { c.Tcp.Close(); } catch { } }
             timer?.Join(2000);
         }
 
@@ -867,6 +868,11 @@ namespace RankingServerStandIn
             {
                 c.Pushed = true;
                 foreach (var h in store.Rows("final/hubo.txt")) Send(c, Codec.WriteFields(new Codec.Body("파널후보"), "cbs", h));
+                // 파널수정: today's scheduled adjusted-price stocks (final/splits.txt rows of kind 1 dated today).
+                var due = store.Rows("final/splits.txt").Where(x => store.Field(x, 3) == "1" && Codec.ToDate(store.Field(x, 1)) == DateTime.Today).ToList();
+                b = new Codec.Body("파널수정").I32(due.Count);
+                foreach (var x in due) b.Code(x[0]);
+                Send(c, b);
             }
         }
 
