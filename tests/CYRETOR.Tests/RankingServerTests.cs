@@ -157,6 +157,9 @@ namespace CYRETOR.Tests
                     Wait(() => Jm("005930").ranking.memoRank == "등급 메모", "메모랭크 after restart");
                     Assert.Equal("S", Jm("005930").ranking.rank);
                     Wait(() => MYSQL.notice == "새 공지", "메인공지 after restart");
+                    // Clear-all is asked as 전삭메랭 and comes back as 전삭메렝, the spelling GlobalSocket handles.
+                    GlobalSocket.랭크메모전체삭제요청보내기();
+                    Wait(() => Jm("000660").ranking.rank == "" && Jm("005930").ranking.memoRank == "", "전삭메렝");
 
                     Assert.Equal(1, MYSQL.테마삭제(thema.ID.ToString()));
                     Wait(() => MYSQL.GetThemaDt().FindByid(thema.ID) == null, "테마삭제 back");
