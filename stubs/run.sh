@@ -10,6 +10,6 @@ if [ -z "${DISPLAY:-}" ]; then
   pgrep -f "Xvfb $DISPLAY" >/dev/null || { Xvfb "$DISPLAY" -screen 0 1920x1080x24 >/dev/null 2>&1 & sleep 1; }
 fi
 srv=stubs/RankingServer/bin/Debug/net48
-pgrep -f "RankingServer.exe" >/dev/null || { (cd $srv && mono RankingServer.exe >/tmp/rankingserver.log 2>&1 &); sleep 1; }
+(exec 3<>/dev/tcp/127.0.0.1/39175) 2>/dev/null || { (cd $srv && mono RankingServer.exe >/tmp/rankingserver.log 2>&1 &); sleep 1; }
 cd src/bin/Debug/net48
 exec mono CYRETOR.exe "$@"
