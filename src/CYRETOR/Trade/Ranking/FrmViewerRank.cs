@@ -73,10 +73,10 @@ namespace CYRETOR.Trade.Ranking
         GridColumn 헤더우클릭컬럼 = null;
 
         /// <summary>
-        /// Starts as an empty string rather than null, so string comparisons and concatenation need
-        /// no null check before it is first set.
+        /// Starts as "---" (as in FrmViewerRank2): SortUp replaces it inside memos, and an empty
+        /// string cannot be replaced.
         /// </summary>
-        string seletedThemaName = "";
+        string seletedThemaName = "---";
         /// <summary>
         /// Created once per form and reused by the drawing code, so no new GDI pen is built on each
         /// paint. Width is 2 pixels. The Pen and the Font below both implement IDisposable and hold
