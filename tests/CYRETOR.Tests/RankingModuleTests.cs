@@ -211,5 +211,33 @@ namespace CYRETOR.Tests
                 host.Dispose();
             });
         }
+            [Fact]
+        public void A_first_buy_fill_in_the_ranking_account_opens_the_exit_popup_when_enabled()
+        {
+            Isolated.Run(() =>
+            {
+                var jms = Market(210);
+                var f = Open(out FrmViwer host);
+                var acc = GlobaObvoro.GetAcc("55501234501");
+                bool Popup() => Application.OpenForms.Cast<Form>().Any(x => x is FrmNewBuyChungsan);
+                void Fill(JM jm, long qty)
+                {
+                    // what ClassLS does with an SC1: the account's holdings first, then the event
+                    var p = new SC1Packet { accNo = acc.계좌번호, 종목코드 = jm.종목코드, 매도수구분 = "2", 주문번호 = "1", 주문수량 = qty, 체결수량 = qty, 주문가격 = 10000, 체결가격 = 10000 };
+                    typeof(ClassLS).GetMethod("체결반영", Any).Invoke(null, new object[] { acc, p });
+                    GlobalSise.RaiseSC1(p);
+                    Application.DoEvents();
+                }
+                MySetting.팝업_신규매수청산 = false;
+                Fill(jms[1], 10);
+                Assert.False(Popup());
+                MySetting.팝업_신규매수청산 = true;
+                Fill(jms[1], 5);   // adds to a position: not new
+                Assert.False(Popup());
+                Fill(jms[2], 10);
+                Assert.True(Popup());
+                host.Dispose();
+            });
+        }
     }
 }
