@@ -239,5 +239,25 @@ namespace CYRETOR.Tests
                 host.Dispose();
             });
         }
+            [Fact]
+        public void User_close_hides_and_saves_while_shutdown_close_stops_the_timers()
+        {
+            Isolated.Run(() =>
+            {
+                Market(210);
+                var f = Open(out FrmViwer host);
+                string acc = System.IO.Path.Combine(GlobalSetting.Ranking_DIR, "acc.txt");
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                f.Close();
+                Assert.False(f.IsDisposed || f.Visible);
+                Assert.True(System.IO.File.GetLastWriteTime(acc) >= before);
+
+                Bootstrap.IsShuttingDown = true;
+                f.Close();
+                Assert.True(f.IsDisposed);
+                Assert.All(new[] { "ti", "tiValueCnt", "tiHave", "tiTele" }, t => Assert.False(((System.Windows.Forms.Timer)Get(f, t)).Enabled));
+                host.Dispose();
+            });
+        }
     }
 }
