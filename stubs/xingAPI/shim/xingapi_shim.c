@@ -30,6 +30,7 @@ static P (*m_attach_coop)(P, void **);
 static void (*m_detach_coop)(P, void **);
 static P (*m_domain_assembly_open)(P, const char *);
 static P (*m_assembly_get_image)(P);
+static void (*m_image_addref)(P);
 static P (*m_class_from_name)(P, const char *, const char *);
 static P (*m_class_get_method_from_name)(P, const char *, int);
 static P (*m_runtime_invoke)(P, P, void **, P *);
@@ -49,13 +50,14 @@ static int load_syms(void)
     m_detach_coop = dlsym(RTLD_DEFAULT, "mono_threads_detach_coop");
     m_domain_assembly_open = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
     m_assembly_get_image = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
+    m_image_addref = dlsym(RTLD_DEFAULT, "mono_image_addref");
     m_class_from_name = dlsym(RTLD_DEFAULT, "mono_class_from_name");
     m_class_get_method_from_name = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
     m_object_unbox = dlsym(RTLD_DEFAULT, "mono_object_unbox");
     m_object_to_string = dlsym(RTLD_DEFAULT, "mono_object_to_string");
     m_string_to_utf8 = dlsym(RTLD_DEFAULT, "mono_string_to_utf8");
     P ri = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    if (!m_get_root_domain || !m_attach_coop || !m_detach_coop || !m_domain_assembly_open || !m_assembly_get_image ||
+    if (!m_get_root_domain || !m_attach_coop || !m_detach_coop || !m_domain_assembly_open || !m_assembly_get_image || !m_image_addref ||
         !m_class_from_name || !m_class_get_method_from_name || !m_object_unbox || !ri) {
         fprintf(stderr, "[xingAPI stand-in] Mono embedding API not found\n");
         return 0;
@@ -75,7 +77,11 @@ static P find_method(const char *assembly, const char *ns, const char *cls, cons
 {
     P asm_ = m_domain_assembly_open(cur_domain(), assembly);
     if (!asm_) { fprintf(stderr, "[xingAPI stand-in] can't open %s\n", assembly); return 0; }
-    P klass = m_class_from_name(m_assembly_get_image(asm_), ns, cls);
+    P image = m_assembly_get_image(asm_);
+    /* Keep the image (and so the method found in it) alive when the AppDomain that loaded it unloads:
+       the next domain loads the same image again (the tests run each case in a domain of its own). */
+    m_image_addref(image);
+    P klass = m_class_from_name(image, ns, cls);
     if (!klass) { fprintf(stderr, "[xingAPI stand-in] no class %s.%s\n", ns, cls); return 0; }
     P m = m_class_get_method_from_name(klass, name, argc);
     if (!m) fprintf(stderr, "[xingAPI stand-in] no method %s.%s.%s/%d\n", ns, cls, name, argc);
