@@ -55,6 +55,14 @@ namespace CYRETOR.Tests
             Assert.True(cond(), "timed out");
         }
 
+        /// <summary>Runs body, then closes the brokerage client, so that no thread of the domain is inside
+        /// the xingAPI shim when the domain unloads (the shim would swallow the unload's abort and the unload would hang).</summary>
+        static void WithClient(Action body)
+        {
+            try { body(); }
+            finally { ClassLS.client?.Dispose(); }
+        }
+
         static void Login()
         {
             Assert.True(ClassLS.연결및로그인(GlobalLsLogin.모의서버주소, 20001, false, "demo", "demo1234", "", out string msg), msg);
@@ -64,7 +72,7 @@ namespace CYRETOR.Tests
         [Fact]
         public void Refused_login_shows_the_brokerage_message_and_a_retry_logs_in()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true, "AUTOLOGIN=1", "ID=demo", "PW=wrong");
                 var shown = new List<string>();
@@ -80,12 +88,16 @@ namespace CYRETOR.Tests
                 Assert.True(Bootstrap.LoginDone);
                 Assert.Equal("demo", FINAL.MyGlobal.EbestLoginId);
                 Assert.False(ClassLS.실서버);
-            });
+                // MySetting reaches the logged-in client for the HTS link.
+                MySetting.Set_isFromHts(true);
+                MySetting.Set_isFromHts(false);
+            }));
         }
-            [Fact]
+
+        [Fact]
         public void Verification_marks_each_account_and_only_ticked_accounts_stay()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true);
                 Login();
@@ -113,13 +125,13 @@ namespace CYRETOR.Tests
                 Assert.Equal(new[] { Acc1 }, GlobaObvoro.계좌딕션.Keys);
                 Assert.Equal(Acc2, GlobalLsLogin.ExcludedAccounts);
                 Assert.Equal(100000000, GlobaObvoro.GetAcc(Acc1).Cash);
-            });
+            }));
         }
 
         [Fact]
         public void Stock_master_fills_jmDic_and_the_ranking_lists()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true);
                 Login();
@@ -135,13 +147,13 @@ namespace CYRETOR.Tests
                 Assert.False(RankingValue.GetJMDic().ContainsKey("069500"));
                 Assert.True(RankingValue.GetETFDic().ContainsKey("069500"));
                 Assert.Equal(1, raised);
-            });
+            }));
         }
 
         [Fact]
         public void Account_query_waits_for_the_master_then_loads_every_account()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true);
                 Login();
@@ -157,13 +169,13 @@ namespace CYRETOR.Tests
                 Assert.True(GlobaObvoro.IsLoaded0424(Acc2) && GlobaObvoro.IsLoaded0425(Acc1) && GlobaObvoro.IsLoaded0425(Acc2));
                 Assert.Equal(2, GlobaObvoro.GetAcc(Acc1).CntHave);
                 Assert.Equal(30000000, GlobaObvoro.GetAcc(Acc2).Cash);
-            });
+            }));
         }
 
         [Fact]
         public void EnvSetting_auto_login_and_auto_assign_hold_after_a_restart()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true);
                 GlobalLsLogin.LoginId = "demo";
@@ -179,8 +191,8 @@ namespace CYRETOR.Tests
                     Get<CheckBox>(f, "chkAutoAcc").Checked = true;
                     Get<Button>(f, "btnSave").PerformClick();
                 }
-            });
-            Isolated.Run(() =>
+            }));
+            Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(false);
                 int windows = 0;
@@ -190,7 +202,35 @@ namespace CYRETOR.Tests
                     Assert.Equal(DialogResult.OK, f.ShowDialog());
                 Assert.Equal(new[] { Acc1 }, GlobaObvoro.계좌딕션.Keys);
                 Assert.Equal(Acc1, GlobaObvoro.GetModuleAcc("Ranking").계좌번호);
-            });
+            }));
+        }
+
+        [Fact]
+        public void Without_auto_login_no_password_is_kept_and_the_next_start_asks()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                UseProfile(true);
+                GlobalLsLogin.AutoLogin = true;
+                GlobalLsLogin.LoginId = "demo";
+                GlobalLsLogin.LoginPw = "demo1234";
+                GlobalLsLogin.AcctPw = "0000";
+                using (var f = new FrmEnvSetting())
+                {
+                    f.Show();
+                    Get<CheckBox>(f, "chkAutoLogin").Checked = false;
+                    Get<Button>(f, "btnSave").PerformClick();
+                }
+            }));
+            Isolated.Run(() => WithClient(() =>
+            {
+                UseProfile(false);
+                var asked = new List<string>();
+                WhenShown("FrmLogin", f => { asked.Add(Get<Control>(f, "txtId").Text + "/" + Get<Control>(f, "txtPw").Text); f.Close(); },
+                    () => Assert.False(GlobalLsLogin.로그인()));
+                Assert.Equal(new[] { "demo/" }, asked);
+                Assert.Equal("", GlobalLsLogin.AcctPw);
+            }));
         }
 
         [Fact]
