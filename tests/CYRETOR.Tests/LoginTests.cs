@@ -139,7 +139,8 @@ namespace CYRETOR.Tests
                 GlobalSise.JmMasterLoaded += d => raised++;
                 ClassLS.종목마스터조회();
                 WaitFor(() => Bootstrap.JmMasterDone);
-                Assert.Equal(26, GlobalSise.jmDic.Count);
+                Assert.Equal(System.IO.File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XingData", "stocks.txt"))
+                    .Count(l => l.Length > 0 && l[0] != '#'), GlobalSise.jmDic.Count);
                 Assert.Equal("삼성전자", GlobalSise.jmDic["005930"].종목명);
                 Assert.Equal(71000, GlobalSise.jmDic["005930"].기준가);
                 Assert.True(GlobalSise.jmDic["005930"].상한가 > 71000);
