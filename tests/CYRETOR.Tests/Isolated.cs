@@ -4,7 +4,7 @@ namespace CYRETOR.Tests
 {
     /// <summary>
     /// The program keeps its start-up state in static classes (Bootstrap, GlobalSise …) that never reset,
-    /// so each test runs in a fresh AppDomain.
+    /// so each test runs in a fresh AppDomain. A failure inside comes back with its message and stack as text.
     /// </summary>
     internal static class Isolated
     {
@@ -12,8 +12,23 @@ namespace CYRETOR.Tests
         {
             var setup = AppDomain.CurrentDomain.SetupInformation;
             var domain = AppDomain.CreateDomain("test-" + Guid.NewGuid().ToString("N"), null, setup);
-            try { domain.DoCallBack(body); }
+            try
+            {
+                domain.DoCallBack(new Runner { Body = body }.Run);
+                if (domain.GetData("failure") is string failure) throw new Xunit.Sdk.XunitException(failure);
+            }
             finally { AppDomain.Unload(domain); }
+        }
+
+        [Serializable]
+        private class Runner
+        {
+            public CrossAppDomainDelegate Body;
+            public void Run()
+            {
+                try { Body(); }
+                catch (Exception e) { AppDomain.CurrentDomain.SetData("failure", e.ToString()); }
+            }
         }
     }
 }
