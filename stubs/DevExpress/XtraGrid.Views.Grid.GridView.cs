@@ -602,7 +602,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (var f = a.GetStringFormat())
             {
                 if (a.TextOptions.HAlignment == HorzAlignment.Default) f.Alignment = dflt == HorzAlignment.Far ? StringAlignment.Far : dflt == HorzAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
-                cache.Graphics.DrawString(text, a.Font, cache.GetSolidBrush(a.GetForeColor()), r, f);
+                // the ranking cells write "\n\r" for one line break
+                cache.Graphics.DrawString(text.Replace("\n\r", "\n"), a.Font, cache.GetSolidBrush(a.GetForeColor()), r, f);
             }
         }
 
