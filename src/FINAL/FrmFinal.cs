@@ -618,7 +618,7 @@ namespace FINAL
                 ACCOUNT cacc = OBVORO.cACC;
                 if (cacc == null)
                 {
-                    XtraMessageBox.Show("단타용 계좌가 지정되지 않았습니다. 계좌를 지정해주세요.", "오류");
+                    XtraMessageBox.Show("", "오류");
                     return;
                 }
 
@@ -819,7 +819,7 @@ namespace FINAL
                             ACCOUNT cacc = OBVORO.cACC;
                             if (cacc == null)
                             {
-                                XtraMessageBox.Show("단타용 계좌가 지정되지 않았습니다. 계좌를 지정해주세요.", "오류");
+                                XtraMessageBox.Show("", "오류");
                                 return;
                             }
 
