@@ -873,6 +873,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void OnFocusedRowChangedCore(int prev, int h, bool objectChanged)
         {
+            // The focused row is the current item of a BindingSource behind the grid, so detail lists bound through it follow.
+            if (list is BindingSource bs && h >= 0) { int src = GetDataSourceRowIndex(h); if (src >= 0 && src < bs.Count && bs.Position != src) bs.Position = src; }
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
             if (objectChanged) FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(h, GetRow(h)));
         }
