@@ -67,7 +67,7 @@ namespace CYRETOR.Trade.Ranking
         /// <summary>
         /// 색깔과 폰트 설정 동료 열
         /// </summary>
-        private static DevExpress.Utils.AppearanceObject Create동료Appear()
+        internal static DevExpress.Utils.AppearanceObject Create동료Appear()
         {
             // Shares font, white colour, top alignment and no-wrap with 외기Appear. Only the
             // horizontal alignment changes, to left.
@@ -78,7 +78,7 @@ namespace CYRETOR.Trade.Ranking
         /// <summary>
         /// 색깔과 폰트 설정
         /// </summary>
-        private static DevExpress.Utils.AppearanceObject Create외기Appear()
+        internal static DevExpress.Utils.AppearanceObject Create외기Appear()
         {
             DevExpress.Utils.AppearanceObject appear = new DevExpress.Utils.AppearanceObject();
             appear.Font = RankingValue.RankFont;
@@ -238,7 +238,7 @@ namespace CYRETOR.Trade.Ranking
         }
 
         // 누적/증감 한 줄 — "N억 (±M억)"
-        private static string 누적증감줄(long 누적주, long 증감주, double price)
+        internal static string 누적증감줄(long 누적주, long 증감주, double price)
         {
             // Share counts times price, divided by 1e8, give 억 units. For example, 1,234,500
             // shares at 10,000 won is 123.45, which prints as 123억. The change always carries a

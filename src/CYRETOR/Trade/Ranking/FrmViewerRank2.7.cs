@@ -17,35 +17,9 @@ namespace CYRETOR.Trade.Ranking
     /// </summary>
     public partial class FrmViewerRank2
     {
-        /// <summary>
-        /// 색깔과 폰트 설정 동료 열
-        /// </summary>
-        private static DevExpress.Utils.AppearanceObject Create동료Appear()
-        {
-            // Shares font, white colour, top alignment and no-wrap with 외기Appear. Only the
-            // horizontal alignment changes, to left.
-            var appear = Create외기Appear();
-            appear.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            return appear;
-        }
-        /// <summary>
-        /// 색깔과 폰트 설정
-        /// </summary>
-        private static DevExpress.Utils.AppearanceObject Create외기Appear()
-        {
-            DevExpress.Utils.AppearanceObject appear = new DevExpress.Utils.AppearanceObject();
-            appear.Font = RankingValue.RankFont;
-            appear.ForeColor = System.Drawing.Color.White;
-            appear.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            appear.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
-            // Every line is drawn into its own rectangle one line high, so wrapped text would
-            // spill into the next line's rectangle.
-            appear.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
-            appear.Options.UseFont = true;
-            appear.Options.UseForeColor = true;
-            appear.Options.UseTextOptions = true;
-            return appear;
-        }
+        // The cell appearances are FrmViewerRank's (the same ranking columns).
+        private static DevExpress.Utils.AppearanceObject Create동료Appear() => FrmViewerRank.Create동료Appear();
+        private static DevExpress.Utils.AppearanceObject Create외기Appear() => FrmViewerRank.Create외기Appear();
 
         #region 외부 종목선택 포커스 동기화
         // 외부에서 종목이 선택되면 같은 종목코드 행으로 포커스를 옮긴다.
@@ -157,9 +131,9 @@ namespace CYRETOR.Trade.Ranking
                     if (jm.수급수신시각 == DateTime.MinValue) return;
                     double price = jm.현재가;
                     if (jm.수급누적수신시각 != DateTime.MinValue)
-                        e.Value = 누적증감줄(jm.외인수급누적, jm.외인수급, price) + "\n" +
-                                  누적증감줄(jm.기관수급누적, jm.기관수급, price) + "\n" +
-                                  누적증감줄(jm.수급합계누적, jm.수급합계, price);
+                        e.Value = FrmViewerRank.누적증감줄(jm.외인수급누적, jm.외인수급, price) + "\n" +
+                                  FrmViewerRank.누적증감줄(jm.기관수급누적, jm.기관수급, price) + "\n" +
+                                  FrmViewerRank.누적증감줄(jm.수급합계누적, jm.수급합계, price);
                     else
                         e.Value = string.Format("{0:0}억\n", Math.Round(jm.외인수급 * price / 1e8)) +
                                   string.Format("{0:0}억\n", Math.Round(jm.기관수급 * price / 1e8)) +
@@ -188,17 +162,6 @@ namespace CYRETOR.Trade.Ranking
                 }
             }
             catch { }
-        }
-
-        // 누적/증감 한 줄 — "N억 (±M억)"
-        private static string 누적증감줄(long 누적주, long 증감주, double price)
-        {
-            // Share counts times price, divided by 1e8, give 억 units. For example, 1,234,500
-            // shares at 10,000 won is 123.45, which prints as 123억. The change always carries a
-            // sign, as in "123억 (-1억)". A change that rounds to zero uses the third section and
-            // prints "0억".
-            return string.Format("{0:0}억 ({1:+0;-0;0}억)",
-                Math.Round(누적주 * price / 1e8), Math.Round(증감주 * price / 1e8));
         }
 
         private static int 수급LineH(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
