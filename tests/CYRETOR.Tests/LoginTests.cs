@@ -14,10 +14,10 @@ namespace CYRETOR.Tests
     /// The real XingApiClient talks to the xingAPI stand-in (demo/demo1234; 55501234501 pw 0000, 55501234502 pw 1111).</summary>
     public class LoginTests
     {
-        const string Acc1 = "55501234501", Acc2 = "55501234502";
+        internal const string Acc1 = "55501234501", Acc2 = "55501234502";
 
         /// <summary>Settings go to a folder of this test run, not the user's; fresh=true empties it.</summary>
-        static void UseProfile(bool fresh, params string[] accountSetting)
+        internal static void UseProfile(bool fresh, params string[] accountSetting)
         {
             string dir = Path.Combine(Path.GetTempPath(), "cyretor-login-" + Process.GetCurrentProcess().Id);
             typeof(GlobalSetting).GetField("ProfileDir").SetValue(null, dir);
@@ -26,14 +26,14 @@ namespace CYRETOR.Tests
             if (accountSetting.Length > 0) File.WriteAllLines(Path.Combine(dir, "account_setting.ini"), accountSetting);
         }
 
-        static T Get<T>(object o, string name) =>
+        internal static T Get<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static void Call(object o, string method) =>
+        internal static void Call(object o, string method) =>
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
 
         /// <summary>While body runs, every open window named kind ("FrmLogin", "MessageBoxForm" …) is handed to act once.</summary>
-        static void WhenShown(string kind, Action<Form> act, Action body)
+        internal static void WhenShown(string kind, Action<Form> act, Action body)
         {
             var seen = new HashSet<Form>();
             using (var t = new Timer { Interval = 100 })
@@ -48,7 +48,7 @@ namespace CYRETOR.Tests
             }
         }
 
-        static void WaitFor(Func<bool> cond, int ms = 20000)
+        internal static void WaitFor(Func<bool> cond, int ms = 20000)
         {
             var sw = Stopwatch.StartNew();
             while (!cond() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -57,13 +57,13 @@ namespace CYRETOR.Tests
 
         /// <summary>Runs body, then closes the brokerage client, so that no thread of the domain is inside
         /// the xingAPI shim when the domain unloads (the shim would swallow the unload's abort and the unload would hang).</summary>
-        static void WithClient(Action body)
+        internal static void WithClient(Action body)
         {
             try { body(); }
             finally { ClassLS.client?.Dispose(); }
         }
 
-        static void Login()
+        internal static void Login()
         {
             Assert.True(ClassLS.연결및로그인(GlobalLsLogin.모의서버주소, 20001, false, "demo", "demo1234", "", out string msg), msg);
             ClassLS.계좌딕션채움();

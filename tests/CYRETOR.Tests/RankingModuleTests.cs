@@ -13,19 +13,19 @@ namespace CYRETOR.Tests
 {
     public class RankingModuleTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-        static object Get(object o, string name)
+        internal const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+        internal static object Get(object o, string name)
         {
             FieldInfo fi = o.GetType().GetField(name, Any);
             return fi != null ? fi.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o);
         }
-        static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
+        internal static void Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
 
         /// <summary>
         /// A market of n stocks at base 10,000 as the stock master leaves it (jmDic, RankingValue lists); even
         /// stocks have 1조 of market cap at the base price, odd ones 100억.
         /// </summary>
-        static List<JM> Market(int n)
+        internal static List<JM> Market(int n)
         {
             var list = new List<JM>();
             for (int i = 0; i < n; i++)
@@ -43,7 +43,7 @@ namespace CYRETOR.Tests
         }
 
         /// <summary>One trade and one quote at price, as ClassLS hands them over from the xingAPI feed.</summary>
-        static void Tick(JM jm, long price, long msCnt = 0, long mdCnt = 0, long qty = 10)
+        internal static void Tick(JM jm, long price, long msCnt = 0, long mdCnt = 0, long qty = 10)
         {
             GlobalSise.RaiseChegyul(new ChegyulPacket
             {
@@ -56,7 +56,7 @@ namespace CYRETOR.Tests
         }
 
         /// <summary>Opens Ranking as the host's button does (ready host, account assigned to Ranking).</summary>
-        static FrmViewerRank Open(out FrmViwer host)
+        internal static FrmViewerRank Open(out FrmViwer host)
         {
             Bootstrap.RequestAccountQuery();
             Bootstrap.MarkLoginDone();
@@ -72,14 +72,14 @@ namespace CYRETOR.Tests
             return f;
         }
 
-        static void Refresh(FrmViewerRank f)
+        internal static void Refresh(FrmViewerRank f)
         {
             Thread.Sleep(1100);   // the up grid re-ranks every secSortUp (1 s)
             Call(f, "Ti_Tick", null, EventArgs.Empty);
             Application.DoEvents();
         }
 
-        static List<string> Codes(GridView v, string field = "shcode") =>
+        internal static List<string> Codes(GridView v, string field = "shcode") =>
             Enumerable.Range(0, v.RowCount).Select(i => (string)v.GetRowCellValue(i, field)).ToList();
 
         [Fact]

@@ -19,9 +19,9 @@ namespace CYRETOR.Tests
     /// </summary>
     public class RankingServerTests
     {
-        const string PortVar = "CYRETOR_TEST_RANKING_PORT";
+        internal const string PortVar = "CYRETOR_TEST_RANKING_PORT";
 
-        static string DataCopy()
+        internal static string DataCopy()
         {
             string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             string dst = Path.Combine(Path.GetTempPath(), "rankdata-" + Guid.NewGuid().ToString("N"));
@@ -34,18 +34,18 @@ namespace CYRETOR.Tests
             return dst;
         }
 
-        static RankingServer Server(string dir, int port = 0)
+        internal static RankingServer Server(string dir, int port = 0)
         {
             var s = new RankingServer(dir) { Log = _ => { } };
             s.Start(port, 0);
             return s;
         }
 
-        static void Set(Type t, string field, object v) =>
+        internal static void Set(Type t, string field, object v) =>
             t.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, v);
 
         /// <summary>The start's order: stock master in jmDic, then GlobalSocket.서버연결 with the dump hook.</summary>
-        static void StartProgram(int port, int usaKorPort)
+        internal static void StartProgram(int port, int usaKorPort)
         {
             Set(typeof(GlobalSocket), "ipAddress", IPAddress.Loopback);
             Set(typeof(GlobalSocket), "port", port);
@@ -59,11 +59,11 @@ namespace CYRETOR.Tests
             Assert.True(GlobalSocket.서버연결());
         }
 
-        static string[][] Rows(string file) =>
+        internal static string[][] Rows(string file) =>
             File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", file))
                 .Where(l => l.Length > 0 && l[0] != '#').Select(l => l.Split('|')).ToArray();
 
-        static void Wait(Func<bool> done, string what, int ms = 15000)
+        internal static void Wait(Func<bool> done, string what, int ms = 15000)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
             while (!done())
@@ -73,9 +73,9 @@ namespace CYRETOR.Tests
             }
         }
 
-        static JM Jm(string code) => GlobalSise.jmDic[code];
-        static RANKDataSet.ViewThemaRow[] Views() => MYSQL.GetViewThemaDt().Rows.Cast<RANKDataSet.ViewThemaRow>().ToArray();
-        static RANKDataSet.themajongmokRow[] Members() => MYSQL.GetThemaJmDt().Rows.Cast<RANKDataSet.themajongmokRow>().ToArray();
+        internal static JM Jm(string code) => GlobalSise.jmDic[code];
+        internal static RANKDataSet.ViewThemaRow[] Views() => MYSQL.GetViewThemaDt().Rows.Cast<RANKDataSet.ViewThemaRow>().ToArray();
+        internal static RANKDataSet.themajongmokRow[] Members() => MYSQL.GetThemaJmDt().Rows.Cast<RANKDataSet.themajongmokRow>().ToArray();
 
         [Fact]
         public void Login_accepted_brings_the_dumps_then_the_cascade()
@@ -205,7 +205,7 @@ namespace CYRETOR.Tests
         }
 
         /// <summary>Bytes of one frame: "@#", the given length field, then the body.</summary>
-        static byte[] Frame(int length, string tag, params byte[][] parts)
+        internal static byte[] Frame(int length, string tag, params byte[][] parts)
         {
             var body = new MemoryStream();
             if (tag != null) body.Write(Encoding.Unicode.GetBytes(tag), 0, 8);
@@ -217,7 +217,7 @@ namespace CYRETOR.Tests
             return f.ToArray();
         }
 
-        static byte[] Text(string s) => Encoding.Unicode.GetBytes(s);
+        internal static byte[] Text(string s) => Encoding.Unicode.GetBytes(s);
 
         [Fact]
         public void Reader_framing_rules()
