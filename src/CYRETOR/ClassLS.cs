@@ -66,7 +66,10 @@ namespace CYRETOR
                             MyLog.WriteLoginLog("[xingAPI] " + _msg);
                             return false;
                         }
-                        if (!done.Wait(30000))
+                        // 수신 창이 이 스레드에 있으면(Mono) 응답은 이 스레드의 메시지 루프로 온다: 기다리며 메시지를 돌린다.
+                        var 시계 = System.Diagnostics.Stopwatch.StartNew();
+                        while (!done.Wait(15) && 시계.ElapsedMilliseconds < 30000) System.Windows.Forms.Application.DoEvents();
+                        if (!done.IsSet)
                         {
                             _msg = "로그인 응답 없음";
                             MyLog.WriteLoginLog("[xingAPI] " + _msg);

@@ -37,8 +37,22 @@ namespace XingApiLib
         public IntPtr MainWndHandle => _window?.Handle ?? IntPtr.Zero;
         public IntPtr LinkWndHandle => _linkWindow?.Handle ?? IntPtr.Zero;
 
+        // Mono: 두 수신 창이 이 클라이언트를 만든 스레드(UI 스레드)의 메시지 루프에 있다.
+        private readonly bool _onCallerThread;
+
         public XingApiClient()
         {
+            // Mono's X11 driver has one X connection: a second message loop takes the events the UI thread waits
+            // for. Under Mono both windows are therefore created on this (the UI) thread and use its loop.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                _onCallerThread = true;
+                _uiThread = Thread.CurrentThread;
+                _window = new MsgWindow(this);
+                _linkWindow = new LinkWindow(this);
+                return;
+            }
+
             // 메시지 윈도우를 STA 스레드에서 생성
             var ready = new ManualResetEventSlim(false);
             _uiThread = new Thread(() =>
@@ -406,7 +420,7 @@ namespace XingApiLib
                     _window.DestroyHandle();
                     // This runs inline on the window thread, so DestroyHandle happens on the
                     // owning thread before its loop ends.
-                    Application.ExitThread();
+                    if (!_onCallerThread) Application.ExitThread();
                 });
             }
             catch { }
@@ -414,12 +428,12 @@ namespace XingApiLib
             // 링크 수신 창은 자신의 스레드에서 핸들을 정리하고 메시지 루프를 끝낸다.
             try
             {
-                _linkWindow?.Quit();
+                if (_onCallerThread) _linkWindow?.DestroyHandle(); else _linkWindow?.Quit();
             }
             catch { }
 
             // 양쪽 스레드의 종료를 기다린다.
-            if (_uiThread != null && _uiThread.IsAlive) _uiThread.Join(3000);
+            if (!_onCallerThread && _uiThread != null && _uiThread.IsAlive) _uiThread.Join(3000);
             if (_linkThread != null && _linkThread.IsAlive) _linkThread.Join(1000);
 
             // 정적 RawQuery에 남은 로그 콜백 참조를 끊는다.

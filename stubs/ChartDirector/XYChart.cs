@@ -13,6 +13,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.IO;
+using System.Windows.Forms;
 
 namespace ChartDirector
 {
@@ -48,7 +49,19 @@ namespace ChartDirector
             }
         }
 
+        /// <summary>
+        /// Mono's GDI+ (libgdiplus) lays text out with Pango, which corrupts its heap when two threads draw text at
+        /// once, and the UI thread draws text all the time. A render asked for on another thread (the Hogameme
+        /// ChartRenderer runs in Task.Run) therefore runs on the UI thread, where the program's other text is drawn.
+        /// </summary>
         internal Bitmap RenderBitmap()
+        {
+            Form ui = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (ui != null && ui.IsHandleCreated && ui.InvokeRequired) return (Bitmap)ui.Invoke(new Func<Bitmap>(RenderHere));
+            return RenderHere();
+        }
+
+        private Bitmap RenderHere()
         {
             Prepare();
             var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height), PixelFormat.Format32bppArgb);

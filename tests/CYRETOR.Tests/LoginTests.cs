@@ -165,7 +165,8 @@ namespace CYRETOR.Tests
                 Bootstrap.MarkLoginDone();
                 Bootstrap.RequestAccountQuery();
                 ClassLS.종목마스터조회();
-                WaitFor(() => Bootstrap.AccountsLoaded, 30000);
+                // Bootstrap counts an account's pieces before GlobaObvoro raises their Loaded events: wait for both.
+                WaitFor(() => Bootstrap.AccountsLoaded && have.Count == 2 && GlobaObvoro.IsLoaded0425(Acc1) && GlobaObvoro.IsLoaded0425(Acc2), 30000);
                 Assert.Equal(2, have.Count);
                 Assert.True(GlobaObvoro.IsLoaded0424(Acc2) && GlobaObvoro.IsLoaded0425(Acc1) && GlobaObvoro.IsLoaded0425(Acc2));
                 Assert.Equal(2, GlobaObvoro.GetAcc(Acc1).CntHave);

@@ -2,8 +2,9 @@
  * Stand-in for xingAPI.dll (LS Securities' brokerage API) on Mono/Linux — not the vendor's code.
  *
  * libxingAPI.so exports the ETK_* functions XingApiLib/NativeMethods.cs binds (same names and
- * arguments; stdcall means nothing on x86-64) plus user32's PostMessage, which Mono lacks.
+ * arguments; stdcall means nothing on x86-64) plus the user32 functions the program imports, which Mono lacks.
  *  - PostMessage goes to System.Windows.Forms.XplatUI.PostMessage (Mono's window queue).
+ *  - The other user32 functions answer as Windows would with no other program running (end of file).
  *  - Every ETK_* call goes to the managed stand-in XingStandIn.dll (next to this .so), static method
  *    XingStandIn.Entry.Call(int fn, long a0..a6) through Mono's embedding API. Strings travel as
  *    pointers; the managed side reads and writes them.
@@ -212,3 +213,17 @@ int PostMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
     m_detach_coop(cookie, &dummy);
     return result;
 }
+
+/* Plain stand-ins for the rest of user32 the program imports (RankingValue, Ranking/OBVORO, FrmViwer, HealerLink).
+   No other program runs here: no window to find, nothing to enumerate or to send to; bringing the program's own
+   window forward and the message filter always succeed. */
+int SetForegroundWindow(intptr_t hWnd) { (void)hWnd; return 1; }
+int BringWindowToTop(intptr_t hWnd) { (void)hWnd; return 1; }
+intptr_t FindWindow(const char *cls, const char *name) { (void)cls; (void)name; return 0; }
+intptr_t SendMessage(intptr_t hWnd, unsigned msg, unsigned wParam, P lParam) { (void)hWnd; (void)msg; (void)wParam; (void)lParam; return 0; }
+intptr_t SendMessageTimeout(intptr_t hWnd, int msg, intptr_t wParam, P lParam, unsigned flags, unsigned timeout, intptr_t *result)
+{ (void)hWnd; (void)msg; (void)wParam; (void)lParam; (void)flags; (void)timeout; if (result) *result = 0; return 0; }
+int EnumWindows(P callback, intptr_t lParam) { (void)callback; (void)lParam; return 1; }
+unsigned GetWindowThreadProcessId(intptr_t hWnd, unsigned *pid) { (void)hWnd; if (pid) *pid = 0; return 0; }
+int ChangeWindowMessageFilterEx(intptr_t hWnd, unsigned msg, unsigned action, P filter)
+{ (void)hWnd; (void)msg; (void)action; (void)filter; return 1; }
