@@ -283,7 +283,12 @@ namespace CYRETOR
                 // was closed below, so the notice never reached the server.
                 isConnect = false;
                 // 명시적 접속해제 패킷 송신 — 서버가 즉시 소켓을 제거하도록
-                try { byte[] bye = GenBytes접속해제(); client.GetStream().Write(bye, 0, bye.Length); } catch { }
+                try
+                {
+                    byte[] bye = GenBytes접속해제();
+                    client.GetStream().Write(bye, 0, bye.Length);
+                }
+                catch { }
 
                 client.Close();
                 // The settings handler is detached only on this path. It is never attached again

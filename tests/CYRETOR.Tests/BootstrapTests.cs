@@ -77,20 +77,5 @@ namespace CYRETOR.Tests
             });
         }
 
-        [Fact]
-        public void Account_query_waits_for_the_stock_master_and_runs_once()
-        {
-            Isolated.Run(() =>
-            {
-                // With no accounts chosen, the query completes the gate as soon as it runs.
-                Bootstrap.RequestAccountQuery();
-                Assert.False(Bootstrap.AccountsLoaded);
-                Bootstrap.MarkLoginDone();
-                Assert.False(Bootstrap.AccountsLoaded);
-                Bootstrap.MarkJmMasterDone();
-                Assert.True(Bootstrap.AccountsLoaded);
-                Assert.Equal(0, Bootstrap.AccountsExpected);
-            });
-        }
     }
 }

@@ -88,9 +88,6 @@ namespace CYRETOR.Tests
                 Assert.True(Bootstrap.LoginDone);
                 Assert.Equal("demo", FINAL.MyGlobal.EbestLoginId);
                 Assert.False(ClassLS.실서버);
-                // MySetting reaches the logged-in client for the HTS link.
-                MySetting.Set_isFromHts(true);
-                MySetting.Set_isFromHts(false);
             }));
         }
 
@@ -171,6 +168,11 @@ namespace CYRETOR.Tests
                 Assert.True(GlobaObvoro.IsLoaded0424(Acc2) && GlobaObvoro.IsLoaded0425(Acc1) && GlobaObvoro.IsLoaded0425(Acc2));
                 Assert.Equal(2, GlobaObvoro.GetAcc(Acc1).CntHave);
                 Assert.Equal(30000000, GlobaObvoro.GetAcc(Acc2).Cash);
+                // The query runs once: asked again, no account is queried again.
+                Bootstrap.RequestAccountQuery();
+                var until = DateTime.Now.AddSeconds(3);
+                while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(2, have.Count);
             }));
         }
 

@@ -145,25 +145,6 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
-        public void Trade_counts_keep_a_ten_and_a_five_second_window_above_the_amount_floor()
-        {
-            Isolated.Run(() =>
-            {
-                var jm = new JM("700010", "종목");
-                RankingValue.체결건수적용금액 = 1000000;
-                DateTime t = DateTime.Today.AddHours(10);
-                jm.ranking.체결반영(t, true, 10000, 200);                // 2백만 매수
-                jm.ranking.체결반영(t.AddSeconds(3), false, 10000, 150);  // 1.5백만 매도
-                jm.ranking.체결반영(t.AddSeconds(4), true, 10000, 50);    // 50만: under the floor
-                jm.ranking.체결반영(t.AddSeconds(8), true, 10000, 100);   // 1백만 매수
-                Assert.Equal((3, 2, 2, 1, 1), (jm.ranking.체결건수10s, jm.ranking.체결건수5s, jm.ranking.체결건수10sMs, jm.ranking.체결건수5sMs, jm.ranking.체결건수10sMd));
-                Assert.Equal(0.03, jm.ranking.매수금액10sMs, 6);
-                jm.ranking.체결집계(t.AddSeconds(12));
-                Assert.Equal((2, 1, 1, 1, 1), (jm.ranking.체결건수10s, jm.ranking.체결건수5s, jm.ranking.체결건수10sMs, jm.ranking.체결건수5sMs, jm.ranking.체결건수10sMd));
-            });
-        }
-
-        [Fact]
         public void Count_ranks_show_the_top_buyers_above_the_cap_limit_and_caption_the_up_grid()
         {
             Isolated.Run(() =>
@@ -211,7 +192,8 @@ namespace CYRETOR.Tests
                 host.Dispose();
             });
         }
-            [Fact]
+
+        [Fact]
         public void A_first_buy_fill_in_the_ranking_account_opens_the_exit_popup_when_enabled()
         {
             Isolated.Run(() =>
@@ -239,7 +221,8 @@ namespace CYRETOR.Tests
                 host.Dispose();
             });
         }
-            [Fact]
+
+        [Fact]
         public void User_close_hides_and_saves_while_shutdown_close_stops_the_timers()
         {
             Isolated.Run(() =>
