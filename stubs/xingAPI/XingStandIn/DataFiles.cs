@@ -24,7 +24,7 @@ namespace XingStandIn
     internal sealed class StockRow
     {
         public string Code, Name, Market, EtfGubun;
-        public long PrevClose;
+        public long PrevClose, CreditRate;
     }
 
     internal static class DataFiles
@@ -70,11 +70,11 @@ namespace XingStandIn
             return (users, accts);
         }
 
-        /// <summary>stocks.txt: code|name|market (1 KOSPI, 2 KOSDAQ)|previous close|etf (0 stock, 1 ETF, 2 ETN).</summary>
+        /// <summary>stocks.txt: code|name|market (1 KOSPI, 2 KOSDAQ)|previous close|etf (0 stock, 1 ETF, 2 ETN)[|credit margin %].</summary>
         public static List<StockRow> LoadStocks()
         {
             return Rows("stocks.txt").Where(r => r.Length >= 5)
-                .Select(r => new StockRow { Code = r[0], Name = r[1], Market = r[2], PrevClose = L(r[3]), EtfGubun = r[4] })
+                .Select(r => new StockRow { Code = r[0], Name = r[1], Market = r[2], PrevClose = L(r[3]), EtfGubun = r[4], CreditRate = r.Length > 5 ? L(r[5]) : 0 })
                 .ToList();
         }
     }

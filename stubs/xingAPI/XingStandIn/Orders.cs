@@ -3,6 +3,9 @@
 // checked, accepted (SC0), matched against the Market's price (SC1 fills, reflected in holdings and
 // cash), confirmed (SC2 modify, SC3 cancel) or refused by the exchange (SC4: the original order was
 // no longer open). Order events go to the windows that advised SC0..SC4.
+// Credit: a buy with 신용구분 003 (유통융자) pays the stock's margin rate (stocks.txt) from the deposit and
+// borrows the rest; it fills into a holding of its own, keyed by its loan date (the order's day). A sell
+// with a credit code and that loan date sells that holding and repays its share of the loan.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,9 +14,12 @@ namespace XingStandIn
 {
     internal sealed class Holding
     {
-        public string Code;
-        public long Qty, AvgPrice, BuyAmt;
+        public string Code, LoanDt = "";
+        public long Qty, AvgPrice, BuyAmt, Loan;
         public string LastDt = "";
+        /// <summary>t0424 잔고구분.</summary>
+        public string Kind => LoanDt.Length > 0 ? "유통융자" : "현금";
+        public static string Key(string code, string loanDt) => code + "|" + loanDt;
     }
 
     internal sealed class Order
@@ -21,6 +27,9 @@ namespace XingStandIn
         public string Acc, Code, Side, Ptn, OrgOrdNo = "", Mbr = "KRX", MgnCode = "000", LoanDt = "", Kind = "SONAT000";
         public long OrdNo, Qty, Price, Filled, Rem, FillAmt;
         public DateTime Time;
+        public bool Credit => MgnCode != "000";
+        /// <summary>What the deposit pays of amt: all of it, or the stock's margin rate on a credit buy.</summary>
+        public long Due(Stock s, long amt) => Credit && Side == "2" && s != null ? amt * s.Row.CreditRate / 100 : amt;
     }
 
     internal sealed class AccountState
@@ -31,10 +40,10 @@ namespace XingStandIn
         public readonly List<Order> Orders = new List<Order>();
 
         public long Reserved(Market m) => Orders.Where(o => o.Side == "2" && o.Rem > 0)
-            .Sum(o => o.Rem * (o.Ptn == "03" ? (m.Find(o.Code)?.Upper ?? o.Price) : o.Price));
+            .Sum(o => { Stock s = m.Find(o.Code); return o.Due(s, o.Rem * (o.Ptn == "03" ? (s?.Upper ?? o.Price) : o.Price)); });
         public long OrderableCash(Market m) => Math.Max(0, Cash - Reserved(m));
-        public long Sellable(string code) => (Holdings.TryGetValue(code, out Holding h) ? h.Qty : 0)
-            - Orders.Where(o => o.Side == "1" && o.Rem > 0 && o.Code == code).Sum(o => o.Rem);
+        public long Sellable(string code, string loanDt) => (Holdings.TryGetValue(Holding.Key(code, loanDt), out Holding h) ? h.Qty : 0)
+            - Orders.Where(o => o.Side == "1" && o.Rem > 0 && o.Code == code && o.LoanDt == loanDt).Sum(o => o.Rem);
     }
 
     internal sealed class OrderResult
@@ -58,7 +67,7 @@ namespace XingStandIn
             {
                 var a = new AccountState { Row = r, Cash = r.Cash };
                 foreach (var (code, qty, avg) in r.Holdings)
-                    a.Holdings[code] = new Holding { Code = code, Qty = qty, AvgPrice = avg, BuyAmt = qty * avg };
+                    a.Holdings[Holding.Key(code, "")] = new Holding { Code = code, Qty = qty, AvgPrice = avg, BuyAmt = qty * avg };
                 _accts[r.No] = a;
             }
         }
@@ -86,16 +95,19 @@ namespace XingStandIn
                 if (price < s.Lower || price > s.Upper) return Refuse("02708", "주문가격이 가격제한폭을 벗어났습니다.");
                 if (!Market.OnTick(price)) return Refuse("02709", "주문가격이 호가단위에 맞지 않습니다.");
             }
-            long unit = ptn == "03" ? s.Upper : price;
-            if (side == "2" && a.OrderableCash(_b.Market) < qty * unit + (long)(qty * unit * FeeRate))
-                return Refuse("02714", "주문가능금액이 부족합니다.");
-            if (side == "1" && a.Sellable(s.Code) < qty) return Refuse("02715", "매도가능수량이 부족합니다.");
+            mgn = string.IsNullOrEmpty(mgn) ? "000" : mgn;
+            if (side == "2" && mgn != "000" && (s.Row.CreditRate <= 0 || s.Row.CreditRate >= 100)) return Refuse("02716", "신용거래 불가 종목입니다.");
             var o = new Order
             {
                 Acc = a.Row.No, Code = s.Code, Side = side, Ptn = ptn == "03" ? "03" : "00", Qty = qty, Rem = qty,
-                Price = ptn == "03" ? 0 : price, OrdNo = ++_nextOrdNo, Time = DateTime.Now, Mbr = string.IsNullOrEmpty(mbr) ? "KRX" : mbr,
-                MgnCode = string.IsNullOrEmpty(mgn) ? "000" : mgn, LoanDt = loanDt ?? "",
+                Price = ptn == "03" ? 0 : price, Time = DateTime.Now, Mbr = string.IsNullOrEmpty(mbr) ? "KRX" : mbr,
+                MgnCode = mgn, LoanDt = mgn == "000" ? "" : side == "2" ? DateTime.Now.ToString("yyyyMMdd") : (loanDt ?? "").Trim(),
             };
+            long amt = qty * (ptn == "03" ? s.Upper : price);
+            if (side == "2" && a.OrderableCash(_b.Market) < o.Due(s, amt) + (long)(amt * FeeRate))
+                return Refuse("02714", "주문가능금액이 부족합니다.");
+            if (side == "1" && a.Sellable(s.Code, o.LoanDt) < qty) return Refuse("02715", "매도가능수량이 부족합니다.");
+            o.OrdNo = ++_nextOrdNo;
             a.Orders.Add(o);
             PostSC0(a, o);
             return new OrderResult { Ok = true, Code = "00039", Message = (side == "2" ? "매수" : "매도") + "주문이 완료되었습니다.", Order = o };
@@ -163,26 +175,29 @@ namespace XingStandIn
 
         private void Fill(AccountState a, Order o, Stock s, long px, long qty)
         {
-            long amt = px * qty, fee = (long)(amt * FeeRate);
-            a.Holdings.TryGetValue(o.Code, out Holding h);
+            long amt = px * qty, fee = (long)(amt * FeeRate), loan = 0;
+            string key = Holding.Key(o.Code, o.LoanDt);
+            a.Holdings.TryGetValue(key, out Holding h);
             if (o.Side == "2")
             {
-                a.Cash -= amt + fee;
-                if (h == null) a.Holdings[o.Code] = h = new Holding { Code = o.Code };
-                h.Qty += qty; h.BuyAmt += amt; h.AvgPrice = h.BuyAmt / h.Qty;
+                loan = amt - o.Due(s, amt);
+                a.Cash -= amt - loan + fee;
+                if (h == null) a.Holdings[key] = h = new Holding { Code = o.Code, LoanDt = o.LoanDt };
+                h.Qty += qty; h.BuyAmt += amt; h.AvgPrice = h.BuyAmt / h.Qty; h.Loan += loan;
                 h.LastDt = DateTime.Now.ToString("yyyyMMdd");
             }
             else
             {
-                a.Cash += amt - fee - (long)(amt * SellTaxRate);
                 if (h != null)
                 {
-                    h.Qty -= qty; h.BuyAmt = h.AvgPrice * h.Qty;
-                    if (h.Qty <= 0) a.Holdings.Remove(o.Code);
+                    loan = h.Loan * qty / h.Qty;
+                    h.Qty -= qty; h.BuyAmt = h.AvgPrice * h.Qty; h.Loan -= loan;
+                    if (h.Qty <= 0) a.Holdings.Remove(key);
                 }
+                a.Cash += amt - fee - (long)(amt * SellTaxRate) - loan;
             }
             o.Filled += qty; o.Rem -= qty; o.FillAmt += amt;
-            PostSC1(a, o, qty, px, h);
+            PostSC1(a, o, qty, px, h, loan);
         }
 
         // ── queries ──
@@ -209,12 +224,12 @@ namespace XingStandIn
             _b.Later(() => _b.PostReal("SC0", "", r));
         }
 
-        private void PostSC1(AccountState a, Order o, long qty, long px, Holding h)
+        private void PostSC1(AccountState a, Order o, long qty, long px, Holding h, long loan)
         {
             Rec r = Common(a, o);
             r["execno"] = ++_nextExecNo; r["execqty"] = qty; r["execprc"] = px; r["exectime"] = DateTime.Now.ToString("HHmmssfff");
             r["unercqty"] = o.Rem; r["ordavrexecprc"] = o.Filled > 0 ? o.FillAmt / o.Filled : px;
-            r["avrpchsprc"] = h?.AvgPrice ?? 0; r["crdtexecamt"] = 0; r["secbalqty"] = h?.Qty ?? 0;
+            r["avrpchsprc"] = h?.AvgPrice ?? 0; r["crdtexecamt"] = loan; r["secbalqty"] = h?.Qty ?? 0;
             _b.PostReal("SC1", "", r);
         }
 

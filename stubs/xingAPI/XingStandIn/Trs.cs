@@ -104,7 +104,7 @@ namespace XingStandIn
             if (a == null) return TrReply.Error(err);
             var r = new TrReply();
             long totBuy = 0, totEval = 0;
-            foreach (Holding h in a.Holdings.Values.OrderBy(x => x.Code))
+            foreach (Holding h in a.Holdings.Values.OrderBy(x => x.Code).ThenBy(x => x.LoanDt))
             {
                 Stock s = b.Market.Find(h.Code);
                 long price = s?.Price ?? h.AvgPrice, eval = price * h.Qty;
@@ -113,9 +113,9 @@ namespace XingStandIn
                 totBuy += h.BuyAmt; totEval += eval;
                 r.Add("t0424OutBlock1", new Rec
                 {
-                    ["expcode"] = h.Code, ["jangb"] = "현금", ["janqty"] = h.Qty, ["mdposqt"] = a.Sellable(h.Code), ["pamt"] = h.AvgPrice,
-                    ["mamt"] = h.BuyAmt, ["sinamt"] = 0, ["lastdt"] = h.LastDt, ["msat"] = 0, ["mpms"] = 0, ["mdat"] = 0, ["mpmd"] = 0,
-                    ["jsat"] = 0, ["jpms"] = 0, ["jdat"] = 0, ["jpmd"] = 0, ["sysprocseq"] = 0, ["loandt"] = "", ["hname"] = s?.Row.Name,
+                    ["expcode"] = h.Code, ["jangb"] = h.Kind, ["janqty"] = h.Qty, ["mdposqt"] = a.Sellable(h.Code, h.LoanDt), ["pamt"] = h.AvgPrice,
+                    ["mamt"] = h.BuyAmt, ["sinamt"] = h.Loan, ["lastdt"] = h.LastDt, ["msat"] = 0, ["mpms"] = 0, ["mdat"] = 0, ["mpmd"] = 0,
+                    ["jsat"] = 0, ["jpms"] = 0, ["jdat"] = 0, ["jpmd"] = 0, ["sysprocseq"] = 0, ["loandt"] = h.LoanDt, ["hname"] = s?.Row.Name,
                     ["marketgb"] = s?.Row.Market, ["jonggb"] = s?.Row.Market, ["janrt"] = 0, ["price"] = price, ["appamt"] = eval,
                     ["dtsunik"] = pl, ["sunikrt"] = h.BuyAmt > 0 ? Math.Round(pl * 100.0 / h.BuyAmt, 2) : 0, ["fee"] = fee, ["tax"] = tax, ["sininter"] = 0,
                 });
