@@ -12,7 +12,9 @@ namespace FINAL
 	/// </summary>
 	public static class TeleBotSender
 	{
-		public static string teleToken { get; set; } = "YOUR_TELEGRAM_BOT_TOKEN";
+		public static string teleToken { get; set; } = System.Configuration.ConfigurationManager.AppSettings["TelegramToken"] ?? "YOUR_TELEGRAM_BOT_TOKEN";
+		/// <summary>Bot API 서버 주소 (App.config TelegramBaseAddress). null 이면 텔레그램 기본 주소.</summary>
+		public static string teleBaseAddress { get; set; } = System.Configuration.ConfigurationManager.AppSettings["TelegramBaseAddress"];
 		public static string channelName { get; set; } = "sample_channel_final";
 		private static TelegramBotClient Bot;
 
@@ -21,7 +23,7 @@ namespace FINAL
 			if (Bot != null) return;
 			try
 			{
-				Bot = new TelegramBotClient(teleToken);
+				Bot = new TelegramBotClient(new TelegramBotClientOptions(teleToken, teleBaseAddress));
 			}
 			catch (Exception ex)
 			{

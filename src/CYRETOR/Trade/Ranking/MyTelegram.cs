@@ -18,7 +18,9 @@ namespace CYRETOR.Trade.Ranking
     /// </summary>
     public static class MyTelegram
     {
-        public static String teleToken { get; set; } = "YOUR_TELEGRAM_BOT_TOKEN";
+        public static String teleToken { get; set; } = System.Configuration.ConfigurationManager.AppSettings["TelegramToken"] ?? "YOUR_TELEGRAM_BOT_TOKEN";
+        /// <summary>The Bot API server's address (App.config TelegramBaseAddress); null is Telegram's own.</summary>
+        public static String teleBaseAddress { get; set; } = System.Configuration.ConfigurationManager.AppSettings["TelegramBaseAddress"];
         public static String channelName { get; set; } = "sample_channel_main";
         public static TelegramBotClient Bot; // 생성한 텔레그램 봇
         public static ConcurrentQueue<보낼거> teleConQue_All { get; set; } = new ConcurrentQueue<보낼거>();
@@ -42,7 +44,7 @@ namespace CYRETOR.Trade.Ranking
         {
             try
             {
-                Bot = new TelegramBotClient(teleToken);
+                Bot = new TelegramBotClient(new TelegramBotClientOptions(teleToken, teleBaseAddress));
                 if (Bot != null)
                 {
                     Bot.OnMessage += Bot_OnMessage;
