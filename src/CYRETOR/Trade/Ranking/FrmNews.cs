@@ -75,10 +75,11 @@ namespace CYRETOR.Trade.Ranking
             panelNws.Dock = DockStyle.Fill;
             jmDic = RankingValue.GetJMDic();
             #region 이전 뉴스 로딩
-            // Earlier news is replayed through the same insert path. The lists are still empty at
-            // this point, so nothing is excluded or highlighted.
+            // Earlier news is replayed through the same insert path, oldest first, so that it ends
+            // newest on top like live news. The lists are still empty at this point, so nothing is
+            // excluded or highlighted.
             List<NEWS> nwsLi = RankingValue.newsList;
-            for (int i = 0; i < nwsLi.Count; i++)
+            for (int i = nwsLi.Count - 1; i >= 0; i--)
             {
                 뉴스삽입(false, nwsLi[i]);
             }
@@ -564,8 +565,11 @@ namespace CYRETOR.Trade.Ranking
 
         private void InitializeChatGpt()
         {
-            string apiKey = "YOUR_OPENAI_API_KEY";
-            client = new OpenAI.Chat.ChatClient("gpt-4o", apiKey);
+            string apiKey = System.Configuration.ConfigurationManager.AppSettings["OpenAIKey"] ?? "YOUR_OPENAI_API_KEY";
+            string baseAddress = System.Configuration.ConfigurationManager.AppSettings["OpenAIBaseAddress"];
+            OpenAIClientOptions options = new OpenAIClientOptions();
+            if (!string.IsNullOrEmpty(baseAddress)) options.Endpoint = new Uri(baseAddress);
+            client = new OpenAI.Chat.ChatClient("gpt-4o", new System.ClientModel.ApiKeyCredential(apiKey), options);
             RunLoopChatGpt();
             // The worker blocks until a body arrives. Bodies arrive only through BeginInvoke on
             // the UI thread, which runs after the constructor, so this flag is set before any
@@ -575,8 +579,8 @@ namespace CYRETOR.Trade.Ranking
 
         private void AddRequrestFotChatGpt(NEWS _news)
         {
-            // Sets that arrive before the worker waits merge into one wake-up. Items queued
-            // meanwhile stay in conQue until a later Set.
+            // Sets that arrive before the worker waits merge into one wake-up; the worker then
+            // takes every item queued meanwhile.
             conQue.Enqueue(_news);
             ARE.Set();
         }
@@ -590,13 +594,12 @@ namespace CYRETOR.Trade.Ranking
                     // The thread is a background thread, so this endless loop does not keep the
                     // process alive after the forms close.
                     ARE.WaitOne();
-                    if (conQue.Count > 0)
+                    // Several Sets collapse into one wake-up, so each wake-up asks for every queued
+                    // item, one after the other, whatever became of the one before.
+                    NEWS nws;
+                    while (conQue.TryDequeue(out nws))
                     {
-                        NEWS nws;
-                        if (conQue.TryDequeue(out nws))
-                        {                          
-                            물어보기(nws);
-                        }
+                        물어보기(nws);
                     }
                 }
             });
@@ -613,12 +616,11 @@ namespace CYRETOR.Trade.Ranking
                 string 질문 = string.Format("제일 앞에 @#{0}@# 넣어서 대답해줘.\n\r{1}3.{2}\n\r\n\r 본문:{3}", _nns.UNIQID, textGptFix, textGptUser, _nns.뉴스본문);
                 try
                 {
-                    물어보기Async(질문);
+                    물어보기Async(질문).GetAwaiter().GetResult();
                 }
                 catch (Exception ex)
                 {
-                    isRunChatGpt = false;
-                    XtraMessageBox.Show("GPT에러: " + ex.Message);
+                    MyLog.AddLogMM("GPT에러: " + ex.Message);
                 }
             }
         }
@@ -671,7 +673,7 @@ namespace CYRETOR.Trade.Ranking
                             // The ID, the markers and the list numbering are stripped so only the
                             // summary is left. Each period then starts a new line in the detail
                             // memo.
-                            resultContent = resultContent.Replace(match.Value, "").Replace("@#@#", "");
+                            resultContent = resultContent.Replace("@#" + match.Value + "@#", "");
                             resultContent = resultContent.Replace("%&OK", "").Replace("%&NO", "").Replace("%&예정", "").Replace("%&확정", "").Replace("%&현재", "");
                             resultContent = resultContent.Replace("1. ", "").Replace("2. ", "").Replace("3. ", "");
                             resultContent = resultContent.Replace(".", ".\n\r");
@@ -684,9 +686,6 @@ namespace CYRETOR.Trade.Ranking
                                 nns.진행 = 진행;
                                 nns.chatGpt = resultContent;
                             }
-                            // The worker handles one item per wake-up. This Set lets it take the
-                            // next queued item once a reply with a valid ID has been applied.
-                            ARE.Set();
                         }
                     }
                     System.Console.WriteLine("인식자:" + match.Value);
