@@ -575,6 +575,7 @@ namespace CYRETOR.Trade.Ranking
         {
             if (chkTele.Checked)
             {
+                timeLimitTele_E = DateTime.Today.AddHours(15).AddMinutes(30);
                 if (MyTelegram.isTeleConnected)
                 {
                     // The timer starts only when the bot is connected or was created successfully.

@@ -106,9 +106,8 @@ namespace CYRETOR.Trade.Ranking
         /// </summary>
         System.Windows.Forms.Timer tiTele = null;
         /// <summary>
-        /// Local wall-clock time taken once, when the form instance is constructed, not when it is
-        /// first shown. Later comparisons with DateTime.Now follow the system clock, including
-        /// manual changes to it.
+        /// The end of the screenshot sends: set to today's market close (15:30) each time chkTele
+        /// is switched on; TiTele_Tick unchecks chkTele once the clock passes it.
         /// </summary>
         DateTime timeLimitTele_E = DateTime.Now;
         /// <summary>
