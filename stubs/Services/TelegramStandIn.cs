@@ -61,7 +61,9 @@ namespace ServicesStandIn
                     Ok(c, Keep(chat, "sendMessage", text, null));
                     break;
                 case "sendphoto":
-                    if (!a.TryGetValue("chat_id", out chat) || !files.TryGetValue("photo", out byte[] photo) || photo.Length == 0)
+                    // The file comes as the part "photo", or as another part that photo names by "attach://<part>".
+                    string part = a.TryGetValue("photo", out string p) && p.StartsWith("attach://") ? p.Substring(9) : "photo";
+                    if (!a.TryGetValue("chat_id", out chat) || !files.TryGetValue(part, out byte[] photo) || photo.Length == 0)
                     {
                         Reply(c, 400, new { ok = false, error_code = 400, description = "Bad Request: chat_id and photo are required" });
                         return;
