@@ -1,7 +1,7 @@
 // Stand-in for the Telegram Bot API (not Telegram's server): the methods the Telegram.Bot package calls for this
 // program (getMe, sendMessage, sendPhoto, getUpdates behind OnMessage, close) at /bot<token>/<method>.
 // What the bot sends is kept per chat in <data>/telegram/<chat>.txt ("@name" → name.txt), a photo beside it as
-// <chat>-<message id>.png/.jpg. A line "username|text" in <data>/telegram/inbox.txt is a message to the bot:
+// <chat>-<date>-<time>-<message id>.png/.jpg. A line "username|text" in <data>/telegram/inbox.txt is a message to the bot:
 // getUpdates hands it on (long polling up to the request's timeout) until an offset confirms it.
 using System;
 using System.Collections.Generic;
@@ -99,7 +99,7 @@ namespace ServicesStandIn
                 if (photo != null)
                 {
                     bool png = photo.Length > 4 && photo[1] == 'P' && photo[2] == 'N' && photo[3] == 'G';
-                    string name = file + "-" + id + (png ? ".png" : ".jpg");
+                    string name = file + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + "-" + id + (png ? ".png" : ".jpg");
                     File.WriteAllBytes(Path.Combine(Folder, name), photo);
                     int w = 0, h = 0;
                     try { using (var img = Image.FromStream(new MemoryStream(photo))) { w = img.Width; h = img.Height; } } catch { }
