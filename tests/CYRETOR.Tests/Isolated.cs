@@ -8,7 +8,9 @@ namespace CYRETOR.Tests
     /// </summary>
     internal static class Isolated
     {
-        public static void Run(CrossAppDomainDelegate body)
+        /// <param name="unload">false leaves the domain alive: Mono can crash creating a domain after unloading one in which
+        /// System.Text.Json (Telegram.Bot, OpenAI) had emitted its accessors.</param>
+        public static void Run(CrossAppDomainDelegate body, bool unload = true)
         {
             var setup = AppDomain.CurrentDomain.SetupInformation;
             var domain = AppDomain.CreateDomain("test-" + Guid.NewGuid().ToString("N"), null, setup);
@@ -17,7 +19,7 @@ namespace CYRETOR.Tests
                 domain.DoCallBack(new Runner { Body = body }.Run);
                 if (domain.GetData("failure") is string failure) throw new Xunit.Sdk.XunitException(failure);
             }
-            finally { AppDomain.Unload(domain); }
+            finally { if (unload) AppDomain.Unload(domain); }
         }
 
         [Serializable]

@@ -66,7 +66,10 @@ namespace CYRETOR.Tests
         internal static void Wait(Func<bool> done, string what, int ms = 15000)
         {
             var until = DateTime.Now.AddMilliseconds(ms);
-            while (!done())
+            // The program fills its tables on the socket's reader thread: a look that meets a change in progress
+            // (an enumeration of a table being filled) is taken again.
+            bool Done() { try { return done(); } catch (InvalidOperationException) { return false; } }
+            while (!Done())
             {
                 if (DateTime.Now > until) throw new TimeoutException(what);
                 Thread.Sleep(50);

@@ -9,27 +9,17 @@ using CYRETOR.Global.Value;
 using CYRETOR.Trade.Ranking;
 using ServicesStandIn;
 using Xunit;
-using Xunit.Abstractions;
-using Xunit.Sdk;
 using static CYRETOR.Tests.RankingModuleTests;
 
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue 15 and 11.1-11.2: the Telegram and OpenAI jobs against the stand-ins (stubs/Services), on the ports the
-    /// test assembly's App.config names (Telegram 39191, OpenAI 39192). The tests run in the order written: under Mono,
-    /// Telegram.Bot's first getUpdates in a domain made after one that called OpenAI crashes the runtime, so the
-    /// OpenAI tests come last.
+    /// Issue 15 and 11.1-11.2: the Telegram and OpenAI jobs against the stand-ins (stubs/Services). Their domains stay
+    /// alive (see Isolated.Run), so each Telegram stand-in gets a port of its own: a bot left polling in an earlier
+    /// domain can't take a later test's updates. OpenAI is on the port the test assembly's App.config names (39192).
     /// </summary>
-    [TestCaseOrderer("CYRETOR.Tests.ServicesTests+InOrder", "CYRETOR.Tests")]
     public class ServicesTests
     {
-        public class InOrder : ITestCaseOrderer
-        {
-            public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase =>
-                cases.OrderBy(c => c.TestMethod.Method.ToRuntimeMethod().MetadataToken);
-        }
-
         static string Dir() => Path.Combine(Path.GetTempPath(), "services-" + Guid.NewGuid().ToString("N"));
 
         static string Chat(TelegramStandIn tg, string chat)
@@ -41,7 +31,8 @@ namespace CYRETOR.Tests
         static void WithTelegram(Action<TelegramStandIn> body)
         {
             var tg = new TelegramStandIn(Dir()) { Log = _ => { } };
-            tg.Start(39191);
+            tg.Start(0);
+            MyTelegram.teleBaseAddress = FINAL.TeleBotSender.teleBaseAddress = "http://127.0.0.1:" + tg.Port;
             try { body(tg); }
             finally { MyTelegram.isTeleConnected = false; tg.Stop(); }
         }
@@ -64,7 +55,7 @@ namespace CYRETOR.Tests
                 typeof(FrmViewerRank).GetMethod("AddHoldingsToTelegram", Any).Invoke(null, null);
                 LoginTests.WaitFor(() => Chat(tg, "sample_channel_orders").Contains("카카오"));
                 Assert.Contains("카카오  1.77  2,260,000", Chat(tg, "sample_channel_orders"));
-            }));
+            }), unload: false);
         }
 
         [Fact]
@@ -80,7 +71,7 @@ namespace CYRETOR.Tests
                 Assert.False(recent.Contains(8));
                 File.AppendAllText(tg.Inbox, MyTelegram.teleWriter1 + "|장 시작 준비\n");
                 LoginTests.WaitFor(() => recent.Contains(8));
-            }));
+            }), unload: false);
         }
 
         [Fact]
@@ -103,7 +94,7 @@ namespace CYRETOR.Tests
                 string chat = Chat(tg, "sample_channel_final");
                 Assert.Contains("에코프로비엠 10주 평단 251,000 현재 255,000 손익 40,000", chat);
                 Assert.Single(chat.Split('\n').Where(l => l.StartsWith("--- #")));
-            }));
+            }), unload: false);
         }
 
         static FrmNews News(out BindingList<NEWS> rows)
@@ -134,7 +125,7 @@ namespace CYRETOR.Tests
                     var third = Live("셋째 뉴스");
                     Assert.Equal(new[] { third, second, first }, rows);
                 }
-            });
+            }, unload: false);
         }
 
         const string Body = "HLB가 신약 허가 심사 일정을 공개했다.\n결과는 내년 상반기에 나올 예정이다.";
@@ -159,7 +150,7 @@ namespace CYRETOR.Tests
                     }
                 }
                 finally { ai.Stop(); }
-            });
+            }, unload: false);
         }
 
         [Fact]
@@ -187,7 +178,7 @@ namespace CYRETOR.Tests
                     }
                     finally { ai.Stop(); }
                 }
-            });
+            }, unload: false);
         }
     }
 }

@@ -31,7 +31,7 @@ static P (*m_attach_coop)(P, void **);
 static void (*m_detach_coop)(P, void **);
 static P (*m_domain_assembly_open)(P, const char *);
 static P (*m_assembly_get_image)(P);
-static void (*m_image_addref)(P);
+static const char *(*m_domain_get_friendly_name)(P);
 static P (*m_class_from_name)(P, const char *, const char *);
 static P (*m_class_get_method_from_name)(P, const char *, int);
 static P (*m_runtime_invoke)(P, P, void **, P *);
@@ -39,7 +39,12 @@ static P (*m_object_unbox)(P);
 static P (*m_object_to_string)(P, P *);
 static char *(*m_string_to_utf8)(P);
 
-static P post_method, call_method;
+/* A method found in one AppDomain serves calls made in that domain only: once the domain unloads, what the method
+   pointed at may be gone (the tests run each case in a domain of its own, and Mono reuses both the ids and the
+   addresses of unloaded domains). Each cache notes the name of the domain it was filled in. */
+typedef struct { const char *assembly, *ns, *cls, *name; int argc; char domain[256]; P method; } Cached;
+static Cached post_method = {"System.Windows.Forms", "System.Windows.Forms", "XplatUI", "PostMessage", 4, "", 0};
+static Cached call_method = {0, "XingStandIn", "Entry", "Call", 8, "", 0};
 static pthread_mutex_t init_lock = PTHREAD_MUTEX_INITIALIZER;
 
 static int load_syms(void)
@@ -51,14 +56,14 @@ static int load_syms(void)
     m_detach_coop = dlsym(RTLD_DEFAULT, "mono_threads_detach_coop");
     m_domain_assembly_open = dlsym(RTLD_DEFAULT, "mono_domain_assembly_open");
     m_assembly_get_image = dlsym(RTLD_DEFAULT, "mono_assembly_get_image");
-    m_image_addref = dlsym(RTLD_DEFAULT, "mono_image_addref");
+    m_domain_get_friendly_name = dlsym(RTLD_DEFAULT, "mono_domain_get_friendly_name");
     m_class_from_name = dlsym(RTLD_DEFAULT, "mono_class_from_name");
     m_class_get_method_from_name = dlsym(RTLD_DEFAULT, "mono_class_get_method_from_name");
     m_object_unbox = dlsym(RTLD_DEFAULT, "mono_object_unbox");
     m_object_to_string = dlsym(RTLD_DEFAULT, "mono_object_to_string");
     m_string_to_utf8 = dlsym(RTLD_DEFAULT, "mono_string_to_utf8");
     P ri = dlsym(RTLD_DEFAULT, "mono_runtime_invoke");
-    if (!m_get_root_domain || !m_attach_coop || !m_detach_coop || !m_domain_assembly_open || !m_assembly_get_image || !m_image_addref ||
+    if (!m_get_root_domain || !m_attach_coop || !m_detach_coop || !m_domain_assembly_open || !m_assembly_get_image || !m_domain_get_friendly_name ||
         !m_class_from_name || !m_class_get_method_from_name || !m_object_unbox || !ri) {
         fprintf(stderr, "[xingAPI stand-in] Mono embedding API not found\n");
         return 0;
@@ -79,9 +84,6 @@ static P find_method(const char *assembly, const char *ns, const char *cls, cons
     P asm_ = m_domain_assembly_open(cur_domain(), assembly);
     if (!asm_) { fprintf(stderr, "[xingAPI stand-in] can't open %s\n", assembly); return 0; }
     P image = m_assembly_get_image(asm_);
-    /* Keep the image (and so the method found in it) alive when the AppDomain that loaded it unloads:
-       the next domain loads the same image again (the tests run each case in a domain of its own). */
-    m_image_addref(image);
     P klass = m_class_from_name(image, ns, cls);
     if (!klass) { fprintf(stderr, "[xingAPI stand-in] no class %s.%s\n", ns, cls); return 0; }
     P m = m_class_get_method_from_name(klass, name, argc);
@@ -91,28 +93,29 @@ static P find_method(const char *assembly, const char *ns, const char *cls, cons
 
 /* XingStandIn.dll sits in the same folder as this library. */
 static char path[4096] = "XingStandIn.dll";
-static P path_domain;
 
-static int init_call(void)
+/* The cached method for the caller's domain, looked up again when the domain differs from the one it was found in. */
+static P lookup(Cached *c)
 {
-    if (call_method) {
-        P d = cur_domain();
-        if (d != path_domain) { m_domain_assembly_open(d, path); path_domain = d; }
-        return 1;
-    }
+    const char *domain = m_domain_get_friendly_name(cur_domain());
+    if (!domain) domain = "";
     pthread_mutex_lock(&init_lock);
-    if (!call_method) {
+    if (!c->assembly) {
         Dl_info info;
-        if (dladdr((void *)&init_call, &info) && info.dli_fname) {
+        if (dladdr((void *)&lookup, &info) && info.dli_fname) {
             const char *slash = strrchr(info.dli_fname, '/');
             if (slash && (size_t)(slash - info.dli_fname) < sizeof(path) - 20)
                 snprintf(path, sizeof(path), "%.*s/XingStandIn.dll", (int)(slash - info.dli_fname), info.dli_fname);
         }
-        call_method = find_method(path, "XingStandIn", "Entry", "Call", 8);
-        path_domain = cur_domain();
+        c->assembly = path;
     }
+    if (!c->method || strcmp(c->domain, domain) != 0) {
+        c->method = find_method(c->assembly, c->ns, c->cls, c->name, c->argc);
+        snprintf(c->domain, sizeof(c->domain), "%s", domain);
+    }
+    P m = c->method;
     pthread_mutex_unlock(&init_lock);
-    return call_method != 0;
+    return m;
 }
 
 static void report_exception(P exc)
@@ -131,10 +134,11 @@ static LL call(int fn, LL a0, LL a1, LL a2, LL a3, LL a4, LL a5, LL a6)
     void *dummy;
     P cookie = m_attach_coop(cur_domain(), &dummy);
     LL result = 0;
-    if (init_call()) {
+    P method = lookup(&call_method);
+    if (method) {
         void *args[8] = {&fn, &a0, &a1, &a2, &a3, &a4, &a5, &a6};
         P exc = 0;
-        P r = m_runtime_invoke(call_method, 0, args, &exc);
+        P r = m_runtime_invoke(method, 0, args, &exc);
         if (exc) report_exception(exc);
         else if (r) result = *(LL *)m_object_unbox(r);
     }
@@ -198,16 +202,11 @@ int PostMessage(intptr_t hWnd, int msg, intptr_t wParam, intptr_t lParam)
     void *dummy;
     P cookie = m_attach_coop(cur_domain(), &dummy);
     int result = 0;
-    if (!post_method) {
-        pthread_mutex_lock(&init_lock);
-        if (!post_method)
-            post_method = find_method("System.Windows.Forms", "System.Windows.Forms", "XplatUI", "PostMessage", 4);
-        pthread_mutex_unlock(&init_lock);
-    }
-    if (post_method) {
+    P method = lookup(&post_method);
+    if (method) {
         void *args[4] = {&hWnd, &msg, &wParam, &lParam};
         P exc = 0;
-        P r = m_runtime_invoke(post_method, 0, args, &exc);
+        P r = m_runtime_invoke(method, 0, args, &exc);
         result = exc ? 0 : r ? *(unsigned char *)m_object_unbox(r) : 1;
     }
     m_detach_coop(cookie, &dummy);
