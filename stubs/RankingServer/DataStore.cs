@@ -134,8 +134,95 @@ namespace RankingServerStandIn
                 }
                 foreach (var l in d.ByCode.Values) l.Sort((a, b) => a.Date.CompareTo(b.Date));
                 d.Dates = dates.ToArray();
+                foreach (var kv in d.ByCode)
+                    if (kv.Value[0].Date > d.Dates[0]) kv.Value.InsertRange(0, Generate(kv.Key, d.Dates.Where(x => x < kv.Value[0].Date).ToArray(), kv.Value[0]));
                 return daily = d;
             }
+        }
+
+        // A code whose candles start after the date axis gets the days before its first candle generated,
+        // seeded by the code, in one of the shapes the client's line-breakout scan (Choochool) labels
+        // against today's bar: a flat ceiling tested again and again, a ceiling broken in the last days
+        // (today's dip may test it as support), or a falling line of lower highs.
+
+        static List<Day> Generate(string code, DateTime[] dates, Day first)
+        {
+            int n = dates.Length;
+            var rnd = new Random(code.Aggregate(17, (h, ch) => h * 31 + ch));
+            double R() => rnd.NextDouble();
+            var pts = new SortedDictionary<int, double> { [n] = first.Close };
+            var cap = new double[n];
+            var touch = new bool[n];
+            int kind = rnd.Next(10);
+            if (kind < 6)
+            {
+                // 0-2 ceiling over the price, 3-5 ceiling broken a few days ago.
+                bool broken = kind >= 3;
+                double lvl = broken ? Math.Min(first.Low * 0.997, first.Close * (0.955 + 0.03 * R())) : first.High * (1 + 0.03 * R());
+                int from = Math.Max(20, n - 125 - rnd.Next(20)), end = broken ? n - 2 - rnd.Next(4) : n;
+                pts[0] = lvl * (0.65 + 0.2 * R());
+                pts[from - 10] = lvl * (0.8 + 0.08 * R());
+                int pk = from, last = from;
+                for (; pk < end - 10; pk += 22 + rnd.Next(11))
+                {
+                    pts[pk] = lvl * 0.975;
+                    touch[pk] = true;
+                    if (pk > from) pts[(pk + last) / 2] = lvl * (0.86 + 0.07 * R());
+                    last = pk;
+                }
+                pts[(last + end) / 2] = lvl * (0.88 + 0.04 * R());
+                if (broken) pts[end] = lvl * 1.01;
+                for (int i = 0; i < n; i++) cap[i] = i < from - 5 ? lvl * 0.92 : i < end ? lvl : first.High * 1.05;
+            }
+            else
+            {
+                // A peak 40-65 days back, then lower highs touching the line from it to just over the last high.
+                double top = first.High * (1.09 + 0.03 * R()), now = first.High * (1 + 0.025 * R());
+                int a = n - 40 - rnd.Next(25);
+                double Line(int i) => top + (now - top) * (i - a) / (n + 1 - a);
+                pts[0] = top * (0.6 + 0.15 * R());
+                pts[a - 22] = top * 0.86;
+                pts[a] = top * 0.985;
+                touch[a] = true;
+                int last = a;
+                for (int t = a + 10 + rnd.Next(5); t < n - 5; t += 10 + rnd.Next(5))
+                {
+                    pts[(t + last) / 2] = Line((t + last) / 2) * (0.87 + 0.05 * R());
+                    pts[t] = Line(t) * 0.98;
+                    touch[t] = true;
+                    last = t;
+                }
+                for (int i = 0; i < n; i++) cap[i] = i <= a - 20 ? top / 1.06 : i <= a ? top : Line(i);
+            }
+
+            var days = new List<Day>(n);
+            var keys = pts.Keys.ToList();
+            double vol = 0.008 + 0.012 * R(), prev = pts[0];
+            for (int i = 0, k = 0; i < n; i++)
+            {
+                while (keys[k + 1] < i) k++;
+                int i0 = keys[k], i1 = keys[k + 1];
+                double path = pts[i0] + (pts[i1] - pts[i0]) * (i - i0) / (i1 - i0);
+                double c = Math.Min(path * (1 + vol * (R() + R() - 1)), cap[i] * 0.985);
+                double o = Math.Min(prev * (1 + vol * (R() - 0.5)), cap[i] * 0.99);
+                double hi = touch[i] ? cap[i] * (0.995 + 0.005 * R()) : Math.Min(Math.Max(o, c) * (1 + vol * R()), cap[i] * 0.99);
+                double lo = Math.Min(o, c) * (1 - vol * R());
+                int oi = Tick(o), ci = Tick(c);
+                days.Add(new Day
+                {
+                    Date = dates[i], Open = oi, Close = ci, High = Math.Max(Tick(hi), Math.Max(oi, ci)), Low = Math.Min(Tick(lo), Math.Min(oi, ci)),
+                    Volume = 50000 + rnd.Next(touch[i] ? 4000000 : 2000000), Split = 1
+                });
+                prev = ci;
+            }
+            return days;
+        }
+
+        /// <summary>A price rounded to the KRX tick of its band.</summary>
+        static int Tick(double p)
+        {
+            int t = p < 2000 ? 1 : p < 5000 ? 5 : p < 20000 ? 10 : p < 50000 ? 50 : p < 200000 ? 100 : p < 500000 ? 500 : 1000;
+            return Math.Max(t, (int)Math.Round(p / t) * t);
         }
 
         /// <summary>Last day's change against the day before, in percent (0 without two days).</summary>
