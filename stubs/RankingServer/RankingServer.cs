@@ -388,7 +388,8 @@ namespace RankingServerStandIn
                             string code = r.Code();
                             var rows = store.Rows("pmchart.txt").Where(x => x[0] == code).ToList();
                             var b = new Codec.Body("파맵차트").Code(code).I32(rows.Count);
-                            foreach (var p in rows) b.I16((short)Codec.ToInt(p[1])).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
+                            // The minute goes out as minutes after 09:00 (FrmPowerMapChart's axis, 0-390).
+                            foreach (var p in rows) b.I16((short)(Codec.ToInt(p[1]) / 100 * 60 + Codec.ToInt(p[1]) % 100 - 540)).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
                             Send(c, b);
                         }
                         break;
