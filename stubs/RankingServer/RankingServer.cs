@@ -668,7 +668,8 @@ namespace RankingServerStandIn
                     break;
                 case "파널엔일":
                     {
-                        // N-day average close per stock: N from its 파널종목 option, else the 파널스윙 default N.
+                        // Per stock N−1 and the sum of its last N−1 closes (today's price makes the N-th):
+                        // N from its 파널종목 option, else the 파널스윙 default N.
                         int defN = Codec.ToInt(store.Field(store.Find("final/settings.txt", "파널스윙"), 1));
                         if (defN <= 0) defN = 20;
                         var recs = new List<(string code, int n, double v)>();
@@ -676,8 +677,8 @@ namespace RankingServerStandIn
                         {
                             int n = Codec.ToInt(store.Field(store.Find("final/jongmok.txt", code), 3));
                             if (n <= 0) n = defN;
-                            double sum = store.SumCloses(code, n);
-                            if (sum > 0) recs.Add((code, n, sum / n));
+                            double sum = store.SumCloses(code, n - 1);
+                            if (sum > 0) recs.Add((code, n - 1, sum));
                         }
                         b.I32(LastDate()).I32(recs.Count);
                         foreach (var x in recs) b.Code(x.code).I32(x.n).F64(Math.Round(x.v, 2));
