@@ -44,7 +44,7 @@ namespace RankingServerStandIn
         Thread timer;
         volatile bool running;
         int fillNo;
-        DateTime tapeChecked;
+        DateTime started, tapeChecked;
 
         public int Port { get; private set; }
         public int UsaKorPort { get; private set; }
@@ -83,7 +83,7 @@ namespace RankingServerStandIn
             if (running) throw new InvalidOperationException("already started");
             running = true;
             fillNo = (int)DateTime.Now.TimeOfDay.TotalSeconds * 10;
-            tapeChecked = DateTime.Now;
+            started = tapeChecked = DateTime.Now;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -801,21 +801,23 @@ namespace RankingServerStandIn
             }
         }
 
-        /// <summary>Sends the driver fills of driver_tape.txt whose time of day has just passed.</summary>
+        /// <summary>Sends the driver fills of driver_tape.txt whose time after the server's start has just passed.</summary>
         void PlayTape()
         {
-            DateTime now = DateTime.Now, from = tapeChecked.Date == now.Date ? tapeChecked : now.Date;
+            DateTime now = DateTime.Now, from = tapeChecked;
             tapeChecked = now;
             lock (store)
             {
                 foreach (var t in store.Rows("driver_tape.txt"))
                 {
-                    if (!TimeSpan.TryParseExact(t[0], "hhmmss", Inv, out TimeSpan at)) continue;
-                    DateTime when = now.Date + at;
+                    if (!TimeSpan.TryParse(t[0], Inv, out TimeSpan at)) continue;
+                    DateTime when = started + at;
                     if (when <= from || when > now) continue;
                     byte[] frame = Fill(t[1], t[2], ++fillNo, Codec.ToInt(t[3]), Codec.ToInt(t[4]), Codec.ToInt(t[5]), 0);
                     Log($"tape fill {t[1]} {t[2]} side {t[3]} x{t[4]} @{t[5]}");
                     Broadcast(frame, null);
+                    // Then the driver's whole holdings after the fill, so the snapshot a client keeps follows the trade.
+                    Broadcast(DriverFrame(t[1]).Frame(), null);
                 }
             }
         }
