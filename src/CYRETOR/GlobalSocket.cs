@@ -102,7 +102,7 @@ namespace CYRETOR
         static ConcurrentDictionary<string, JM> jmDic => GlobalSise.jmDic;
 
         private static System.Net.IPAddress ipAddress = System.Net.IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["ServerHost"] ?? "203.0.113.10");
-        private static int port = 39175;
+        internal static int port = 39175;
         private static TcpClient client = null;
         public static bool isConnect { set; get; } = false;
         static DateTime timeReceivedPoll = DateTime.Now;

@@ -1,10 +1,11 @@
 // Stand-in for the ranking server (not the real one): the frame and field codec of CYRETOR's
 // GlobalSocket. A frame is an 8-byte header ("@#" in UTF-16LE, then the Int32 body length) and a
-// body that starts with a 4-character UTF-16 tag. Numbers are little-endian, codes are 6 UTF-8
-// bytes padded with NULs, text is UTF-16LE.
+// body that starts with a 4-character UTF-16 tag (TcpPushClient's feeds also send longer kinds).
+// Numbers are little-endian, codes are 6 UTF-8 bytes padded with NULs, text is UTF-16LE.
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace RankingServerStandIn
@@ -40,7 +41,10 @@ namespace RankingServerStandIn
             return b;
         }
 
-        public static string Tag(byte[] body) => body.Length >= 8 ? U16.GetString(body, 0, 8) : "";
+        /// <summary>The body's kind: the longest of <paramref name="longer"/> (kinds over 4 characters) it starts with, else its 4-character tag.</summary>
+        public static string Tag(byte[] body, params string[] longer) =>
+            longer.Where(k => body.Length >= k.Length * 2 && U16.GetString(body, 0, k.Length * 2) == k).OrderByDescending(k => k.Length).FirstOrDefault()
+            ?? (body.Length >= 8 ? U16.GetString(body, 0, 8) : "");
 
         /// <summary>Builds one frame: header, tag, then the fields written in order.</summary>
         public sealed class Body

@@ -2,7 +2,8 @@
 // CYRETOR GlobalSocket's protocol (see Codec.cs) on one port and ClientUsaKor's 48-byte-header
 // protocol on a second one. It answers every request kind from the plain data files of its data
 // folder (DataStore.cs), keeps what clients send in those files, relays changes to the other
-// connected clients, and pushes market data from its files on a timer.
+// connected clients, and pushes market data from its files on a timer. On the first port it also
+// serves the TcpPushClient feeds: high signals (고점신호) and news (뉴스푸시).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -29,6 +30,8 @@ namespace RankingServerStandIn
             { "파널설정", "iittttddddddlll" }, { "파널씨디", "bbllbid" }, { "파널매매", "bbbbbbbbb" },
             { "파널필터", "ll" }, { "파널매개", "ddt" }, { "파널스윙", "ibddbii" },
         };
+        /// <summary>Request kinds longer than 4 characters (TcpPushClient's feeds).</summary>
+        static readonly string[] LongKinds = { "고점신호요청", "최근뉴스요청" };
         /// <summary>Count-prefixed Final tables: file and record spec.</summary>
         static readonly Dictionary<string, (string file, string spec)> FinalTables = new Dictionary<string, (string, string)>
         {
@@ -71,6 +74,8 @@ namespace RankingServerStandIn
             public DateTime NextPush;
             public bool Pushed;
             public string[] Subscribed = new string[0];
+            /// <summary>The feed a TcpPushClient asked for (고점신호 / 뉴스푸시); null for GlobalSocket.</summary>
+            public string Feed;
         }
 
         // ------------------------------------------------------------------ lifecycle
@@ -175,18 +180,18 @@ namespace RankingServerStandIn
 
         void Send(Client c, Codec.Body b) => Send(c, b.Frame());
 
-        /// <summary>Sends a frame to every logged-in client except <paramref name="except"/>.</summary>
-        void Broadcast(byte[] frame, Client except)
+        /// <summary>Sends a frame to every logged-in client except <paramref name="except"/> (feed clients: to those of <paramref name="feed"/>).</summary>
+        void Broadcast(byte[] frame, Client except, string feed = null)
         {
             Client[] all;
-            lock (clients) all = clients.Where(x => x.LoggedIn && x != except).ToArray();
+            lock (clients) all = clients.Where(x => x.LoggedIn && x != except && x.Feed == feed).ToArray();
             foreach (var c in all) Send(c, frame);
         }
 
         /// <summary>Handles one request. Returns false to close the connection.</summary>
         bool Handle(Client c, byte[] body)
         {
-            string tag = Codec.Tag(body);
+            string tag = Codec.Tag(body, LongKinds);
             var r = new Codec.Reader(body);
             if (tag == "폴링폴링") return true;
             if (tag == "접속해제") { Log($"{c.Id} 접속해제"); return false; }
@@ -392,6 +397,14 @@ namespace RankingServerStandIn
                             foreach (var p in rows) b.I16((short)(Codec.ToInt(p[1]) / 100 * 60 + Codec.ToInt(p[1]) % 100 - 540)).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
                             Send(c, b);
                         }
+                        break;
+                    case "고점신호요청":
+                        c.Feed = "고점신호";
+                        Send(c, HighSignalFrame());
+                        break;
+                    case "최근뉴스요청":
+                        c.Feed = "뉴스푸시";
+                        Send(c, new Codec.Body("최근뉴스").Text("[" + string.Join(",", NewsSince(DateTime.MinValue)) + "]"));
                         break;
                     default:
                         Log($"{c.Id} unknown request {tag}");
@@ -794,7 +807,11 @@ namespace RankingServerStandIn
                     foreach (var c in due)
                     {
                         c.NextPush = DateTime.Now + PushInterval;
-                        lock (store) Push(c);
+                        lock (store)
+                        {
+                            if (c.Feed == null) Push(c);
+                            else if (c.Feed == "고점신호") Send(c, HighSignalFrame());
+                        }
                     }
                 }
                 catch (Exception ex) { Log("push: " + ex.Message); }
@@ -808,6 +825,7 @@ namespace RankingServerStandIn
             tapeChecked = now;
             lock (store)
             {
+                foreach (string item in NewsSince(from)) Broadcast(new Codec.Body("뉴스푸시").Text(item).Frame(), null, "뉴스푸시");
                 foreach (var t in store.Rows("driver_tape.txt"))
                 {
                     if (!TimeSpan.TryParse(t[0], Inv, out TimeSpan at)) continue;
@@ -954,6 +972,57 @@ namespace RankingServerStandIn
                     pos.U16v((ushort)p).U8((byte)(rank[t] > 0 && p <= 3 ? p : 0));
                 }
             Send(c, pos);
+        }
+
+        // ------------------------------------------------------------------ TcpPushClient feeds (high signals, news)
+
+        /// <summary>
+        /// 고점신호 from each stock's last daily candle: near its high (close within 0.5% of it, up on the
+        /// day) or falling from it (2% or more under it, the high having fired earlier). One line a stock
+        /// with a signal: code|peak now|sell now|signals now|signals fired today.
+        /// </summary>
+        Codec.Body HighSignalFrame()
+        {
+            var sb = new StringBuilder();
+            foreach (var kv in store.Candles.ByCode)
+            {
+                var d = kv.Value[kv.Value.Count - 1];
+                if (d.High <= 0) continue;
+                double off = (d.Close - d.High) * 100.0 / d.High;
+                bool peak = off >= -0.5 && d.Close > d.Open, sell = off <= -2;
+                if (!peak && !sell) continue;
+                sb.Append(kv.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
+            }
+            return new Codec.Body("고점신호").Text(sb.ToString());
+        }
+
+        /// <summary>
+        /// JSON items of news.txt published after <paramref name="from"/> and by the last timer check: a row
+        /// is published at the server's start plus its offset (negative = before the start).
+        /// </summary>
+        IEnumerable<string> NewsSince(DateTime from)
+        {
+            var rows = store.Rows("news.txt");
+            for (int i = 0; i < rows.Count; i++)
+            {
+                var n = rows[i];
+                if (!TimeSpan.TryParse(n[0], Inv, out TimeSpan at)) continue;
+                DateTime when = started + at;
+                if (when <= from || when > tapeChecked) continue;
+                string codes = string.Join(",", store.Field(n, 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(Json));
+                yield return $"{{\"id\":{i + 1},\"codes\":[{codes}],\"title\":{Json(store.Field(n, 4))},\"source\":{Json(store.Field(n, 2))},"
+                    + $"\"channel\":{Json(store.Field(n, 3))},\"ts\":{Json(when.ToString("yyyy-MM-ddTHH:mm:ss", Inv))}}}";
+            }
+        }
+
+        static string Json(string v)
+        {
+            var sb = new StringBuilder("\"");
+            foreach (char ch in v ?? "")
+                if (ch == '"' || ch == '\\') sb.Append('\\').Append(ch);
+                else if (ch < ' ') sb.Append("\\u").Append(((int)ch).ToString("x4", Inv));
+                else sb.Append(ch);
+            return sb.Append('"').ToString();
         }
 
         // ------------------------------------------------------------------ ClientUsaKor (48-byte header protocol)

@@ -39,7 +39,7 @@ namespace CYRETOR.Trade.Hogameme
             set { EnsureLoaded(); _replayAuthToken = value ?? ""; Save(); }
         }
 
-        /// <summary>뉴스서버 주소 (NewsServerClient). 비어 있으면 뉴스서버에 접속하지 않는다.</summary>
+        /// <summary>뉴스서버 주소 (NewsServerClient). 비어 있으면 프로그램의 서버 주소(ServerHost)로 접속한다.</summary>
         public static string NewsHost
         {
             get { EnsureLoaded(); return _newsHost; }

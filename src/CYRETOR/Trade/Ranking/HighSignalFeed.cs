@@ -22,7 +22,7 @@ namespace CYRETOR.Trade.Ranking
     /// <summary>
     /// 지표서버의 고점신호 수신 (FrmHighSignalTest). TcpPushClient 프레임으로 접속해 kind "고점신호" 를 받는다.
     /// 페이로드는 UTF-16LE 텍스트, 한 줄에 한 종목: 종목코드|peakNow(0/1)|sellNow(0/1)|sigsNow|fireSigs.
-    /// 주소는 {GlobalSetting.ProfileDir}\setting_highsignal.ini 의 Host=, Port= (비어 있으면 접속하지 않음).
+    /// 주소는 {GlobalSetting.ProfileDir}\setting_highsignal.ini 의 Host=, Port= (파일이 없으면 프로그램의 서버 ServerHost, 랭킹서버 포트).
     /// </summary>
     public static class HighSignalFeed
     {
@@ -85,7 +85,7 @@ namespace CYRETOR.Trade.Ranking
 
         private static void ReadAddress(out string host, out int port)
         {
-            host = ""; port = 0;
+            host = System.Configuration.ConfigurationManager.AppSettings["ServerHost"] ?? ""; port = GlobalSocket.port;
             try
             {
                 string path = Path.Combine(GlobalSetting.ProfileDir, "setting_highsignal.ini");

@@ -10,7 +10,7 @@ namespace CYRETOR.Trade.Hogameme.Services
     ///  - "최근뉴스" : 최근 뉴스 묶음(JSON 배열, UTF-16LE) — 접속 직후 "최근뉴스요청" 에 대한 응답(여러 청크 가능)
     ///  - "뉴스푸시" : 실시간 1건(JSON 객체, UTF-16LE)
     /// 을 받아 OnRecentNews / OnNewNews 로 올린다. 이벤트는 수신 스레드에서 발생한다.
-    /// 주소는 AppSettings.NewsHost / NewsPort (비어 있으면 기동하지 않음).
+    /// 주소는 AppSettings.NewsHost / NewsPort (비어 있으면 프로그램의 서버 ServerHost, 랭킹서버 포트).
     /// </summary>
     public class NewsServerClient
     {
@@ -36,8 +36,8 @@ namespace CYRETOR.Trade.Hogameme.Services
         public void Start()
         {
             if (_tcp != null) return;
-            string host = AppSettings.NewsHost;
-            int port = AppSettings.NewsPort;
+            string host = string.IsNullOrWhiteSpace(AppSettings.NewsHost) ? System.Configuration.ConfigurationManager.AppSettings["ServerHost"] : AppSettings.NewsHost;
+            int port = AppSettings.NewsPort > 0 ? AppSettings.NewsPort : GlobalSocket.port;
             if (string.IsNullOrWhiteSpace(host) || port <= 0)
             {
                 Log("뉴스서버 주소 미설정 — 기동 안 함");
