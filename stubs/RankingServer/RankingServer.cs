@@ -1,9 +1,9 @@
 // Stand-in for the ranking server (not the real one). A small TCP server on 127.0.0.1 that speaks
-// CYRETOR GlobalSocket's protocol (see Codec.cs) on one port and ClientUsaKor's 48-byte-header
-// protocol on a second one. It answers every request kind from the plain data files of its data
-// folder (DataStore.cs), keeps what clients send in those files, relays changes to the other
-// connected clients, and pushes market data from its files on a timer. On the first port it also
-// serves the TcpPushClient feeds: high signals (고점신호) and news (뉴스푸시).
+// CYRETOR GlobalSocket's protocol (see Codec.cs) on one port, ClientUsaKor's 48-byte-header
+// protocol on a second one and ReplayClient's on a third. It answers every request kind from the
+// plain data files of its data folder (DataStore.cs), keeps what clients send in those files, relays
+// changes to the other connected clients, and pushes market data from its files on a timer. On the
+// first port it also serves the TcpPushClient feeds: high signals (고점신호) and news (뉴스푸시).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +13,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace RankingServerStandIn
@@ -43,7 +44,7 @@ namespace RankingServerStandIn
 
         readonly DataStore store;
         readonly List<Client> clients = new List<Client>();
-        TcpListener listener, usaListener;
+        TcpListener listener, usaListener, replayListener;
         Thread timer;
         volatile bool running;
         int fillNo;
@@ -51,6 +52,7 @@ namespace RankingServerStandIn
 
         public int Port { get; private set; }
         public int UsaKorPort { get; private set; }
+        public int ReplayPort { get; private set; }
         /// <summary>Time between two rounds of market-data pushes to each logged-in client.</summary>
         public TimeSpan PushInterval { get; set; } = TimeSpan.FromSeconds(30);
         /// <summary>Delay of the first push round after a login.</summary>
@@ -82,8 +84,8 @@ namespace RankingServerStandIn
 
         public void Start(int port) => Start(port, -1);
 
-        /// <summary>Listens on 127.0.0.1:port (0 = a free port) and, unless usaKorPort is negative, on usaKorPort for ClientUsaKor.</summary>
-        public void Start(int port, int usaKorPort)
+        /// <summary>Listens on 127.0.0.1:port (0 = a free port) and, unless negative, on usaKorPort for ClientUsaKor and on replayPort for ReplayClient.</summary>
+        public void Start(int port, int usaKorPort, int replayPort = -1)
         {
             if (running) throw new InvalidOperationException("already started");
             running = true;
@@ -100,8 +102,16 @@ namespace RankingServerStandIn
                 UsaKorPort = ((IPEndPoint)usaListener.LocalEndpoint).Port;
                 StartThread("UsaKorAccept", () => AcceptLoop(usaListener, ServeUsaKor));
             }
+            if (replayPort >= 0)
+            {
+                replayListener = new TcpListener(IPAddress.Loopback, replayPort);
+                replayListener.Start();
+                ReplayPort = ((IPEndPoint)replayListener.LocalEndpoint).Port;
+                StartThread("ReplayAccept", () => AcceptLoop(replayListener, ServeReplay));
+            }
             timer = StartThread("RankPush", TimerLoop);
-            Log($"ranking server stand-in on 127.0.0.1:{Port}" + (usaListener != null ? $", ClientUsaKor on {UsaKorPort}" : "") + $", data {store.Dir}");
+            Log($"ranking server stand-in on 127.0.0.1:{Port}" + (usaListener != null ? $", ClientUsaKor on {UsaKorPort}" : "")
+                + (replayListener != null ? $", replay on {ReplayPort}" : "") + $", data {store.Dir}");
         }
 
         public void Stop()
@@ -110,6 +120,7 @@ namespace RankingServerStandIn
             running = false;
             try { listener?.Stop(); } catch { }
             try { usaListener?.Stop(); } catch { }
+            try { replayListener?.Stop(); } catch { }
             Client[] all;
             lock (clients) { all = clients.ToArray(); clients.Clear(); }
             // Tells GlobalSocket the server is going (its 접속해제 case), then closes.
@@ -1123,6 +1134,93 @@ namespace RankingServerStandIn
             }
             catch (Exception ex) { if (running) Log("usakor dropped: " + ex.Message); }
             finally { try { tcp.Close(); } catch { } }
+        }
+
+        // ------------------------------------------------------------------ replay server (ReplayClient's protocol)
+        // Requests are bare UTF-8 JSON objects: auth, then fetch (date, from_sequence, limit, start/end as ISO
+        // times). Each answer is [Int32 length][meta JSON]; a fetch's meta (count, next_sequence, done) is
+        // followed by count frames [Int32 length][UInt16 header length][header JSON tr/key/t][raw block].
+        // The frames come from replay.txt, one recorded session, played for whatever date is asked.
+
+        void ServeReplay(TcpClient tcp)
+        {
+            var s = tcp.GetStream();
+            try
+            {
+                string req;
+                while (running && (req = ReadJson(s)) != null)
+                {
+                    string action = JsonField(req, "action");
+                    Log("replay " + action);
+                    // Every token is accepted, as allow.txt without ids accepts every login.
+                    var reply = new MemoryStream();
+                    if (action == "auth") WriteMeta(reply, "{\"ok\":true}");
+                    else if (action == "fetch") lock (store) Fetch(reply, req);
+                    else if (action != "stop") WriteMeta(reply, "{\"ok\":false,\"error\":\"unknown action " + action + "\"}");
+                    reply.WriteTo(s);
+                }
+            }
+            catch (Exception ex) { if (running) Log("replay dropped: " + ex.Message); }
+            finally { try { tcp.Close(); } catch { } }
+        }
+
+        void Fetch(Stream s, string req)
+        {
+            DateTime date = Codec.ToDate(JsonField(req, "date"));
+            if (date == DateTime.MinValue) { WriteMeta(s, "{\"ok\":false,\"error\":\"bad date\"}"); return; }
+            TimeSpan Tod(string iso) => DateTime.TryParse(iso, Inv, DateTimeStyles.None, out DateTime t) ? t.TimeOfDay : TimeSpan.Zero;
+            TimeSpan start = Tod(JsonField(req, "start_time")), end = Tod(JsonField(req, "end_time"));
+            if (end == TimeSpan.Zero) end = TimeSpan.FromDays(1);
+            int from = Codec.ToInt(JsonField(req, "from_sequence")), limit = Math.Max(1, Codec.ToInt(JsonField(req, "limit")));
+            var rows = store.Rows("replay.txt");
+            var due = Enumerable.Range(from, Math.Max(0, rows.Count - from))
+                .Where(i => TimeSpan.TryParse(rows[i][0], Inv, out TimeSpan t) && t >= start && t <= end).ToList();
+            var sent = due.Take(limit).ToList();
+            int next = sent.Count > 0 ? sent[sent.Count - 1] + 1 : rows.Count;
+            WriteMeta(s, $"{{\"ok\":true,\"count\":{sent.Count},\"next_sequence\":{next},\"done\":{(due.Count <= limit ? "true" : "false")}}}");
+            foreach (int i in sent)
+            {
+                var row = rows[i];
+                string t = (date + TimeSpan.Parse(row[0], Inv)).ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv);
+                byte[] head = Encoding.UTF8.GetBytes($"{{\"tr\":{Json(store.Field(row, 1))},\"key\":{Json(store.Field(row, 2))},\"t\":\"{t}\"}}");
+                byte[] raw = Encoding.ASCII.GetBytes(store.Field(row, 3));
+                s.Write(BitConverter.GetBytes(2 + head.Length + raw.Length), 0, 4);
+                s.Write(BitConverter.GetBytes((ushort)head.Length), 0, 2);
+                s.Write(head, 0, head.Length);
+                s.Write(raw, 0, raw.Length);
+            }
+        }
+
+        static void WriteMeta(Stream s, string json)
+        {
+            byte[] b = Encoding.UTF8.GetBytes(json);
+            s.Write(BitConverter.GetBytes(b.Length), 0, 4);
+            s.Write(b, 0, b.Length);
+        }
+
+        /// <summary>One JSON object as the client wrote it (it ends where its braces close); null when the peer closed.</summary>
+        static string ReadJson(Stream s)
+        {
+            var b = new MemoryStream();
+            int depth = 0;
+            bool inText = false, escaped = false;
+            for (int c; (c = s.ReadByte()) >= 0;)
+            {
+                if (depth == 0 && c != '{') continue;
+                b.WriteByte((byte)c);
+                if (inText) { if (escaped) escaped = false; else if (c == '\\') escaped = true; else if (c == '"') inText = false; }
+                else if (c == '"') inText = true;
+                else if (c == '{') depth++;
+                else if (c == '}' && --depth == 0) return Encoding.UTF8.GetString(b.ToArray());
+            }
+            return null;
+        }
+
+        /// <summary>A top-level text, number or true/false field of a flat JSON object (null when absent).</summary>
+        static string JsonField(string json, string key)
+        {
+            var m = Regex.Match(json, "\"" + key + "\"\\s*:\\s*(?:\"([^\"]*)\"|([-0-9.]+|true|false))");
+            return !m.Success ? null : m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value;
         }
     }
 }
