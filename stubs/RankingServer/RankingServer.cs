@@ -1,8 +1,9 @@
 // Stand-in for the ranking server (not the real one). A small TCP server on 127.0.0.1 that speaks
-// CYRETOR GlobalSocket's protocol (see Codec.cs) on one port and ClientUsaKor's 48-byte-header
-// protocol on a second one. It answers every request kind from the plain data files of its data
-// folder (DataStore.cs), keeps what clients send in those files, relays changes to the other
-// connected clients, and pushes market data from its files on a timer.
+// CYRETOR GlobalSocket's protocol (see Codec.cs) on one port, ClientUsaKor's 48-byte-header
+// protocol on a second one and ReplayClient's on a third. It answers every request kind from the
+// plain data files of its data folder (DataStore.cs), keeps what clients send in those files, relays
+// changes to the other connected clients, and pushes market data from its files on a timer. On the
+// first port it also serves the TcpPushClient feeds: high signals (고점신호) and news (뉴스푸시).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +13,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace RankingServerStandIn
@@ -29,6 +31,8 @@ namespace RankingServerStandIn
             { "파널설정", "iittttddddddlll" }, { "파널씨디", "bbllbid" }, { "파널매매", "bbbbbbbbb" },
             { "파널필터", "ll" }, { "파널매개", "ddt" }, { "파널스윙", "ibddbii" },
         };
+        /// <summary>Request kinds longer than 4 characters (TcpPushClient's feeds).</summary>
+        static readonly string[] LongKinds = { "고점신호요청", "최근뉴스요청" };
         /// <summary>Count-prefixed Final tables: file and record spec.</summary>
         static readonly Dictionary<string, (string file, string spec)> FinalTables = new Dictionary<string, (string, string)>
         {
@@ -40,14 +44,15 @@ namespace RankingServerStandIn
 
         readonly DataStore store;
         readonly List<Client> clients = new List<Client>();
-        TcpListener listener, usaListener;
+        TcpListener listener, usaListener, replayListener;
         Thread timer;
         volatile bool running;
         int fillNo;
-        DateTime tapeChecked;
+        DateTime started, tapeChecked;
 
         public int Port { get; private set; }
         public int UsaKorPort { get; private set; }
+        public int ReplayPort { get; private set; }
         /// <summary>Time between two rounds of market-data pushes to each logged-in client.</summary>
         public TimeSpan PushInterval { get; set; } = TimeSpan.FromSeconds(30);
         /// <summary>Delay of the first push round after a login.</summary>
@@ -71,19 +76,21 @@ namespace RankingServerStandIn
             public DateTime NextPush;
             public bool Pushed;
             public string[] Subscribed = new string[0];
+            /// <summary>The feed a TcpPushClient asked for (고점신호 / 뉴스푸시); null for GlobalSocket.</summary>
+            public string Feed;
         }
 
         // ------------------------------------------------------------------ lifecycle
 
         public void Start(int port) => Start(port, -1);
 
-        /// <summary>Listens on 127.0.0.1:port (0 = a free port) and, unless usaKorPort is negative, on usaKorPort for ClientUsaKor.</summary>
-        public void Start(int port, int usaKorPort)
+        /// <summary>Listens on 127.0.0.1:port (0 = a free port) and, unless negative, on usaKorPort for ClientUsaKor and on replayPort for ReplayClient.</summary>
+        public void Start(int port, int usaKorPort, int replayPort = -1)
         {
             if (running) throw new InvalidOperationException("already started");
             running = true;
             fillNo = (int)DateTime.Now.TimeOfDay.TotalSeconds * 10;
-            tapeChecked = DateTime.Now;
+            started = tapeChecked = DateTime.Now;
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -95,8 +102,16 @@ namespace RankingServerStandIn
                 UsaKorPort = ((IPEndPoint)usaListener.LocalEndpoint).Port;
                 StartThread("UsaKorAccept", () => AcceptLoop(usaListener, ServeUsaKor));
             }
+            if (replayPort >= 0)
+            {
+                replayListener = new TcpListener(IPAddress.Loopback, replayPort);
+                replayListener.Start();
+                ReplayPort = ((IPEndPoint)replayListener.LocalEndpoint).Port;
+                StartThread("ReplayAccept", () => AcceptLoop(replayListener, ServeReplay));
+            }
             timer = StartThread("RankPush", TimerLoop);
-            Log($"ranking server stand-in on 127.0.0.1:{Port}" + (usaListener != null ? $", ClientUsaKor on {UsaKorPort}" : "") + $", data {store.Dir}");
+            Log($"ranking server stand-in on 127.0.0.1:{Port}" + (usaListener != null ? $", ClientUsaKor on {UsaKorPort}" : "")
+                + (replayListener != null ? $", replay on {ReplayPort}" : "") + $", data {store.Dir}");
         }
 
         public void Stop()
@@ -105,6 +120,7 @@ namespace RankingServerStandIn
             running = false;
             try { listener?.Stop(); } catch { }
             try { usaListener?.Stop(); } catch { }
+            try { replayListener?.Stop(); } catch { }
             Client[] all;
             lock (clients) { all = clients.ToArray(); clients.Clear(); }
             // Tells GlobalSocket the server is going (its 접속해제 case), then closes.
@@ -175,18 +191,18 @@ namespace RankingServerStandIn
 
         void Send(Client c, Codec.Body b) => Send(c, b.Frame());
 
-        /// <summary>Sends a frame to every logged-in client except <paramref name="except"/>.</summary>
-        void Broadcast(byte[] frame, Client except)
+        /// <summary>Sends a frame to every logged-in client except <paramref name="except"/> (feed clients: to those of <paramref name="feed"/>).</summary>
+        void Broadcast(byte[] frame, Client except, string feed = null)
         {
             Client[] all;
-            lock (clients) all = clients.Where(x => x.LoggedIn && x != except).ToArray();
+            lock (clients) all = clients.Where(x => x.LoggedIn && x != except && x.Feed == feed).ToArray();
             foreach (var c in all) Send(c, frame);
         }
 
         /// <summary>Handles one request. Returns false to close the connection.</summary>
         bool Handle(Client c, byte[] body)
         {
-            string tag = Codec.Tag(body);
+            string tag = Codec.Tag(body, LongKinds);
             var r = new Codec.Reader(body);
             if (tag == "폴링폴링") return true;
             if (tag == "접속해제") { Log($"{c.Id} 접속해제"); return false; }
@@ -388,9 +404,18 @@ namespace RankingServerStandIn
                             string code = r.Code();
                             var rows = store.Rows("pmchart.txt").Where(x => x[0] == code).ToList();
                             var b = new Codec.Body("파맵차트").Code(code).I32(rows.Count);
-                            foreach (var p in rows) b.I16((short)Codec.ToInt(p[1])).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
+                            // The minute goes out as minutes after 09:00 (FrmPowerMapChart's axis, 0-390).
+                            foreach (var p in rows) b.I16((short)(Codec.ToInt(p[1]) / 100 * 60 + Codec.ToInt(p[1]) % 100 - 540)).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
                             Send(c, b);
                         }
+                        break;
+                    case "고점신호요청":
+                        c.Feed = "고점신호";
+                        Send(c, HighSignalFrame());
+                        break;
+                    case "최근뉴스요청":
+                        c.Feed = "뉴스푸시";
+                        Send(c, new Codec.Body("최근뉴스").Text("[" + string.Join(",", NewsSince(DateTime.MinValue)) + "]"));
                         break;
                     default:
                         Log($"{c.Id} unknown request {tag}");
@@ -667,7 +692,8 @@ namespace RankingServerStandIn
                     break;
                 case "파널엔일":
                     {
-                        // N-day average close per stock: N from its 파널종목 option, else the 파널스윙 default N.
+                        // Per stock N−1 and the sum of its last N−1 closes (today's price makes the N-th):
+                        // N from its 파널종목 option, else the 파널스윙 default N.
                         int defN = Codec.ToInt(store.Field(store.Find("final/settings.txt", "파널스윙"), 1));
                         if (defN <= 0) defN = 20;
                         var recs = new List<(string code, int n, double v)>();
@@ -675,8 +701,8 @@ namespace RankingServerStandIn
                         {
                             int n = Codec.ToInt(store.Field(store.Find("final/jongmok.txt", code), 3));
                             if (n <= 0) n = defN;
-                            double sum = store.SumCloses(code, n);
-                            if (sum > 0) recs.Add((code, n, sum / n));
+                            double sum = store.SumCloses(code, n - 1);
+                            if (sum > 0) recs.Add((code, n - 1, sum));
                         }
                         b.I32(LastDate()).I32(recs.Count);
                         foreach (var x in recs) b.Code(x.code).I32(x.n).F64(Math.Round(x.v, 2));
@@ -792,28 +818,35 @@ namespace RankingServerStandIn
                     foreach (var c in due)
                     {
                         c.NextPush = DateTime.Now + PushInterval;
-                        lock (store) Push(c);
+                        lock (store)
+                        {
+                            if (c.Feed == null) Push(c);
+                            else if (c.Feed == "고점신호") Send(c, HighSignalFrame());
+                        }
                     }
                 }
                 catch (Exception ex) { Log("push: " + ex.Message); }
             }
         }
 
-        /// <summary>Sends the driver fills of driver_tape.txt whose time of day has just passed.</summary>
+        /// <summary>Sends the driver fills of driver_tape.txt whose time after the server's start has just passed.</summary>
         void PlayTape()
         {
-            DateTime now = DateTime.Now, from = tapeChecked.Date == now.Date ? tapeChecked : now.Date;
+            DateTime now = DateTime.Now, from = tapeChecked;
             tapeChecked = now;
             lock (store)
             {
+                foreach (string item in NewsSince(from)) Broadcast(new Codec.Body("뉴스푸시").Text(item).Frame(), null, "뉴스푸시");
                 foreach (var t in store.Rows("driver_tape.txt"))
                 {
-                    if (!TimeSpan.TryParseExact(t[0], "hhmmss", Inv, out TimeSpan at)) continue;
-                    DateTime when = now.Date + at;
+                    if (!TimeSpan.TryParse(t[0], Inv, out TimeSpan at)) continue;
+                    DateTime when = started + at;
                     if (when <= from || when > now) continue;
                     byte[] frame = Fill(t[1], t[2], ++fillNo, Codec.ToInt(t[3]), Codec.ToInt(t[4]), Codec.ToInt(t[5]), 0);
                     Log($"tape fill {t[1]} {t[2]} side {t[3]} x{t[4]} @{t[5]}");
                     Broadcast(frame, null);
+                    // Then the driver's whole holdings after the fill, so the snapshot a client keeps follows the trade.
+                    Broadcast(DriverFrame(t[1]).Frame(), null);
                 }
             }
         }
@@ -952,6 +985,57 @@ namespace RankingServerStandIn
             Send(c, pos);
         }
 
+        // ------------------------------------------------------------------ TcpPushClient feeds (high signals, news)
+
+        /// <summary>
+        /// 고점신호 from each stock's last daily candle: near its high (close within 0.5% of it, up on the
+        /// day) or falling from it (2% or more under it, the high having fired earlier). One line a stock
+        /// with a signal: code|peak now|sell now|signals now|signals fired today.
+        /// </summary>
+        Codec.Body HighSignalFrame()
+        {
+            var sb = new StringBuilder();
+            foreach (var kv in store.Candles.ByCode)
+            {
+                var d = kv.Value[kv.Value.Count - 1];
+                if (d.High <= 0) continue;
+                double off = (d.Close - d.High) * 100.0 / d.High;
+                bool peak = off >= -0.5 && d.Close > d.Open, sell = off <= -2;
+                if (!peak && !sell) continue;
+                sb.Append(kv.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
+            }
+            return new Codec.Body("고점신호").Text(sb.ToString());
+        }
+
+        /// <summary>
+        /// JSON items of news.txt published after <paramref name="from"/> and by the last timer check: a row
+        /// is published at the server's start plus its offset (negative = before the start).
+        /// </summary>
+        IEnumerable<string> NewsSince(DateTime from)
+        {
+            var rows = store.Rows("news.txt");
+            for (int i = 0; i < rows.Count; i++)
+            {
+                var n = rows[i];
+                if (!TimeSpan.TryParse(n[0], Inv, out TimeSpan at)) continue;
+                DateTime when = started + at;
+                if (when <= from || when > tapeChecked) continue;
+                string codes = string.Join(",", store.Field(n, 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(Json));
+                yield return $"{{\"id\":{i + 1},\"codes\":[{codes}],\"title\":{Json(store.Field(n, 4))},\"source\":{Json(store.Field(n, 2))},"
+                    + $"\"channel\":{Json(store.Field(n, 3))},\"ts\":{Json(when.ToString("yyyy-MM-ddTHH:mm:ss", Inv))}}}";
+            }
+        }
+
+        static string Json(string v)
+        {
+            var sb = new StringBuilder("\"");
+            foreach (char ch in v ?? "")
+                if (ch == '"' || ch == '\\') sb.Append('\\').Append(ch);
+                else if (ch < ' ') sb.Append("\\u").Append(((int)ch).ToString("x4", Inv));
+                else sb.Append(ch);
+            return sb.Append('"').ToString();
+        }
+
         // ------------------------------------------------------------------ ClientUsaKor (48-byte header protocol)
 
         static byte[] UsaFrame(string code, byte[] body)
@@ -1050,6 +1134,93 @@ namespace RankingServerStandIn
             }
             catch (Exception ex) { if (running) Log("usakor dropped: " + ex.Message); }
             finally { try { tcp.Close(); } catch { } }
+        }
+
+        // ------------------------------------------------------------------ replay server (ReplayClient's protocol)
+        // Requests are bare UTF-8 JSON objects: auth, then fetch (date, from_sequence, limit, start/end as ISO
+        // times). Each answer is [Int32 length][meta JSON]; a fetch's meta (count, next_sequence, done) is
+        // followed by count frames [Int32 length][UInt16 header length][header JSON tr/key/t][raw block].
+        // The frames come from replay.txt, one recorded session, played for whatever date is asked.
+
+        void ServeReplay(TcpClient tcp)
+        {
+            var s = tcp.GetStream();
+            try
+            {
+                string req;
+                while (running && (req = ReadJson(s)) != null)
+                {
+                    string action = JsonField(req, "action");
+                    Log("replay " + action);
+                    // Every token is accepted, as allow.txt without ids accepts every login.
+                    var reply = new MemoryStream();
+                    if (action == "auth") WriteMeta(reply, "{\"ok\":true}");
+                    else if (action == "fetch") lock (store) Fetch(reply, req);
+                    else if (action != "stop") WriteMeta(reply, "{\"ok\":false,\"error\":\"unknown action " + action + "\"}");
+                    reply.WriteTo(s);
+                }
+            }
+            catch (Exception ex) { if (running) Log("replay dropped: " + ex.Message); }
+            finally { try { tcp.Close(); } catch { } }
+        }
+
+        void Fetch(Stream s, string req)
+        {
+            DateTime date = Codec.ToDate(JsonField(req, "date"));
+            if (date == DateTime.MinValue) { WriteMeta(s, "{\"ok\":false,\"error\":\"bad date\"}"); return; }
+            TimeSpan Tod(string iso) => DateTime.TryParse(iso, Inv, DateTimeStyles.None, out DateTime t) ? t.TimeOfDay : TimeSpan.Zero;
+            TimeSpan start = Tod(JsonField(req, "start_time")), end = Tod(JsonField(req, "end_time"));
+            if (end == TimeSpan.Zero) end = TimeSpan.FromDays(1);
+            int from = Codec.ToInt(JsonField(req, "from_sequence")), limit = Math.Max(1, Codec.ToInt(JsonField(req, "limit")));
+            var rows = store.Rows("replay.txt");
+            var due = Enumerable.Range(from, Math.Max(0, rows.Count - from))
+                .Where(i => TimeSpan.TryParse(rows[i][0], Inv, out TimeSpan t) && t >= start && t <= end).ToList();
+            var sent = due.Take(limit).ToList();
+            int next = sent.Count > 0 ? sent[sent.Count - 1] + 1 : rows.Count;
+            WriteMeta(s, $"{{\"ok\":true,\"count\":{sent.Count},\"next_sequence\":{next},\"done\":{(due.Count <= limit ? "true" : "false")}}}");
+            foreach (int i in sent)
+            {
+                var row = rows[i];
+                string t = (date + TimeSpan.Parse(row[0], Inv)).ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv);
+                byte[] head = Encoding.UTF8.GetBytes($"{{\"tr\":{Json(store.Field(row, 1))},\"key\":{Json(store.Field(row, 2))},\"t\":\"{t}\"}}");
+                byte[] raw = Encoding.ASCII.GetBytes(store.Field(row, 3));
+                s.Write(BitConverter.GetBytes(2 + head.Length + raw.Length), 0, 4);
+                s.Write(BitConverter.GetBytes((ushort)head.Length), 0, 2);
+                s.Write(head, 0, head.Length);
+                s.Write(raw, 0, raw.Length);
+            }
+        }
+
+        static void WriteMeta(Stream s, string json)
+        {
+            byte[] b = Encoding.UTF8.GetBytes(json);
+            s.Write(BitConverter.GetBytes(b.Length), 0, 4);
+            s.Write(b, 0, b.Length);
+        }
+
+        /// <summary>One JSON object as the client wrote it (it ends where its braces close); null when the peer closed.</summary>
+        static string ReadJson(Stream s)
+        {
+            var b = new MemoryStream();
+            int depth = 0;
+            bool inText = false, escaped = false;
+            for (int c; (c = s.ReadByte()) >= 0;)
+            {
+                if (depth == 0 && c != '{') continue;
+                b.WriteByte((byte)c);
+                if (inText) { if (escaped) escaped = false; else if (c == '\\') escaped = true; else if (c == '"') inText = false; }
+                else if (c == '"') inText = true;
+                else if (c == '{') depth++;
+                else if (c == '}' && --depth == 0) return Encoding.UTF8.GetString(b.ToArray());
+            }
+            return null;
+        }
+
+        /// <summary>A top-level text, number or true/false field of a flat JSON object (null when absent).</summary>
+        static string JsonField(string json, string key)
+        {
+            var m = Regex.Match(json, "\"" + key + "\"\\s*:\\s*(?:\"([^\"]*)\"|([-0-9.]+|true|false))");
+            return !m.Success ? null : m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value;
         }
     }
 }
