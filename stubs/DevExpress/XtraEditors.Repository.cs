@@ -82,8 +82,11 @@ namespace DevExpress.XtraEditors.Repository
             if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>Above 0 while a grid loads a cell's value into the editor: no change events then.</summary>
+        internal int eventLock;
+
         // Raisers used by the editors (sender = the editor control).
-        internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
+        internal void RaiseEditValueChanged(object sender, EventArgs e) { if (eventLock == 0) EditValueChanged?.Invoke(sender, e); }
         internal void RaiseClick(object sender, EventArgs e) => Click?.Invoke(sender, e);
         internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
         internal void RaiseMouseDown(object sender, MouseEventArgs e) => MouseDown?.Invoke(sender, e);
@@ -335,7 +338,7 @@ namespace DevExpress.XtraEditors.Repository
         public StyleIndeterminate NullStyle { get; set; }
 
         public event EventHandler CheckedChanged;
-        internal void RaiseCheckedChanged(object sender, EventArgs e) => CheckedChanged?.Invoke(sender, e);
+        internal void RaiseCheckedChanged(object sender, EventArgs e) { if (eventLock == 0) CheckedChanged?.Invoke(sender, e); }
 
         internal static bool IsChecked(object value)
         {

@@ -811,24 +811,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var cell = GetCellRect(hi.RowHandle, hi.Column);
                     object old = GetRowCellValue(hi.RowHandle, hi.Column);
                     object nv = item.ValueAfterClick(old, new Rectangle(0, 0, cell.Width, cell.Height), new Point(e.X - cell.X, e.Y - cell.Y));
-                    if (!Equals(old, nv) && RaiseShowingEditor())
-                    {
-                        // One click changes the value; the editor that shows and hides at once is not made.
-                        PostValue(hi.RowHandle, hi.Column, nv);
-                        HiddenEditor?.Invoke(this, EventArgs.Empty);
-                    }
+                    if (!Equals(old, nv)) ToggleCell(hi.RowHandle, hi.Column, nv);
                 }
-                else if (ShowEditorCore(null) && activeEditor != null)
+                else if (ShowEditorCore(null) && activeEditor is ButtonEdit be)
                 {
-                    // Click through: a press on an editor button acts at once (ButtonEdit cells).
-                    var p = activeEditor.PointToClient(GridControl.PointToScreen(e.Location));
-                    var child = activeEditor.GetChildAtPoint(p);
-                    if (child is Button b)
-                    {
-                        b.PerformClick();
-                        // A cell that is only buttons keeps no editor open after the press.
-                        if (activeEditor != null && item is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor) CloseEditor();
-                    }
+                    // Click through: a press on an editor button acts at once (a button-only cell is all button).
+                    if (be.PressButtonAt(be.PointToClient(GridControl.PointToScreen(e.Location)))
+                        && activeEditor == be && be.Properties.TextEditStyle == TextEditStyles.HideTextEditor)
+                        CloseEditor(); // a cell that is only buttons keeps no editor open after the press
                 }
             }
         }
@@ -994,7 +984,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (sp != null && sp.ToggleOnClick && CanEditCell(focusedRow, focusedColumn))
                     {
                         object old = GetRowCellValue(focusedRow, focusedColumn);
-                        PostValue(focusedRow, focusedColumn, sp.ValueAfterClick(old, Rectangle.Empty, Point.Empty));
+                        ToggleCell(focusedRow, focusedColumn, sp.ValueAfterClick(old, Rectangle.Empty, Point.Empty));
                         return true;
                     }
                     return false;
@@ -1038,7 +1028,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         Control activeEditor;
         GridColumn editColumn;
         int editRow = GridControl.InvalidRowHandle;
-        bool rowModified, closingEditor;
+        bool rowModified, closingEditor, editReadOnly;
         int modifiedRow = GridControl.InvalidRowHandle;
         TextBox filterEditor;
 
@@ -1057,11 +1047,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             return null;
         }
 
-        internal bool CanEditCell(int h, GridColumn c)
+        /// <summary>Whether the cell opens an editor; a read-only cell opens one that changes nothing (its buttons still click).</summary>
+        internal bool CanEditCell(int h, GridColumn c) =>
+            c != null && h >= 0 && OptionsBehavior.Editable && c.OptionsColumn.AllowEdit;
+
+        bool IsReadOnlyCell(GridColumn c) =>
+            OptionsBehavior.ReadOnly || c.OptionsColumn.ReadOnly || c.ColumnEdit != null && c.ColumnEdit.ReadOnly;
+
+        /// <summary>A click or Space on a check/radio cell: the editor opens, takes the new value (raising its
+        /// item's CheckedChanged/EditValueChanged with the editor as sender), posts it and closes.</summary>
+        void ToggleCell(int h, GridColumn c, object value)
         {
-            if (c == null || h < 0 || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly) return false;
-            if (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) return false;
-            return c.ColumnEdit == null || !c.ColumnEdit.ReadOnly;
+            if (IsReadOnlyCell(c) || !ShowEditorCore(null)) return;
+            if (activeEditor is IDXEditor dx) dx.EditValue = value;
+            // A handler may have posted the editor's value already.
+            if (activeEditor != null && !Equals(GetRowCellValue(h, c), value)) PostValue(h, c, value);
+            HideEditor();
+            GridControl?.Focus(); // the keys (Space, arrows) go on to the grid
         }
 
         bool RaiseShowingEditor()
@@ -1084,10 +1086,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!RaiseShowingEditor()) return false;
             var item = EditItem(c, GetRowCellValue(h, c)) ?? new RepositoryItemTextEdit();
             Control ed = item.CreateEditor(this);
-            editRow = h; editColumn = c; EditingValueModified = false;
+            editRow = h; editColumn = c; EditingValueModified = false; editReadOnly = IsReadOnlyCell(c);
             if (ed is IDXEditor dx)
             {
-                dx.EditValue = GetRowCellValue(h, c);
+                // The cell's value is loaded without raising the item's change events.
+                item.eventLock++;
+                try { dx.EditValue = GetRowCellValue(h, c); } finally { item.eventLock--; }
                 dx.EditValueChanged += (s, e) => EditingValueModified = true;
             }
             ed.Bounds = new Rectangle(r.X, r.Y, r.Width - 1, r.Height - 1);
@@ -1097,6 +1101,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             activeEditor = ed;
             State = GridState.Editing;
             GridControl.Controls.Add(ed);
+            if (editReadOnly && ed is TextBoxBase rt) rt.ReadOnly = true;
             ed.BringToFront();
             ed.Focus();
             if (ed is TextBoxBase tb) tb.SelectAll();
@@ -1119,7 +1124,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the editor's value to the cell (raising CellValueChanged); false when it was refused.</summary>
         public bool PostEditor()
         {
-            if (!(activeEditor is IDXEditor ed) || editColumn == null) return true;
+            if (!(activeEditor is IDXEditor ed) || editColumn == null || editReadOnly) return true;
             object old = GetRowCellValue(editRow, editColumn), nv = ed.EditValue;
             if (Equals(Convert.ToString(old, CultureInfo.CurrentCulture), Convert.ToString(nv, CultureInfo.CurrentCulture)) && (old == null) == (nv == null)) return true;
             try { PostValue(editRow, editColumn, nv); }
