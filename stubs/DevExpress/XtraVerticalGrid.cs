@@ -93,6 +93,8 @@ namespace DevExpress.XtraVerticalGrid
         // Active in-place editor.
         Control activeEditor;
         BaseRow editingRow;
+        object editingRecord;
+        int editSession;
         readonly Dictionary<RepositoryItem, Control> editors = new Dictionary<RepositoryItem, Control>();
         bool closing;
         MouseEventArgs lastMouseUp;
@@ -477,15 +479,18 @@ namespace DevExpress.XtraVerticalGrid
                 // One editor per repository item, created on first use and hidden between edits.
                 editor = item.CreateEditor(this);
                 if (!(editor is IDXEditor)) { editor.Dispose(); return; }
+                // The editor keeps its item's border: one changed after its handle exists makes Mono open a new window
+                // and leave the old one on screen, a box that takes no input.
                 editor.Visible = false;
-                if (editor is TextBox tb0) tb0.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 editor.KeyDown += Editor_KeyDown;
                 editor.Leave += Editor_Leave;
                 editors[item] = editor;
                 Controls.Add(editor);
             }
             var ed = (IDXEditor)editor;
-            ed.EditValue = value;
+            // The record's value is loaded without raising the item's change events.
+            item.eventLock++;
+            try { ed.EditValue = value; } finally { item.eventLock--; }
             var vr = ValueRect(rr.Value);
             editor.Bounds = vr;
             editor.Font = AppearanceSync.FontOf(appearance.RecordValue, AppearanceSync.FontOf(item.Appearance, Font));
@@ -494,6 +499,8 @@ namespace DevExpress.XtraVerticalGrid
             editor.ForeColor = Pick(appearance.RecordValue, x => x.Options.UseForeColor, x => x.ForeColor, ForeColor);
             activeEditor = editor;
             editingRow = row;
+            editingRecord = Record;
+            editSession++;
             editor.Visible = true;
             editor.BringToFront();
             editor.Focus();
@@ -540,34 +547,37 @@ namespace DevExpress.XtraVerticalGrid
 
         void Editor_Leave(object sender, EventArgs e)
         {
-            if (sender == activeEditor) BeginInvoke(new MethodInvoker(() => { if (sender == activeEditor && !activeEditor.ContainsFocus) CloseEditor(); }));
+            // Rows sharing a repository item share its editor: only the edit that lost the focus is closed.
+            int session = editSession;
+            if (sender == activeEditor) BeginInvoke(new MethodInvoker(() => { if (session == editSession && sender == activeEditor && !activeEditor.ContainsFocus) CloseEditor(); }));
         }
 
         /// <summary>The editor shown in a cell, if any.</summary>
         public Control ActiveEditor => activeEditor;
 
-        /// <summary>Writes the active editor's value into the record and raises CellValueChanged when it changed.</summary>
+        /// <summary>Writes the active editor's value into the record it was opened on and raises CellValueChanged when it changed.</summary>
         public bool PostEditor()
         {
             if (activeEditor == null || editingRow == null) return true;
             var row = editingRow;
-            var record = Record;
+            var record = editingRecord;
             if (record == null) return false;
             object newValue = ((IDXEditor)activeEditor).EditValue;
-            object oldValue = GetCellValue(row);
+            object oldValue = FieldAccess.Get(record, row.Properties.FieldName);
             if (Equals(oldValue, newValue)) return true;
             if (!FieldAccess.Set(record, row.Properties.FieldName, newValue)) return false;
-            object stored = GetCellValue(row);
+            object stored = FieldAccess.Get(record, row.Properties.FieldName);
             Invalidate();
             if (!Equals(oldValue, stored))
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(row, 0, stored));
             return true;
         }
 
-        /// <summary>Posts pending input and refreshes from the data source.</summary>
+        /// <summary>Posts pending input to its record, closes the editor and shows the data source's current record.</summary>
         public void UpdateData()
         {
-            PostEditor();
+            CloseEditor();
+            UpdateScroll();
             Invalidate();
         }
 
@@ -583,6 +593,7 @@ namespace DevExpress.XtraVerticalGrid
                 var ed = activeEditor;
                 activeEditor = null;
                 editingRow = null;
+                editingRecord = null;
                 bool hadFocus = ed.ContainsFocus;
                 ed.Visible = false;
                 if (hadFocus) Focus();
@@ -595,7 +606,7 @@ namespace DevExpress.XtraVerticalGrid
         {
             // An open editor shows the record's current value unless the user is typing in it.
             if (activeEditor != null && editingRow != null && !activeEditor.ContainsFocus)
-                ((IDXEditor)activeEditor).EditValue = GetCellValue(editingRow);
+                ((IDXEditor)activeEditor).EditValue = FieldAccess.Get(editingRecord, editingRow.Properties.FieldName);
             UpdateScroll();
             base.Refresh();
         }
