@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Data;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
@@ -387,7 +388,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             layout = null;
             var l = CalcLayout();
             var g = cache.Graphics;
-            var empty = new AppearanceObject { BackColor = GridControl.BackColor };
+            var skin = SkinColors.Current;
+            var empty = new AppearanceObject { BackColor = GridControl.BackColor == SystemColors.Window ? skin.Window : GridControl.BackColor };
             empty.Combine(Appearance.Empty);
             g.FillRectangle(cache.GetSolidBrush(empty.BackColor), bounds);
             var clip = g.Clip;
@@ -407,7 +409,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         AppearanceObject HeaderAppearance(GridColumn c)
         {
-            var a = new AppearanceObject { BackColor = Color.FromArgb(242, 242, 242), ForeColor = Color.Black, Font = HeaderFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Header, ForeColor = skin.HeaderText, Font = HeaderFont };
             a.Combine(Appearance.HeaderPanel);
             if (c != null) CombineColumn(a, c.AppearanceHeader);
             return a;
@@ -418,7 +421,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             var baseApp = HeaderAppearance(null);
             g.FillRectangle(cache.GetSolidBrush(baseApp.BackColor), l.header);
-            var line = cache.GetPen(Color.FromArgb(200, 200, 200));
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
             if (l.indicator > 0)
                 DrawIndicatorCell(cache, new Rectangle(l.header.X, l.header.Y, l.indicator, l.header.Height), GridControl.InvalidRowHandle, false);
             if (l.selector > 0)
@@ -458,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             var a = RowAppearanceBase(); 
             g.FillRectangle(cache.GetSolidBrush(a.BackColor), l.filterRow);
-            var line = cache.GetPen(Color.FromArgb(200, 200, 200));
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
             if (l.indicator > 0)
             {
                 var ir = new Rectangle(l.filterRow.X, l.filterRow.Y, l.indicator, l.filterRow.Height);
@@ -481,7 +484,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         AppearanceObject RowAppearanceBase()
         {
-            var a = new AppearanceObject { BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText, Font = RowFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Window, ForeColor = skin.WindowText, Font = RowFont };
             a.Combine(Appearance.Row);
             return a;
         }
@@ -491,8 +495,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             bool focused = GridControl.ContainsFocus;
             bool horz = OptionsView.ShowHorizontalLines != DefaultBoolean.False, vert = OptionsView.ShowVerticalLines != DefaultBoolean.False;
-            var hLine = new AppearanceObject { BackColor = Color.FromArgb(221, 221, 221) }; hLine.Combine(Appearance.HorzLine);
-            var vLine = new AppearanceObject { BackColor = Color.FromArgb(221, 221, 221) }; vLine.Combine(Appearance.VertLine);
+            var skin = SkinColors.Current;
+            var hLine = new AppearanceObject { BackColor = skin.Line }; hLine.Combine(Appearance.HorzLine);
+            var vLine = new AppearanceObject { BackColor = skin.Line }; vLine.Combine(Appearance.VertLine);
             var dataClip = new Rectangle(l.rows.X + l.left, l.rows.Y, l.rows.Width - l.left, l.rows.Height);
             for (int i = 0; i < l.visibleRows; i++)
             {
@@ -529,13 +534,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(h, c, value, a));
                     if (!highPriority)
                     {
-                        if (isSelected) a.Combine(Default(Appearance.SelectedRow, Color.FromArgb(218, 232, 252)));
+                        if (isSelected) a.Combine(Default(Appearance.SelectedRow, skin.SelectedRow));
                         if (isFocusedRow && OptionsSelection.EnableAppearanceFocusedRow && (focused || !OptionsSelection.EnableAppearanceHideSelection))
-                            a.Combine(Default(Appearance.FocusedRow, Color.FromArgb(201, 222, 245)));
+                            a.Combine(Default(Appearance.FocusedRow, skin.FocusedRow));
                         else if (isFocusedRow && OptionsSelection.EnableAppearanceFocusedRow)
-                            a.Combine(Default(Appearance.HideSelectionRow, Color.FromArgb(228, 228, 228)));
+                            a.Combine(Default(Appearance.HideSelectionRow, skin.HideSelectionRow));
                         if (isFocusedRow && c == focusedColumn && focused && OptionsSelection.EnableAppearanceFocusedCell && FocusRectStyle != DrawFocusRectStyle.RowFocus && FocusRectStyle != DrawFocusRectStyle.RowFullFocus)
-                            a.Combine(Default(Appearance.FocusedCell, Color.FromArgb(182, 208, 240)));
+                            a.Combine(Default(Appearance.FocusedCell, skin.FocusedCell));
                     }
                     string text = GetDisplayTextCore(src, c, value);
                     var e = new RowCellCustomDrawEventArgs(cache, cell, a, c, h, value, text, DefaultDrawCell);
@@ -619,8 +624,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             var g = cache.Graphics;
             g.FillRectangle(cache.GetSolidBrush(info.Appearance.BackColor), r);
-            g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), r.Right - 1, r.Y, r.Right - 1, r.Bottom - 1);
-            if (h >= 0) g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), r.X, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
+            g.DrawLine(line, r.Right - 1, r.Y, r.Right - 1, r.Bottom - 1);
+            if (h >= 0) g.DrawLine(line, r.X, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
             var tr = r;
             if (isFocused)
             {
@@ -634,10 +640,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         void DrawFooter(GraphicsCache cache, Layout l)
         {
             var g = cache.Graphics;
-            var a = new AppearanceObject { BackColor = Color.FromArgb(242, 242, 242), ForeColor = Color.Black, Font = RowFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Header, ForeColor = skin.HeaderText, Font = RowFont };
             a.Combine(Appearance.FooterPanel);
             g.FillRectangle(cache.GetSolidBrush(a.BackColor), l.footer);
-            g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), l.footer.X, l.footer.Y, l.footer.Right, l.footer.Y);
+            g.DrawLine(cache.GetPen(skin.HeaderLine), l.footer.X, l.footer.Y, l.footer.Right, l.footer.Y);
             for (int i = 0; i < l.cols.Count; i++)
             {
                 var c = l.cols[i];
