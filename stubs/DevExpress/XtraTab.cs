@@ -23,9 +23,6 @@ namespace DevExpress.XtraTab
     {
         private TabHeaderLocation _headerLocation;
         private DefaultBoolean _showTabHeader = DefaultBoolean.Default;
-        private Size _normalItemSize;
-
-        public XtraTabControl() { _normalItemSize = ItemSize; }
 
         public BorderStyles BorderStyle { get; set; }
 
@@ -46,6 +43,7 @@ namespace DevExpress.XtraTab
             get => _showTabHeader;
             set
             {
+                bool wasHidden = _showTabHeader == DefaultBoolean.False;
                 _showTabHeader = value;
                 if (value == DefaultBoolean.False)
                 {
@@ -53,11 +51,13 @@ namespace DevExpress.XtraTab
                     ItemSize = new Size(0, 1);
                     SizeMode = TabSizeMode.Fixed;
                 }
-                else
+                else if (wasHidden)
                 {
+                    // Shown headers keep the control's own size unless they were hidden (an ItemSize
+                    // read before the handle exists is 0 x 0, and set back it leaves no headers).
                     Appearance = TabAppearance.Normal;
                     SizeMode = TabSizeMode.Normal;
-                    ItemSize = _normalItemSize;
+                    ItemSize = new Size(0, Font.Height + 6);
                 }
             }
         }
