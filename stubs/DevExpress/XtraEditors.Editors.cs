@@ -193,7 +193,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Text editor with buttons at its right edge (child buttons of the text box).</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly List<Button> buttonControls = new List<Button>();
+        readonly List<SimpleButton> buttonControls = new List<SimpleButton>();
 
         public ButtonEdit() : this(new RepositoryItemButtonEdit()) { }
         internal ButtonEdit(RepositoryItemButtonEdit item) : base(item) { }
@@ -235,7 +235,7 @@ namespace DevExpress.XtraEditors
             bool hide = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
             foreach (var b in ButtonsToShow)
             {
-                var bc = new Button
+                var bc = new SimpleButton
                 {
                     Tag = b,
                     Enabled = b.Enabled,
