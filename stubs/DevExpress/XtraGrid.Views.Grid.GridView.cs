@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Data;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
@@ -387,7 +388,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             layout = null;
             var l = CalcLayout();
             var g = cache.Graphics;
-            var empty = new AppearanceObject { BackColor = GridControl.BackColor };
+            var skin = SkinColors.Current;
+            var empty = new AppearanceObject { BackColor = GridControl.BackColor == SystemColors.Window ? skin.Window : GridControl.BackColor };
             empty.Combine(Appearance.Empty);
             g.FillRectangle(cache.GetSolidBrush(empty.BackColor), bounds);
             var clip = g.Clip;
@@ -407,7 +409,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         AppearanceObject HeaderAppearance(GridColumn c)
         {
-            var a = new AppearanceObject { BackColor = Color.FromArgb(242, 242, 242), ForeColor = Color.Black, Font = HeaderFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Header, ForeColor = skin.HeaderText, Font = HeaderFont };
             a.Combine(Appearance.HeaderPanel);
             if (c != null) CombineColumn(a, c.AppearanceHeader);
             return a;
@@ -418,7 +421,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             var baseApp = HeaderAppearance(null);
             g.FillRectangle(cache.GetSolidBrush(baseApp.BackColor), l.header);
-            var line = cache.GetPen(Color.FromArgb(200, 200, 200));
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
             if (l.indicator > 0)
                 DrawIndicatorCell(cache, new Rectangle(l.header.X, l.header.Y, l.indicator, l.header.Height), GridControl.InvalidRowHandle, false);
             if (l.selector > 0)
@@ -458,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             var a = RowAppearanceBase(); 
             g.FillRectangle(cache.GetSolidBrush(a.BackColor), l.filterRow);
-            var line = cache.GetPen(Color.FromArgb(200, 200, 200));
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
             if (l.indicator > 0)
             {
                 var ir = new Rectangle(l.filterRow.X, l.filterRow.Y, l.indicator, l.filterRow.Height);
@@ -481,7 +484,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         AppearanceObject RowAppearanceBase()
         {
-            var a = new AppearanceObject { BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText, Font = RowFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Window, ForeColor = skin.WindowText, Font = RowFont };
             a.Combine(Appearance.Row);
             return a;
         }
@@ -491,8 +495,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = cache.Graphics;
             bool focused = GridControl.ContainsFocus;
             bool horz = OptionsView.ShowHorizontalLines != DefaultBoolean.False, vert = OptionsView.ShowVerticalLines != DefaultBoolean.False;
-            var hLine = new AppearanceObject { BackColor = Color.FromArgb(221, 221, 221) }; hLine.Combine(Appearance.HorzLine);
-            var vLine = new AppearanceObject { BackColor = Color.FromArgb(221, 221, 221) }; vLine.Combine(Appearance.VertLine);
+            var skin = SkinColors.Current;
+            var hLine = new AppearanceObject { BackColor = skin.Line }; hLine.Combine(Appearance.HorzLine);
+            var vLine = new AppearanceObject { BackColor = skin.Line }; vLine.Combine(Appearance.VertLine);
             var dataClip = new Rectangle(l.rows.X + l.left, l.rows.Y, l.rows.Width - l.left, l.rows.Height);
             for (int i = 0; i < l.visibleRows; i++)
             {
@@ -529,13 +534,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(h, c, value, a));
                     if (!highPriority)
                     {
-                        if (isSelected) a.Combine(Default(Appearance.SelectedRow, Color.FromArgb(218, 232, 252)));
+                        if (isSelected) a.Combine(Default(Appearance.SelectedRow, skin.SelectedRow));
                         if (isFocusedRow && OptionsSelection.EnableAppearanceFocusedRow && (focused || !OptionsSelection.EnableAppearanceHideSelection))
-                            a.Combine(Default(Appearance.FocusedRow, Color.FromArgb(201, 222, 245)));
+                            a.Combine(Default(Appearance.FocusedRow, skin.FocusedRow));
                         else if (isFocusedRow && OptionsSelection.EnableAppearanceFocusedRow)
-                            a.Combine(Default(Appearance.HideSelectionRow, Color.FromArgb(228, 228, 228)));
+                            a.Combine(Default(Appearance.HideSelectionRow, skin.HideSelectionRow));
                         if (isFocusedRow && c == focusedColumn && focused && OptionsSelection.EnableAppearanceFocusedCell && FocusRectStyle != DrawFocusRectStyle.RowFocus && FocusRectStyle != DrawFocusRectStyle.RowFullFocus)
-                            a.Combine(Default(Appearance.FocusedCell, Color.FromArgb(182, 208, 240)));
+                            a.Combine(Default(Appearance.FocusedCell, skin.FocusedCell));
                     }
                     string text = GetDisplayTextCore(src, c, value);
                     var e = new RowCellCustomDrawEventArgs(cache, cell, a, c, h, value, text, DefaultDrawCell);
@@ -619,8 +624,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             var g = cache.Graphics;
             g.FillRectangle(cache.GetSolidBrush(info.Appearance.BackColor), r);
-            g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), r.Right - 1, r.Y, r.Right - 1, r.Bottom - 1);
-            if (h >= 0) g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), r.X, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
+            var line = cache.GetPen(SkinColors.Current.HeaderLine);
+            g.DrawLine(line, r.Right - 1, r.Y, r.Right - 1, r.Bottom - 1);
+            if (h >= 0) g.DrawLine(line, r.X, r.Bottom - 1, r.Right - 1, r.Bottom - 1);
             var tr = r;
             if (isFocused)
             {
@@ -634,10 +640,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         void DrawFooter(GraphicsCache cache, Layout l)
         {
             var g = cache.Graphics;
-            var a = new AppearanceObject { BackColor = Color.FromArgb(242, 242, 242), ForeColor = Color.Black, Font = RowFont };
+            var skin = SkinColors.Current;
+            var a = new AppearanceObject { BackColor = skin.Header, ForeColor = skin.HeaderText, Font = RowFont };
             a.Combine(Appearance.FooterPanel);
             g.FillRectangle(cache.GetSolidBrush(a.BackColor), l.footer);
-            g.DrawLine(cache.GetPen(Color.FromArgb(200, 200, 200)), l.footer.X, l.footer.Y, l.footer.Right, l.footer.Y);
+            g.DrawLine(cache.GetPen(skin.HeaderLine), l.footer.X, l.footer.Y, l.footer.Right, l.footer.Y);
             for (int i = 0; i < l.cols.Count; i++)
             {
                 var c = l.cols[i];
@@ -811,24 +818,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var cell = GetCellRect(hi.RowHandle, hi.Column);
                     object old = GetRowCellValue(hi.RowHandle, hi.Column);
                     object nv = item.ValueAfterClick(old, new Rectangle(0, 0, cell.Width, cell.Height), new Point(e.X - cell.X, e.Y - cell.Y));
-                    if (!Equals(old, nv) && RaiseShowingEditor())
-                    {
-                        // One click changes the value; the editor that shows and hides at once is not made.
-                        PostValue(hi.RowHandle, hi.Column, nv);
-                        HiddenEditor?.Invoke(this, EventArgs.Empty);
-                    }
+                    if (!Equals(old, nv)) ToggleCell(hi.RowHandle, hi.Column, nv);
                 }
-                else if (ShowEditorCore(null) && activeEditor != null)
+                else if (ShowEditorCore(null) && activeEditor is ButtonEdit be)
                 {
-                    // Click through: a press on an editor button acts at once (ButtonEdit cells).
-                    var p = activeEditor.PointToClient(GridControl.PointToScreen(e.Location));
-                    var child = activeEditor.GetChildAtPoint(p);
-                    if (child is Button b)
-                    {
-                        b.PerformClick();
-                        // A cell that is only buttons keeps no editor open after the press.
-                        if (activeEditor != null && item is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor) CloseEditor();
-                    }
+                    // Click through: a press on an editor button acts at once (a button-only cell is all button).
+                    if (be.PressButtonAt(be.PointToClient(GridControl.PointToScreen(e.Location)))
+                        && activeEditor == be && be.Properties.TextEditStyle == TextEditStyles.HideTextEditor)
+                        CloseEditor(); // a cell that is only buttons keeps no editor open after the press
                 }
             }
         }
@@ -994,7 +991,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (sp != null && sp.ToggleOnClick && CanEditCell(focusedRow, focusedColumn))
                     {
                         object old = GetRowCellValue(focusedRow, focusedColumn);
-                        PostValue(focusedRow, focusedColumn, sp.ValueAfterClick(old, Rectangle.Empty, Point.Empty));
+                        ToggleCell(focusedRow, focusedColumn, sp.ValueAfterClick(old, Rectangle.Empty, Point.Empty));
                         return true;
                     }
                     return false;
@@ -1038,7 +1035,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         Control activeEditor;
         GridColumn editColumn;
         int editRow = GridControl.InvalidRowHandle;
-        bool rowModified, closingEditor;
+        bool rowModified, closingEditor, editReadOnly;
         int modifiedRow = GridControl.InvalidRowHandle;
         TextBox filterEditor;
 
@@ -1057,11 +1054,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             return null;
         }
 
-        internal bool CanEditCell(int h, GridColumn c)
+        /// <summary>Whether the cell opens an editor; a read-only cell opens one that changes nothing (its buttons still click).</summary>
+        internal bool CanEditCell(int h, GridColumn c) =>
+            c != null && h >= 0 && OptionsBehavior.Editable && c.OptionsColumn.AllowEdit;
+
+        bool IsReadOnlyCell(GridColumn c) =>
+            OptionsBehavior.ReadOnly || c.OptionsColumn.ReadOnly || c.ColumnEdit != null && c.ColumnEdit.ReadOnly;
+
+        /// <summary>A click or Space on a check/radio cell: the editor opens, takes the new value (raising its
+        /// item's CheckedChanged/EditValueChanged with the editor as sender), posts it and closes.</summary>
+        void ToggleCell(int h, GridColumn c, object value)
         {
-            if (c == null || h < 0 || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly) return false;
-            if (!c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) return false;
-            return c.ColumnEdit == null || !c.ColumnEdit.ReadOnly;
+            if (IsReadOnlyCell(c) || !ShowEditorCore(null)) return;
+            if (activeEditor is IDXEditor dx) dx.EditValue = value;
+            // A handler may have posted the editor's value already.
+            if (activeEditor != null && !Equals(GetRowCellValue(h, c), value)) PostValue(h, c, value);
+            HideEditor();
+            GridControl?.Focus(); // the keys (Space, arrows) go on to the grid
         }
 
         bool RaiseShowingEditor()
@@ -1084,10 +1093,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!RaiseShowingEditor()) return false;
             var item = EditItem(c, GetRowCellValue(h, c)) ?? new RepositoryItemTextEdit();
             Control ed = item.CreateEditor(this);
-            editRow = h; editColumn = c; EditingValueModified = false;
+            editRow = h; editColumn = c; EditingValueModified = false; editReadOnly = IsReadOnlyCell(c);
             if (ed is IDXEditor dx)
             {
-                dx.EditValue = GetRowCellValue(h, c);
+                // The cell's value is loaded without raising the item's change events.
+                item.eventLock++;
+                try { dx.EditValue = GetRowCellValue(h, c); } finally { item.eventLock--; }
                 dx.EditValueChanged += (s, e) => EditingValueModified = true;
             }
             ed.Bounds = new Rectangle(r.X, r.Y, r.Width - 1, r.Height - 1);
@@ -1097,6 +1108,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             activeEditor = ed;
             State = GridState.Editing;
             GridControl.Controls.Add(ed);
+            if (editReadOnly && ed is TextBoxBase rt) rt.ReadOnly = true;
             ed.BringToFront();
             ed.Focus();
             if (ed is TextBoxBase tb) tb.SelectAll();
@@ -1119,7 +1131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the editor's value to the cell (raising CellValueChanged); false when it was refused.</summary>
         public bool PostEditor()
         {
-            if (!(activeEditor is IDXEditor ed) || editColumn == null) return true;
+            if (!(activeEditor is IDXEditor ed) || editColumn == null || editReadOnly) return true;
             object old = GetRowCellValue(editRow, editColumn), nv = ed.EditValue;
             if (Equals(Convert.ToString(old, CultureInfo.CurrentCulture), Convert.ToString(nv, CultureInfo.CurrentCulture)) && (old == null) == (nv == null)) return true;
             try { PostValue(editRow, editColumn, nv); }
