@@ -25,7 +25,7 @@ namespace CYRETOR.Trade.Ranking
             // Negative handles are group rows and the new-item row. Only real data rows are saved.
             if (e.RowHandle > -1)
             {
-                if (e.Column.FieldName == "rank" || e.Column.FieldName == "memoRank")
+                if (e.Column.Caption != "rank" || e.Column.Caption != "memoRank")
                 {
                     var jm = dgvUp.GetRowCellValue(e.RowHandle, "classJm") as JM;
                     if (jm != null)
@@ -179,7 +179,10 @@ namespace CYRETOR.Trade.Ranking
         /// <summary>
         /// 언바운드 열 값 공급 (수급 / 상재료 / 파워맵수급 / 동료종목 / 거래량순위)
         /// </summary>
-        private void dgvUp_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
+        private void dgvUp_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e) => 상위언바운드값(e);
+
+        /// <summary>상위 그리드 언바운드 값 — FrmViewerRank2 의 같은 열도 이것을 쓴다.</summary>
+        internal static void 상위언바운드값(DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
             // Only supplies values. Edits pushed back into unbound columns are ignored.
             if (!e.IsGetData) return;
@@ -305,7 +308,12 @@ namespace CYRETOR.Trade.Ranking
         /// <summary>
         /// DevExpress 그리드 셀 그리기의 모든 작업은 이 이벤트 핸들러 내부에서 수행됩니다. 핸들러로부터 전달된 인수의 속성을 통해 사용자 정의 셀 그리기 작업을 수행할 수 있습니다.
         /// </summary>
-        private void dgvUp_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        private void dgvUp_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e) => 상위셀그리기(sender, e, JMDic, deepPinkPen, font);
+
+        /// <summary>
+        /// 상위 그리드 셀 그리기 — FrmViewerRank2 의 같은 열도 이것을 쓴다 (창마다 종목사전, 펜, 폰트).
+        /// </summary>
+        internal static void 상위셀그리기(object sender, RowCellCustomDrawEventArgs e, Dictionary<string, JM> JMDic, Pen deepPinkPen, Font font)
         {
             if (e.Column.FieldName == "memoRank" || e.Column.FieldName == "nws")
             {

@@ -585,7 +585,7 @@ namespace CYRETOR.Trade.Ranking
         {
             if (e.RowHandle > -1)
             {
-                if (e.Column.FieldName == "rank" || e.Column.FieldName == "memoRank")
+                if (e.Column.Caption != "rank" || e.Column.Caption != "memoRank")
                 {
                     JM jm = dgvUp.GetRowCellValue(e.RowHandle, "classJm") as JM;
                     if (jm != null)
