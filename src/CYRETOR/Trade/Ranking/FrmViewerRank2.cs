@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using CYRETOR.Global.Value;
 using CYRETOR.Trade.Ranking.Choochool;
+using CYRETOR.Trade.Ranking.Xing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -328,6 +329,8 @@ namespace CYRETOR.Trade.Ranking
             // FormClosed below.
             GlobalSise.상재료Received += On상재료Received;
             GlobalSise.외부종목선택Received += On외부종목선택;
+            RankingHandlers.ViewerSetViExp += new RankingHandlers.EHandlerViExp(SetViExp);
+            RankingHandlers.ViewerAddViFire += new RankingHandlers.EHandlerViFire(AddViFire);
             // This runs only on a real close, since a user close is turned into Hide in
             // FormClosing. The handlers must be detached here because the static GlobalSise events
             // would otherwise keep this form alive and keep calling into it after disposal.
@@ -337,6 +340,8 @@ namespace CYRETOR.Trade.Ranking
                 ChoochoolBreakout.RemoveTop100("R2");
                 GlobalSise.상재료Received -= On상재료Received;
                 GlobalSise.외부종목선택Received -= On외부종목선택;
+                RankingHandlers.ViewerSetViExp -= new RankingHandlers.EHandlerViExp(SetViExp);
+                RankingHandlers.ViewerAddViFire -= new RankingHandlers.EHandlerViFire(AddViFire);
             };
         }
 
