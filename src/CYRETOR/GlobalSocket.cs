@@ -686,6 +686,7 @@ namespace CYRETOR
             공지요청보내기();
             뉴스필터요청보내기();
             분봉이평요청보내기();
+            일봉증거요청보내기();
             MyLog.WriteLoginLog("[Cascade_After1405] 요청 송출 완료");
             // Reached only on the logged-in path. The second client is connected after all ranking
             // requests have been queued.
@@ -1049,6 +1050,16 @@ namespace CYRETOR
             return message;
         }
 
+        /// <summary>
+        /// 일봉(파널일봉)과 증거금률(파널증거)은 어느 모듈에도 쓰인다 (라인돌파추출, 호가매매 일봉과 신용):
+        /// 종목 마스터 뒤 시작 요청과 재접속 때 보낸다.
+        /// </summary>
+        static void 일봉증거요청보내기()
+        {
+            메세지송신(GenBytes_Final읽기요청("파널일봉"));
+            메세지송신(GenBytes_Final읽기요청("파널증거"));
+        }
+
         public static void Final초기데이터요청보내기()
         {
             // 호출자 식별용: 호출한 메서드의 선언 타입명
@@ -1071,9 +1082,10 @@ namespace CYRETOR
                 return;
             }
             int sent = 0;
-            // 17 requests in this order. Each reply is parsed by the matching 파널… case and
-            // reported through Bootstrap.NotifyFinalDumpArrived.
-            string[] reqs = { "파널일봉", "파널상장", "파널분할", "파널엔일", "파널증거", "파널홀딩", "파널설정", "파널씨디", "파널매매", "파널필터", "파널매개", "파널종목", "파널스윙", "파널잔고", "파널메모", "파널테마", "파널선정" };
+            // 15 requests in this order; 파널일봉 and 파널증거 go with the start-up requests
+            // (일봉증거요청보내기). Each reply is parsed by the matching 파널… case and reported
+            // through Bootstrap.NotifyFinalDumpArrived.
+            string[] reqs = { "파널상장", "파널분할", "파널엔일", "파널홀딩", "파널설정", "파널씨디", "파널매매", "파널필터", "파널매개", "파널종목", "파널스윙", "파널잔고", "파널메모", "파널테마", "파널선정" };
             foreach (var r in reqs)
             {
                 메세지송신(GenBytes_Final읽기요청(r));
@@ -2569,6 +2581,8 @@ namespace CYRETOR
                             공지요청보내기();
                             뉴스필터요청보내기();
                             분봉이평요청보내기();
+                            // 종목 마스터 전이면 Cascade_After1405 가 보낸다.
+                            if (CYRETOR.Global.Value.Bootstrap.JmMasterDone) 일봉증거요청보내기();
 
                             // Subscribers such as OnReconnectedPushF run here on the reader
                             // thread. An exception they throw is swallowed so the rest of the
@@ -3840,34 +3854,37 @@ namespace CYRETOR
             {
                 var jmDt = CYRETOR.Trade.Ranking.MYSQL.GetJmDt();
                 if (jmDt == null) return;
-
-                var jmRow = jmDt.FindByshcode(_shcode);
-                if (jmRow == null)
+                // RankingValue.종목마스터반영 과 같은 잠금: 어느 쪽이 먼저 와도 주식수가 JM 에 실린다.
+                lock (jmDt)
                 {
-                    jmRow = jmDt.NewJMRow();
-                    jmRow.shcode = _shcode;
-                    jmRow.name = _name ?? "";
-                    jmRow.market = _market ?? "";
-                    jmRow.sangjangCnt = _sangjangCnt;
-                    jmRow.yootongCnt = _yootongCnt;
-                    jmDt.AddJMRow(jmRow);
-                }
-                else
-                {
-                    jmRow.name = _name ?? "";
-                    jmRow.market = _market ?? "";
-                    jmRow.sangjangCnt = _sangjangCnt;
-                    jmRow.yootongCnt = _yootongCnt;
-                }
-
-                var jmDic = RankingValue.GetJMDic();
-                if (jmDic != null)
-                {
-                    if (jmDic.TryGetValue(_shcode, out var jm))
+                    var jmRow = jmDt.FindByshcode(_shcode);
+                    if (jmRow == null)
                     {
-                        jm.종목명 = _name ?? "";
-                        jm.상장주식수 = _sangjangCnt;
-                        jm.유통주식수 = _yootongCnt;
+                        jmRow = jmDt.NewJMRow();
+                        jmRow.shcode = _shcode;
+                        jmRow.name = _name ?? "";
+                        jmRow.market = _market ?? "";
+                        jmRow.sangjangCnt = _sangjangCnt;
+                        jmRow.yootongCnt = _yootongCnt;
+                        jmDt.AddJMRow(jmRow);
+                    }
+                    else
+                    {
+                        jmRow.name = _name ?? "";
+                        jmRow.market = _market ?? "";
+                        jmRow.sangjangCnt = _sangjangCnt;
+                        jmRow.yootongCnt = _yootongCnt;
+                    }
+
+                    var jmDic = RankingValue.GetJMDic();
+                    if (jmDic != null)
+                    {
+                        if (jmDic.TryGetValue(_shcode, out var jm))
+                        {
+                            jm.종목명 = _name ?? "";
+                            jm.상장주식수 = _sangjangCnt;
+                            jm.유통주식수 = _yootongCnt;
+                        }
                     }
                 }
             });

@@ -224,22 +224,34 @@ namespace CYRETOR
 		/// </summary>
 		public static void 종목마스터반영(System.Collections.Generic.IEnumerable<JM> _jms, System.Func<JM, bool> _isSpac)
 		{
-			foreach (JM jm in _jms)
+			// 서버 종목목록(GlobalSocket.ApplyJM_저장)이 먼저 왔으면 그 주식수를 옮긴다. 같은 잠금 아래서
+			// 둘 중 늦게 오는 쪽이 주식수를 JM 에 싣는다.
+			var jmDt = Trade.Ranking.MYSQL.GetJmDt();
+			lock (jmDt)
 			{
-				if (jm == null || string.IsNullOrEmpty(jm.종목코드)) continue;
-				if (jm.etf구분 == "1" || jm.etf구분 == "2")
+				foreach (JM jm in _jms)
 				{
-					ETFDic[jm.종목코드] = jm;
-					continue;
+					if (jm == null || string.IsNullOrEmpty(jm.종목코드)) continue;
+					if (jm.etf구분 == "1" || jm.etf구분 == "2")
+					{
+						ETFDic[jm.종목코드] = jm;
+						continue;
+					}
+					if (JMDic.ContainsKey(jm.종목코드)) continue;
+					JMDic[jm.종목코드] = jm;
+					var row = jmDt.FindByshcode(jm.종목코드);
+					if (row != null)
+					{
+						jm.상장주식수 = row.sangjangCnt;
+						jm.유통주식수 = row.yootongCnt;
+					}
+					bool 우선주 = jm.종목코드.Length == 6 && jm.종목코드[5] != '0';
+					bool 스팩 = _isSpac != null && _isSpac(jm);
+					listRankAll.Add(jm);
+					if (!스팩) listRankBU.Add(jm);
+					if (!우선주) listRankBS.Add(jm);
+					if (!스팩 && !우선주) listRankB.Add(jm);
 				}
-				if (JMDic.ContainsKey(jm.종목코드)) continue;
-				JMDic[jm.종목코드] = jm;
-				bool 우선주 = jm.종목코드.Length == 6 && jm.종목코드[5] != '0';
-				bool 스팩 = _isSpac != null && _isSpac(jm);
-				listRankAll.Add(jm);
-				if (!스팩) listRankBU.Add(jm);
-				if (!우선주) listRankBS.Add(jm);
-				if (!스팩 && !우선주) listRankB.Add(jm);
 			}
 		}
 
