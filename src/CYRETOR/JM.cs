@@ -12,6 +12,8 @@ namespace CYRETOR
         #region 마스터 (t8436)
         public string 종목코드 { get; set; }
         public string 종목명 { get; set; }
+        /// <summary>종목 선택 칸 (FrmFollowEtf): 코드와 이름, 자동 필터가 어느 쪽으로도 찾는다.</summary>
+        public string 종목코드종목명 => 종목코드 + " " + 종목명;
         /// <summary>"1" 코스피, "2" 코스닥</summary>
         public string 시장구분 { get; set; } = "";
         /// <summary>"0" 일반, "1" ETF, "2" ETN</summary>
