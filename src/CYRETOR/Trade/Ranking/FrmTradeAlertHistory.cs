@@ -85,13 +85,13 @@ namespace CYRETOR.Trade.Ranking
             if (r.매매 == "매도" && !chk매도.Checked) return false;
             switch (r.구분)
             {
-                case "알파": return chk알파.Checked;
-                case "브라보": return chk브라보.Checked;
-                case "찰리": return chk찰리.Checked;
-                case "델타": return chk델타.Checked;
-                case "에코": return chk에코.Checked;
-                case "dma81": return chkDma81.Checked;
-                case "Heaven": return chkHeaven.Checked;
+                case "민준": return chk알파.Checked;
+                case "서연": return chk브라보.Checked;
+                case "지호": return chk찰리.Checked;
+                case "하은": return chk델타.Checked;
+                case "도윤": return chk에코.Checked;
+                case "user07": return chkDma81.Checked;
+                case "Skyline": return chkHeaven.Checked;
                 case "Final":
                 case "Final*": return chkFinal.Checked;
                 default: return true;
@@ -246,7 +246,7 @@ namespace CYRETOR.Trade.Ranking
             chk알파.EditValue = true;
             chk알파.Location = new Point(10, 8);
             chk알파.Name = "chk알파";
-            chk알파.Properties.Caption = "알파";
+            chk알파.Properties.Caption = "민준";
             chk알파.Size = new Size(62, 20);
             chk알파.TabIndex = 0;
             chk알파.CheckedChanged += 필터변경;
@@ -256,7 +256,7 @@ namespace CYRETOR.Trade.Ranking
             chk브라보.EditValue = true;
             chk브라보.Location = new Point(76, 8);
             chk브라보.Name = "chk브라보";
-            chk브라보.Properties.Caption = "브라보";
+            chk브라보.Properties.Caption = "서연";
             chk브라보.Size = new Size(62, 20);
             chk브라보.TabIndex = 1;
             chk브라보.CheckedChanged += 필터변경;
@@ -266,7 +266,7 @@ namespace CYRETOR.Trade.Ranking
             chk찰리.EditValue = true;
             chk찰리.Location = new Point(142, 8);
             chk찰리.Name = "chk찰리";
-            chk찰리.Properties.Caption = "찰리";
+            chk찰리.Properties.Caption = "지호";
             chk찰리.Size = new Size(62, 20);
             chk찰리.TabIndex = 2;
             chk찰리.CheckedChanged += 필터변경;
@@ -276,7 +276,7 @@ namespace CYRETOR.Trade.Ranking
             chk델타.EditValue = true;
             chk델타.Location = new Point(208, 8);
             chk델타.Name = "chk델타";
-            chk델타.Properties.Caption = "델타";
+            chk델타.Properties.Caption = "하은";
             chk델타.Size = new Size(62, 20);
             chk델타.TabIndex = 3;
             chk델타.CheckedChanged += 필터변경;
@@ -286,7 +286,7 @@ namespace CYRETOR.Trade.Ranking
             chk에코.EditValue = true;
             chk에코.Location = new Point(274, 8);
             chk에코.Name = "chk에코";
-            chk에코.Properties.Caption = "에코";
+            chk에코.Properties.Caption = "도윤";
             chk에코.Size = new Size(62, 20);
             chk에코.TabIndex = 4;
             chk에코.CheckedChanged += 필터변경;
@@ -296,7 +296,7 @@ namespace CYRETOR.Trade.Ranking
             chkHeaven.EditValue = true;
             chkHeaven.Location = new Point(340, 8);
             chkHeaven.Name = "chkHeaven";
-            chkHeaven.Properties.Caption = "Heaven";
+            chkHeaven.Properties.Caption = "Skyline";
             chkHeaven.Size = new Size(84, 20);
             chkHeaven.TabIndex = 5;
             chkHeaven.CheckedChanged += 필터변경;
@@ -316,7 +316,7 @@ namespace CYRETOR.Trade.Ranking
             chkDma81.EditValue = true;
             chkDma81.Location = new Point(502, 8);
             chkDma81.Name = "chkDma81";
-            chkDma81.Properties.Caption = "dma81";
+            chkDma81.Properties.Caption = "user07";
             chkDma81.Size = new Size(70, 20);
             chkDma81.TabIndex = 12;
             chkDma81.CheckedChanged += 필터변경;

@@ -103,13 +103,13 @@ namespace CYRETOR.Trade.Ranking
             if (r.매매 == "매도" && !chk매도.Checked) return false;
             switch (r.구분)
             {
-                case "지훈":   return chk지훈.Checked;
-                case "민재":   return chk민재.Checked;
+                case "민준":   return chk지훈.Checked;
+                case "서연":   return chk민재.Checked;
                 case "도윤":   return chk도윤.Checked;
-                case "성민":   return chk성민.Checked;
-                case "영호":   return chk영호.Checked;
+                case "지호":   return chk성민.Checked;
+                case "하은":   return chk영호.Checked;
                 case "user07": return chkUser07.Checked;
-                case "Heaven": return chkHeaven.Checked;
+                case "Skyline": return chkHeaven.Checked;
                 // "Final*" shares the Final checkbox.
                 case "Final":
                 case "Final*": return chkFinal.Checked;
@@ -260,7 +260,7 @@ namespace CYRETOR.Trade.Ranking
             chk지훈.EditValue = true;
             chk지훈.Location = new Point(8, 8);
             chk지훈.Name = "chk지훈";
-            chk지훈.Properties.Caption = "지훈";
+            chk지훈.Properties.Caption = "민준";
             chk지훈.Size = new Size(58, 20);
             chk지훈.TabIndex = 0;
             chk지훈.CheckedChanged += new EventHandler(필터변경);
@@ -270,7 +270,7 @@ namespace CYRETOR.Trade.Ranking
             chk민재.EditValue = true;
             chk민재.Location = new Point(68, 8);
             chk민재.Name = "chk민재";
-            chk민재.Properties.Caption = "민재";
+            chk민재.Properties.Caption = "서연";
             chk민재.Size = new Size(58, 20);
             chk민재.TabIndex = 1;
             chk민재.CheckedChanged += new EventHandler(필터변경);
@@ -290,7 +290,7 @@ namespace CYRETOR.Trade.Ranking
             chk성민.EditValue = true;
             chk성민.Location = new Point(188, 8);
             chk성민.Name = "chk성민";
-            chk성민.Properties.Caption = "성민";
+            chk성민.Properties.Caption = "지호";
             chk성민.Size = new Size(58, 20);
             chk성민.TabIndex = 3;
             chk성민.CheckedChanged += new EventHandler(필터변경);
@@ -300,7 +300,7 @@ namespace CYRETOR.Trade.Ranking
             chk영호.EditValue = true;
             chk영호.Location = new Point(248, 8);
             chk영호.Name = "chk영호";
-            chk영호.Properties.Caption = "영호";
+            chk영호.Properties.Caption = "하은";
             chk영호.Size = new Size(58, 20);
             chk영호.TabIndex = 4;
             chk영호.CheckedChanged += new EventHandler(필터변경);
@@ -310,7 +310,7 @@ namespace CYRETOR.Trade.Ranking
             chkHeaven.EditValue = true;
             chkHeaven.Location = new Point(308, 8);
             chkHeaven.Name = "chkHeaven";
-            chkHeaven.Properties.Caption = "Heaven";
+            chkHeaven.Properties.Caption = "Skyline";
             chkHeaven.Size = new Size(80, 20);
             chkHeaven.TabIndex = 5;
             chkHeaven.CheckedChanged += new EventHandler(필터변경);
