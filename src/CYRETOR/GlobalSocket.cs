@@ -689,8 +689,9 @@ namespace CYRETOR
             일봉증거요청보내기();
             MyLog.WriteLoginLog("[Cascade_After1405] 요청 송출 완료");
             // Reached only on the logged-in path. The second client is connected after all ranking
-            // requests have been queued.
-            ClientUsaKor.서버연결();
+            // requests have been queued, on its own thread so a server that does not answer does
+            // not hold this one.
+            System.Threading.Tasks.Task.Run(() => ClientUsaKor.서버연결());
         }
 
         /// <summary>종목 1개 단건 저장 요청</summary>

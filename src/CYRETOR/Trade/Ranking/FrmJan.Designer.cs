@@ -27,6 +27,14 @@ namespace CYRETOR.Trade.Ranking
             this.lblMsMax = new DevExpress.XtraEditors.LabelControl();
             this.lblHead = new DevExpress.XtraEditors.LabelControl();
             this.lblPrice = new DevExpress.XtraEditors.LabelControl();
+            this.gridHoga = new DevExpress.XtraGrid.GridControl();
+            this.dgvHoga = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colMdJan = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colHoga = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMsJan = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.lblTotal = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.gridHoga)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHoga)).BeginInit();
             this.SuspendLayout();
             // 
             // lblMdCap
@@ -93,11 +101,70 @@ namespace CYRETOR.Trade.Ranking
             this.lblPrice.TabIndex = 7;
             this.lblPrice.Text = "-";
             // 
+            // gridHoga
+            // 
+            this.gridHoga.Location = new System.Drawing.Point(10, 118);
+            this.gridHoga.MainView = this.dgvHoga;
+            this.gridHoga.Name = "gridHoga";
+            this.gridHoga.Size = new System.Drawing.Size(240, 440);
+            this.gridHoga.TabIndex = 8;
+            this.gridHoga.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgvHoga });
+            // 
+            // dgvHoga
+            // 
+            this.dgvHoga.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colMdJan, this.colHoga, this.colMsJan });
+            this.dgvHoga.GridControl = this.gridHoga;
+            this.dgvHoga.Name = "dgvHoga";
+            this.dgvHoga.OptionsBehavior.Editable = false;
+            this.dgvHoga.OptionsView.ShowGroupPanel = false;
+            this.dgvHoga.OptionsView.ShowIndicator = false;
+            // 
+            // colMdJan
+            // 
+            this.colMdJan.Caption = "매도잔량";
+            this.colMdJan.DisplayFormat.FormatString = "#,0";
+            this.colMdJan.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colMdJan.FieldName = "매도잔량";
+            this.colMdJan.Name = "colMdJan";
+            this.colMdJan.Visible = true;
+            this.colMdJan.VisibleIndex = 0;
+            this.colMdJan.Width = 80;
+            // 
+            // colHoga
+            // 
+            this.colHoga.Caption = "호가";
+            this.colHoga.DisplayFormat.FormatString = "#,0";
+            this.colHoga.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colHoga.FieldName = "호가";
+            this.colHoga.Name = "colHoga";
+            this.colHoga.Visible = true;
+            this.colHoga.VisibleIndex = 1;
+            this.colHoga.Width = 80;
+            // 
+            // colMsJan
+            // 
+            this.colMsJan.Caption = "매수잔량";
+            this.colMsJan.DisplayFormat.FormatString = "#,0";
+            this.colMsJan.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.colMsJan.FieldName = "매수잔량";
+            this.colMsJan.Name = "colMsJan";
+            this.colMsJan.Visible = true;
+            this.colMsJan.VisibleIndex = 2;
+            this.colMsJan.Width = 80;
+            // 
+            // lblTotal
+            // 
+            this.lblTotal.Location = new System.Drawing.Point(10, 564);
+            this.lblTotal.Size = new System.Drawing.Size(240, 18);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.TabIndex = 9;
+            this.lblTotal.Text = "-";
+            // 
             // FrmJan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(260, 130);
+            this.ClientSize = new System.Drawing.Size(260, 590);
             this.Controls.Add(this.lblMdCap);
             this.Controls.Add(this.lblMdNow);
             this.Controls.Add(this.lblMdMax);
@@ -106,9 +173,13 @@ namespace CYRETOR.Trade.Ranking
             this.Controls.Add(this.lblMsMax);
             this.Controls.Add(this.lblHead);
             this.Controls.Add(this.lblPrice);
+            this.Controls.Add(this.gridHoga);
+            this.Controls.Add(this.lblTotal);
             this.Name = "FrmJan";
             this.Text = "잔량";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmJan_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.gridHoga)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvHoga)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -122,5 +193,11 @@ namespace CYRETOR.Trade.Ranking
         private DevExpress.XtraEditors.LabelControl lblMsMax;
         private DevExpress.XtraEditors.LabelControl lblHead;
         private DevExpress.XtraEditors.LabelControl lblPrice;
+        private DevExpress.XtraGrid.GridControl gridHoga;
+        private DevExpress.XtraGrid.Views.Grid.GridView dgvHoga;
+        private DevExpress.XtraGrid.Columns.GridColumn colMdJan;
+        private DevExpress.XtraGrid.Columns.GridColumn colHoga;
+        private DevExpress.XtraGrid.Columns.GridColumn colMsJan;
+        private DevExpress.XtraEditors.LabelControl lblTotal;
     }
 }
