@@ -120,6 +120,8 @@ namespace CYRETOR.Trade.Ranking
             {
                 if (item.GetType() == typeof(FrmViewerRank2))
                 {
+                    // A user close only hides it (FrmViewerRank2.FormClosing).
+                    item.Show();
                     item.BringToFront();
                     item.Activate();
                     return;
@@ -492,12 +494,13 @@ namespace CYRETOR.Trade.Ranking
 
         private void btnTeleWriter_ItemClick(object sender, ItemClickEventArgs e)
         {
-            foreach (System.Windows.Forms.Form item in System.Windows.Forms.Application.OpenForms)
+            // ucTeleWriter is a control placed on this window, not a form.
+            foreach (System.Windows.Forms.Control item in this.Controls)
             {
                 if (item.GetType() == typeof(ucTeleWriter))
                 {
                     item.BringToFront();
-                    item.Activate();
+                    item.Focus();
                     return;
                 }
             }
