@@ -107,10 +107,20 @@ namespace CYRETOR.Trade.Ranking
         {
             var tmpList = 순위후보(x => _key(x));
             if (tmpList == null) return null;
+            순위행반영(_dt, _view, tmpList, cntDispRankCalueCnt, _key);
+            return tmpList;
+        }
+
+        /// <summary>
+        /// Shows the first _count stocks of _list in _dt (rows updated in place by code) and
+        /// removes the other rows; FrmViewerRank2's count grids use it too.
+        /// </summary>
+        internal static void 순위행반영(DataSet2.RankDataTable _dt, GridView _view, List<JM> _list, int _count, Func<JM, long> _key)
+        {
             _view.BeginUpdate();
-            for (int n = 0; n < tmpList.Count && n < cntDispRankCalueCnt; n++)
+            for (int n = 0; n < _list.Count && n < _count; n++)
             {
-                JM jm = tmpList[n];
+                JM jm = _list[n];
                 DataSet2.RankRow dr = _dt.FindByshcode(jm.종목코드);
                 if (dr != null)
                 {
@@ -132,12 +142,11 @@ namespace CYRETOR.Trade.Ranking
             }
             for (int n = _dt.Rows.Count - 1; n >= 0; n--)
             {
-                int p = tmpList.FindIndex(0, x => x.종목코드 == _dt[n].shcode);
-                if (p == -1 || p >= cntDispRankCalueCnt)
+                int p = _list.FindIndex(0, x => x.종목코드 == _dt[n].shcode);
+                if (p == -1 || p >= _count)
                     _dt.Rows.RemoveAt(n);
             }
             _view.EndUpdate();
-            return tmpList;
         }
 
         /// <summary>

@@ -172,7 +172,7 @@ namespace CYRETOR.Trade.Ranking
 
         /// <summary>
         /// Sorts listValueCnt by _key (largest first), keeps stocks above the 조단위 market-cap limit,
-        /// shows the top cntDispRankCalueCnt in _dt and removes the rest.
+        /// shows the top cntDispRankCalueCnt in _dt (FrmViewerRank.순위행반영) and removes the rest.
         /// </summary>
         private void RunSortCnt(DataSet2.RankDataTable _dt, GridView _view, Func<JM, long> _key)
         {
@@ -188,32 +188,7 @@ namespace CYRETOR.Trade.Ranking
                     if (tmpList.Count >= cntDispRankCalueCnt) break;
                 }
             }
-            _view.BeginUpdate();
-            foreach (JM jm in tmpList)
-            {
-                DataSet2.RankRow dr = _dt.FindByshcode(jm.종목코드);
-                if (dr != null)
-                {
-                    dr.rate = jm.현재등락률;
-                    dr.value = _key(jm);
-                }
-                else
-                {
-                    dr = _dt.NewRankRow();
-                    dr.shcode = jm.종목코드;
-                    dr.jmName = jm.종목명;
-                    dr.jmNameBackup = jm.종목명;
-                    dr.rate = jm.현재등락률;
-                    dr.value = _key(jm);
-                    dr.beego = "";
-                    dr.classJm = jm;
-                    _dt.Rows.Add(dr);
-                }
-            }
-            for (int n = _dt.Rows.Count - 1; n >= 0; n--)
-                if (tmpList.FindIndex(x => x.종목코드 == _dt[n].shcode) == -1)
-                    _dt.Rows.RemoveAt(n);
-            _view.EndUpdate();
+            FrmViewerRank.순위행반영(_dt, _view, tmpList, cntDispRankCalueCnt, _key);
         }
 
         private void dgvCnt_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
