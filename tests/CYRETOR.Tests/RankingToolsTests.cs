@@ -19,6 +19,14 @@ namespace CYRETOR.Tests
     /// </summary>
     public class RankingToolsTests
     {
+        /// <summary>Runs body and closes every window it left open, also when it fails (a window left to the
+        /// test domain's unload hangs it).</summary>
+        static void Windows(Action body)
+        {
+            try { body(); }
+            finally { foreach (Form w in Application.OpenForms.Cast<Form>().ToList()) w.Dispose(); }
+        }
+
         static T Menu<T>(FrmViewerRank f, string menuHandler) where T : Form
         {
             Call(f, menuHandler, null, null);
@@ -27,9 +35,9 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
-        public void Rank2_ranks_the_stocks_of_a_trillion_won_and_more_and_its_filter_raises_the_floor()
+        public void Rank2_ranks_the_stocks_of_a_trillion_won_and_more_its_filter_raises_the_floor_and_its_vi_list_fills()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => Windows(() =>
             {
                 var jms = Market(40);   // even stocks 1조 at the base price, odd ones 100억
                 jms[10].상장주식수 = 300000000;   // 3조
@@ -53,8 +61,12 @@ namespace CYRETOR.Tests
                 Sort();
                 Assert.Equal(new[] { jms[20].종목코드, jms[10].종목코드 }, Codes(up));
                 Assert.Equal("시총2.0조", ((Control)Get(f2, "lblFilterSichong")).Text);
-                host.Dispose();
-            });
+
+                // Its VI list follows the brokerage's VI feed too.
+                GlobalSise.RaiseVi(new ViPacket { 종목코드 = jms[20].종목코드, 거래소 = "KRX", vi구분 = "1", 발동가격 = 11000, 정적기준가격 = 10000 });
+                Application.DoEvents();
+                Assert.Equal(jms[20].종목코드, ((RANKDataSet.viDataTable)Get(f2, "viDt"))[0].shCode);
+            }));
         }
 
         /// <summary>Daily bars, oldest first: three months under a resistance at 10,000 that four peaks touch, then today's bar.</summary>
@@ -123,6 +135,8 @@ namespace CYRETOR.Tests
                         {
                             Set(typeof(GlobalSocket), "ipAddress", IPAddress.Loopback);
                             Set(typeof(GlobalSocket), "port", srv.Port);
+                            Set(typeof(ClientUsaKor), "ipAddress", IPAddress.Loopback);
+                            Set(typeof(ClientUsaKor), "port", srv.UsaKorPort);
                             MySetting.이베스트아이디 = "demo";
                             GlobalSocket.OnAllDumpsCompleted += Bootstrap.MarkServerDumpDone;
                             Assert.True(GlobalSocket.서버연결());
@@ -151,15 +165,14 @@ namespace CYRETOR.Tests
         [Fact]
         public void Follow_etf_picker_rows_show_code_and_name()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => Windows(() =>
             {
                 var jms = Market(5);
                 var etf = Menu<FrmFollowEtf>(Open(out FrmViwer host), "btnEtf_ItemClick");
                 var picker = (GridView)Get(etf, "dgvJm");
                 Assert.Equal(jms.Select(j => j.종목코드 + " " + j.종목명),
                     Enumerable.Range(0, picker.RowCount).Select(i => picker.GetRowCellDisplayText(i, (DevExpress.XtraGrid.Columns.GridColumn)Get(etf, "gridColumn6"))));
-                host.Dispose();
-            });
+            }));
         }
 
         [Fact]
@@ -169,26 +182,29 @@ namespace CYRETOR.Tests
             {
                 Market(2);
                 typeof(RankingTradeAlert).GetField("_quietUntil", Any).SetValue(null, DateTime.MinValue);
-                var popup = new FrmTradeAlertPopup();
-                RankingTradeAlert.NewAlerts += popup.AddAlerts;
-                foreach (string driver in new[] { "A", "D", "G" }) RankingTradeAlert.OnChoojongTrade(driver, "700000", 2, 5, 10000);
-                var history = new FrmTradeAlertHistory();
-                List<string> Shown(Form w, string grid) => Codes((GridView)Get(w, grid), "구분");
-                Assert.Equal(new[] { "user07", "Skyline", "민준" }, Shown(history, "dgvHist"));
+                using (var popup = new FrmTradeAlertPopup())
+                {
+                    RankingTradeAlert.NewAlerts += popup.AddAlerts;
+                    foreach (string driver in new[] { "A", "D", "G" }) RankingTradeAlert.OnChoojongTrade(driver, "700000", 2, 5, 10000);
+                    using (var history = new FrmTradeAlertHistory())
+                    {
+                        List<string> Shown(Form w, string grid) => Codes((GridView)Get(w, grid), "구분");
+                        Assert.Equal(new[] { "user07", "Skyline", "민준" }, Shown(history, "dgvHist"));
 
-                ((DevExpress.XtraEditors.CheckEdit)Get(history, "chk알파")).Checked = false;
-                ((DevExpress.XtraEditors.CheckEdit)Get(history, "chkDma81")).Checked = false;
-                Assert.Equal(new[] { "Skyline" }, Shown(history, "dgvHist"));
-                ((DevExpress.XtraEditors.CheckEdit)Get(popup, "chkHeaven")).Checked = false;
-                Assert.Equal(new[] { "user07", "민준" }, Shown(popup, "dgvAlert").OrderBy(s => s, StringComparer.Ordinal));
-                popup.Dispose(); history.Dispose();
+                        ((DevExpress.XtraEditors.CheckEdit)Get(history, "chk알파")).Checked = false;
+                        ((DevExpress.XtraEditors.CheckEdit)Get(history, "chkDma81")).Checked = false;
+                        Assert.Equal(new[] { "Skyline" }, Shown(history, "dgvHist"));
+                        ((DevExpress.XtraEditors.CheckEdit)Get(popup, "chkHeaven")).Checked = false;
+                        Assert.Equal(new[] { "user07", "민준" }, Shown(popup, "dgvAlert").OrderBy(s => s, StringComparer.Ordinal));
+                    }
+                }
             });
         }
 
         [Fact]
         public void FrmJan_shows_the_ten_level_book_from_the_live_quote()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => Windows(() =>
             {
                 var jm = Market(1)[0];
                 void Quote(long step)
@@ -215,14 +231,13 @@ namespace CYRETOR.Tests
                 Call(jan, "RefreshValues");
                 Assert.Equal(2200L, (long)book.GetRowCellValue(10, "매수잔량"));
                 Assert.Equal("총매도 11,000  총매수 31,000", ((Control)Get(jan, "lblTotal")).Text);
-                jan.Dispose();
-            });
+            }));
         }
 
         [Fact]
         public void Theme_editor_adds_renames_and_deletes_through_the_server_and_the_ranking_theme_panel_follows()
         {
-            Isolated.Run(() =>
+            Isolated.Run(() => Windows(() =>
             {
                 string dir = DataCopy();
                 var srv = Server(dir);
@@ -236,7 +251,14 @@ namespace CYRETOR.Tests
                     Call(f, "barButtonItem1_ItemClick", null, null);
                     var edit = (UcThemaEdit)Get(f, "ucThemaEdit");
                     Application.DoEvents();
-                    void Until(Func<bool> done, string what) => LoginTests.WaitFor(done, 15000);
+                    void Until(Func<bool> done, string what)
+                    {
+                        for (var end = DateTime.Now.AddSeconds(15); !done(); System.Threading.Thread.Sleep(20))
+                        {
+                            if (DateTime.Now > end) throw new TimeoutException(what);
+                            Application.DoEvents();
+                        }
+                    }
                     var panel = (RANKDataSet.ViewThemaDataTable)Get(f, "child");
 
                     ((Control)Get(edit, "txtThema")).Text = "테스트테마";
@@ -258,10 +280,9 @@ namespace CYRETOR.Tests
 
                     Call(edit, "btnDeleteThema_Click", null, EventArgs.Empty);
                     Until(() => !Themes().Any(r => r[0] == id.ToString()) && panel.Rows.Cast<RANKDataSet.ViewThemaRow>().All(r => r.themaid != id), "테마삭제 back");
-                    host.Dispose();
                 }
                 finally { GlobalSocket.연결정상해제(); srv.Stop(); }
-            });
+            }));
         }
     }
 }
