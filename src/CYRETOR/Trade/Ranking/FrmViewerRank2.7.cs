@@ -104,301 +104,30 @@ namespace CYRETOR.Trade.Ranking
         #endregion
 
         /// <summary>
-        /// 언바운드 열 값 공급 (수급 / 상재료 / 파워맵수급 / 동료종목 / 거래량순위)
+        /// 언바운드 열 값 공급 (수급 / 상재료 / 파워맵수급 / 동료종목 / 거래량순위) — FrmViewerRank 의 것.
         /// </summary>
-        private void dgvUp_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
-        {
-            // Only supplies values. Edits pushed back into unbound columns are ignored.
-            if (!e.IsGetData) return;
-            try
-            {
-                var rowView = e.Row as System.Data.DataRowView;
-                // e.Row can arrive as either a DataRowView or a DataRow, and both are accepted. A
-                // row without a JM leaves the cell empty.
-                var dr = rowView != null ? rowView.Row : e.Row as System.Data.DataRow;
-                var jm = dr != null ? dr["classJm"] as JM : null;
-                if (jm == null) return;
-
-                if (e.Column.FieldName == "sangjaeryo")
-                {
-                    e.Value = jm.ranking.상재료;   // true/false → checkbox 열이 그림
-                    return;
-                }
-                if (e.Column.FieldName == "supplyFrgnInst")
-                {
-                    // DateTime.MinValue means no supply data has arrived yet, so the cell stays
-                    // blank.
-                    if (jm.수급수신시각 == DateTime.MinValue) return;
-                    double price = jm.현재가;
-                    if (jm.수급누적수신시각 != DateTime.MinValue)
-                        e.Value = FrmViewerRank.누적증감줄(jm.외인수급누적, jm.외인수급, price) + "\n" +
-                                  FrmViewerRank.누적증감줄(jm.기관수급누적, jm.기관수급, price) + "\n" +
-                                  FrmViewerRank.누적증감줄(jm.수급합계누적, jm.수급합계, price);
-                    else
-                        e.Value = string.Format("{0:0}억\n", Math.Round(jm.외인수급 * price / 1e8)) +
-                                  string.Format("{0:0}억\n", Math.Round(jm.기관수급 * price / 1e8)) +
-                                  string.Format("{0:0}억", Math.Round(jm.수급합계 * price / 1e8));
-                    return;
-                }
-                if (e.Column.FieldName == "pmSupply")
-                {
-                    if (jm.파워맵수신시각 == DateTime.MinValue) return;   // 미수신 — 빈칸
-                    // Power-map figures are already in 억 and are shown with thousands separators.
-                    // The third line is their sum.
-                    e.Value = string.Format("{0:#,0}억\n{1:#,0}억\n{2:#,0}억",
-                        jm.파워맵외인억, jm.파워맵기관억, jm.파워맵외인억 + jm.파워맵기관억);
-                    return;
-                }
-                if (e.Column.FieldName == "themaPeer")
-                {
-                    string peer = RankingTheme.PeerText(jm);
-                    if (peer != null) e.Value = peer;   // null → 빈 셀
-                    return;
-                }
-                if (e.Column.FieldName == "volrank")
-                {
-                    string v = jm.거래량순위표시();
-                    if (v.Length > 0) e.Value = v;   // 빈 값이면 null → 빈 셀
-                }
-            }
-            catch { }
-        }
-
-        private static int 수급LineH(DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
-        {
-            // The height is cached in a static field shared by every instance of this form. It is
-            // measured once from "0억" with 외기Appear, and 0 means not yet measured. Later font
-            // changes do not re-measure it.
-            if (_수급LineH == 0)
-            {
-                try
-                {
-                    _수급LineH = (int)Math.Ceiling(외기Appear.CalcTextSize(e.Cache, "0억", 1000).Height);
-                }
-                catch
-                {
-                    // The fallback font height is only an estimate, and it is still cached.
-                    _수급LineH = RankingValue.RankFont.Height;   // 측정 실패 대비 대략값
-                }
-            }
-            return _수급LineH;
-        }
+        private void dgvUp_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e) => FrmViewerRank.상위언바운드값(e);
 
         /// <summary>
-        /// DevExpress 그리드 셀 그리기의 모든 작업은 이 이벤트 핸들러 내부에서 수행됩니다. 핸들러로부터 전달된 인수의 속성을 통해 사용자 정의 셀 그리기 작업을 수행할 수 있습니다.
+        /// 셀 그리기는 FrmViewerRank 의 것을 쓰고, 체결액 알람 종목의 깜박임 테두리만 더한다.
         /// </summary>
         private void dgvUp_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            if (e.Column.FieldName == "memoRank" || e.Column.FieldName == "nws")
+            // 깜박임: the stock whose 10s buy amount crossed the alarm value gets a pink frame on
+            // every other blink tick.
+            if (e.Column.FieldName == "jmName" && 깜박임표시 && !string.IsNullOrEmpty(깜박임shcode))
             {
-                RankingValue.DrawThreeLineMemo(e);
-            }
-            else
-            {
-                GridView dgv = sender as GridView;
-                // 남은잔고 칸 — 상한가면 살몬 채우기
-                if (e.Column.FieldName == "remainMs")
+                var drBl = (sender as GridView)?.GetDataRow(e.RowHandle);
+                if (drBl != null && drBl["shcode"].ToString().Trim() == 깜박임shcode)
                 {
-                    var drSh = dgv.GetDataRow(e.RowHandle);
-                    if (drSh != null)
-                    {
-                        string shSh = drSh["shcode"].ToString().Trim();
-                        // This column finds its JM through JMDic by code, while the other columns
-                        // read classJm from the row.
-                        if (!string.IsNullOrEmpty(shSh) && JMDic.TryGetValue(shSh, out var jmSh))
-                        {
-                            // Salmon fill appears only at exactly the upper limit price with
-                            // non-empty text. Otherwise the cell draws normally.
-                            if (jmSh.현재가 == jmSh.상한가 && !string.IsNullOrEmpty(e.DisplayText))
-                            {
-                                e.Cache.FillRectangle(System.Drawing.Color.Salmon, e.Bounds);
-                                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds);
-                                e.Handled = true;
-                            }
-                        }
-                    }
-                }
-                else if (e.Column.FieldName == "rank")
-                {
-                    if (!string.IsNullOrEmpty(e.DisplayText) && e.DisplayText.Contains("특"))
-                    {
-                        e.Cache.DrawRectangle(deepPinkPen, e.Bounds);
-                        e.Appearance.Font = font;
-                        e.Appearance.ForeColor = Color.Yellow;
-                        e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds);
-                        e.Handled = true;
-                    }
-                }
-                else if (e.Column.FieldName == "jmName")
-                {
-                    // 깜박임: the stock whose 10s buy amount crossed the alarm value gets a pink
-                    // frame on every other blink tick.
-                    if (깜박임표시 && !string.IsNullOrEmpty(깜박임shcode))
-                    {
-                        var drBl = dgv.GetDataRow(e.RowHandle);
-                        if (drBl != null && drBl["shcode"].ToString().Trim() == 깜박임shcode)
-                        {
-                            e.DefaultDraw();
-                            e.Cache.DrawRectangle(deepPinkPen, new System.Drawing.Rectangle(e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 3, e.Bounds.Height - 3));
-                            e.Handled = true;
-                            return;
-                        }
-                    }
-                    // 매도호가벽 종목이면 종목명 칸에 테두리선을 덧그린다.
-                    var drJn = dgv.GetDataRow(e.RowHandle);
-                    var jmJn = drJn != null ? drJn["classJm"] as JM : null;
-                    bool askWallJn = jmJn != null && jmJn.IsAskWall;
-                    // The theme helper receives the ask-wall flag. When it draws the cell, the
-                    // border below is skipped.
-                    if (RankingTheme.DrawJmCell(e, askWallJn))
-                    {
-                        e.Handled = true;
-                    }
-                    else if (askWallJn)
-                    {
-                        // The default content is drawn first, then the border on top of it.
-                        e.DefaultDraw();
-                        using (var p = new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, 0, 64), 2f))
-                        {
-                            // The rectangle is inset by 1 px and shrunk by 3 px, so the 2 px pen
-                            // stays inside the cell.
-                            e.Cache.DrawRectangle(p, new System.Drawing.Rectangle(
-                                e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 3, e.Bounds.Height - 3));
-                        }
-                        e.Handled = true;
-                    }
-                }
-                else if (e.Column.FieldName == "supplyFrgnInst") // 수급 (외인/기관/합계)
-                {
-                    // 배경을 채운 뒤 줄마다 억금액과 증감을 나눠 그린다.
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    if (!string.IsNullOrEmpty(e.DisplayText))
-                    {
-                        var lines = e.DisplayText.Split('\n');
-                        int lineH = 수급LineH(e);
-                        int cx = e.Bounds.X + e.Bounds.Width / 2;
-                        for (int i = 0; i < lines.Length; i++)
-                        {
-                            string s = lines[i];
-                            int y = e.Bounds.Y + i * lineH;
-                            // Only cumulative lines contain " (". For "1234억 (-12억)", a1 is
-                            // "1234억", drawn right-aligned ending 4 px left of centre. The rest,
-                            // "(-12억)", keeps its bracket and is drawn from the centre to 2 px
-                            // before the right edge.
-                            int sp = s.IndexOf(" (");          // 누적/증감 줄 "1234억 (-12억)"
-                            string a1 = sp >= 0 ? s.Substring(0, sp) : s;
-                            // 억금액(왼쪽 절반) + 증감(가운데부터 오른쪽 끝까지)
-                            외기Appear.DrawString(e.Cache, a1, 
-                                new System.Drawing.Rectangle(e.Bounds.X, y, cx - 4 - e.Bounds.X, lineH));
-                            if (sp >= 0)
-                                외기Appear.DrawString(e.Cache, s.Substring(sp + 1),
-                                    new System.Drawing.Rectangle(cx, y, e.Bounds.Right - 2 - cx, lineH));
-                        }
-                    }
-                    // Handled is set even for empty text, so the raw multi-line text is never
-                    // drawn by the default painter.
+                    e.DefaultDraw();
+                    e.Cache.DrawRectangle(deepPinkPen, new System.Drawing.Rectangle(e.Bounds.X + 1, e.Bounds.Y + 1, e.Bounds.Width - 3, e.Bounds.Height - 3));
                     e.Handled = true;
-                }
-                else if (e.Column.FieldName == "themaPeer") // 강세테마 동료종목
-                {
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    if (!string.IsNullOrEmpty(e.DisplayText))
-                    {
-                        var lines = e.DisplayText.Split('\n');
-                        int lineH = 수급LineH(e);
-                        for (int i = 0; i < lines.Length; i++)
-                            동료Appear.DrawString(e.Cache, lines[i],
-                                new System.Drawing.Rectangle(e.Bounds.X + 2, e.Bounds.Y + i * lineH, e.Bounds.Width - 4, lineH));
-                    }
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "pmSupply") // 파워맵수급
-                {
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    if (!string.IsNullOrEmpty(e.DisplayText))
-                    {
-                        var lines = e.DisplayText.Split('\n');
-                        int lineH = 수급LineH(e);
-                        for (int i = 0; i < lines.Length; i++)
-                            외기Appear.DrawString(e.Cache, lines[i],
-                                new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y + i * lineH, e.Bounds.Width - 2, lineH));
-                    }
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "volrank") // 거래량 순위
-                {
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    if (!string.IsNullOrEmpty(e.DisplayText))
-                    {
-                        var lines = e.DisplayText.Split('\n');
-                        int lineH = 수급LineH(e);
-                        for (int i = 0; i < lines.Length; i++)
-                            외기Appear.DrawString(e.Cache, lines[i],
-                                new System.Drawing.Rectangle(e.Bounds.X, e.Bounds.Y + i * lineH, e.Bounds.Width - 2, lineH));
-                    }
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "kiwoomRank") // 키움 조회순위
-                {
-                    var drKw = dgv.GetDataRow(e.RowHandle);
-                    var jmKw = drKw?["classJm"] as JM;
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    // A rank of zero or less leaves the cell blank.
-                    if (jmKw != null && jmKw.키움조회순위 > 0)
-                        e.Appearance.DrawString(e.Cache, jmKw.키움조회순위.ToString(), e.Bounds);
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "sangjaeryo") // 상재료
-                {
-                    var drSj = dgv.GetDataRow(e.RowHandle);
-                    var jmSj = drSj?["classJm"] as JM;
-                    RankingValue.DrawSangJaeryoCell(e, jmSj != null && jmSj.ranking.상재료);
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "nobuy") // 노바이 경고/금지
-                {
-                    var drNb = dgv.GetDataRow(e.RowHandle);
-                    var jmNb = drNb?["classJm"] as JM;
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    // Level 0 draws nothing, 2 draws BAN, and any other nonzero level draws WARN.
-                    byte nbLv = jmNb != null ? jmNb.노바이등급 : (byte)0;
-                    if (nbLv != 0)
-                        e.Appearance.DrawString(e.Cache, nbLv == 2 ? "BAN" : "WARN", e.Bounds);
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "choochool") // 추출 라벨
-                {
-                    var drCh = dgv.GetDataRow(e.RowHandle);
-                    var jmCh = drCh?["classJm"] as JM;
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    var chLbl = jmCh?.추출라벨;
-                    if (!string.IsNullOrEmpty(chLbl))
-                        e.Appearance.DrawString(e.Cache, chLbl, e.Bounds);
-                    e.Handled = true;
-                }
-                else if (e.Column.FieldName == "hold") // 보유 표시 (drivers + H/F)
-                {
-                    var drHd = dgv.GetDataRow(e.RowHandle);
-                    var jmHd = drHd?["classJm"] as JM;
-                    e.Cache.FillRectangle(e.Appearance.GetBackBrush(e.Cache), e.Bounds);
-                    if (jmHd != null)
-                    {
-                        var hdCode = jmHd.종목코드;
-                        string hdDrivers = RankingDrivers.NamesFor(hdCode) ?? "";
-                        bool hdH = RankingHeaven.IsHeld(hdCode);
-                        bool hdF = RankingFinal.IsHeld(hdCode);
-                        // Yields "H F", "H", "F" or an empty string.
-                        string hdMarks = hdH ? (hdF ? "H F" : "H") : (hdF ? "F" : "");
-                        if (hdDrivers.Length > 0 || hdMarks.Length > 0)
-                            e.Appearance.DrawString(e.Cache, hdDrivers + "\n" + hdMarks, e.Bounds);
-                    }
-                    e.Handled = true;
+                    return;
                 }
             }
+            FrmViewerRank.상위셀그리기(sender, e, JMDic, deepPinkPen, font);
         }
-
-
-
 
         private void btnScrollTop_Click(object sender, EventArgs e)
         {
@@ -443,7 +172,7 @@ namespace CYRETOR.Trade.Ranking
 
         /// <summary>
         /// Sorts listValueCnt by _key (largest first), keeps stocks above the 조단위 market-cap limit,
-        /// shows the top cntDispRankCalueCnt in _dt and removes the rest.
+        /// shows the top cntDispRankCalueCnt in _dt (FrmViewerRank.순위행반영) and removes the rest.
         /// </summary>
         private void RunSortCnt(DataSet2.RankDataTable _dt, GridView _view, Func<JM, long> _key)
         {
@@ -459,32 +188,7 @@ namespace CYRETOR.Trade.Ranking
                     if (tmpList.Count >= cntDispRankCalueCnt) break;
                 }
             }
-            _view.BeginUpdate();
-            foreach (JM jm in tmpList)
-            {
-                DataSet2.RankRow dr = _dt.FindByshcode(jm.종목코드);
-                if (dr != null)
-                {
-                    dr.rate = jm.현재등락률;
-                    dr.value = _key(jm);
-                }
-                else
-                {
-                    dr = _dt.NewRankRow();
-                    dr.shcode = jm.종목코드;
-                    dr.jmName = jm.종목명;
-                    dr.jmNameBackup = jm.종목명;
-                    dr.rate = jm.현재등락률;
-                    dr.value = _key(jm);
-                    dr.beego = "";
-                    dr.classJm = jm;
-                    _dt.Rows.Add(dr);
-                }
-            }
-            for (int n = _dt.Rows.Count - 1; n >= 0; n--)
-                if (tmpList.FindIndex(x => x.종목코드 == _dt[n].shcode) == -1)
-                    _dt.Rows.RemoveAt(n);
-            _view.EndUpdate();
+            FrmViewerRank.순위행반영(_dt, _view, tmpList, cntDispRankCalueCnt, _key);
         }
 
         private void dgvCnt_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
