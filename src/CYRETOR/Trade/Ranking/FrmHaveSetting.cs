@@ -563,7 +563,7 @@ namespace CYRETOR.Trade.Ranking
                                         // chkNxt sends the venue string "NXT"; otherwise an empty
                                         // venue string is passed. The credit code and loan date
                                         // come from the holding.
-                                        OBVORO.SendOrder(chkNxt.Checked ? "NXT" : "", "", ori.jm, 신정취.신규주문, iCntMd, bdMdPrice, "1", GB, "", ori.have.Get신용구분코드(), ori.have.Get대출일());
+                                        OBVORO.SendOrder("", chkNxt.Checked ? "NXT" : "", ori.jm, 신정취.신규주문, iCntMd, bdMdPrice, "1", GB, "", ori.have.Get신용구분코드(), ori.have.Get대출일());
                                     }
 
                                 }
