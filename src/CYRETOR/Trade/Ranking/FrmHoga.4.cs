@@ -123,13 +123,13 @@ namespace CYRETOR.Trade.Ranking
         }
         private void btnJmSetting_MouseDown(object sender, MouseEventArgs e)
         {
-            // Right button opens the stock's trade-settings popup; the left click (Click) toggles 후보.
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Left)
             {
                 if (currentJm == null)
                 {
                     return;
                 }
+
                 OBVORO.설정폼오픈(currentJm, Control.MousePosition.X, Control.MousePosition.Y);
             }
         }

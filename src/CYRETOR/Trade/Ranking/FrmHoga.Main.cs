@@ -935,10 +935,10 @@ namespace CYRETOR.Trade.Ranking
         #endregion
 
         #region 설정 / 옵션
+        /// <summary>The press opens the stock's settings window (MouseDown); the click shows its settings page here.</summary>
         private void btnJmSetting_Click(object sender, EventArgs e)
         {
-            if (currentJm == null) return;
-            OBVORO.SetHoboo(currentJm, !currentJm.ranking.후보여부, currentJm.ranking.후보테마);
+            navigationFrame1.SelectedPage = navigationPageJmSetting;
         }
 
         private void btnShowFrmMsSetted_Click(object sender, EventArgs e)
