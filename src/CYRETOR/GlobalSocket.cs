@@ -1493,6 +1493,12 @@ namespace CYRETOR
                     // shows.
                     jm.상장일자 = 상장일자;
                     jm.상장주식수 = 상장주식수;
+                    // 오늘 상장한 종목은 랭킹의 신규상장종목 매매 설정에 든다 (등록일 기준가 = 오늘 기준가).
+                    if (상장일자.Date == DateTime.Today)
+                    {
+                        jm.ranking.have.ranking.등록일기준가 = jm.기준가;
+                        RankingValue.GetJMDicNewListing()[sh] = jm;
+                    }
                     if (상장주식수 > 0)
                     {
                         setCnt++;

@@ -242,12 +242,12 @@ namespace CYRETOR.Trade.Ranking
 
         private void dgvNewListing_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
-            CD_DSP rowObj = this.dgvNewListing.GetRow(e.RowHandle) as CD_DSP;
+            HAVE rowObj = this.dgvNewListing.GetRow(e.RowHandle) as HAVE;
             if (rowObj != null)
             {
-                if (rowObj.have.jm != null)
+                if (rowObj.jm != null)
                 {
-                    if (rowObj.have.jm.ranking.IsLockingMsMd)
+                    if (rowObj.jm.ranking.IsLockingMsMd)
                     {
                         e.Appearance.Font = ft2;
                         e.Appearance.ForeColor = System.Drawing.Color.Gray;
