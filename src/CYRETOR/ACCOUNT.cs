@@ -135,6 +135,32 @@ namespace CYRETOR
             }
         }
 
+        // 보내기 전에 예수금에서 뗀 매수 금액 (종목, 수량, 금액): 접수(SC0) 때 그 미체결로 옮기고, 접수 전에 거부되면 돌려준다.
+        readonly System.Collections.Generic.List<(string code, long qty, long amt)> 매수예약목록 = new System.Collections.Generic.List<(string, long, long)>();
+
+        public void 매수예약(string _shcode, long _수량, long _금액)
+        {
+            lock (ObjObvoro)
+            {
+                _cash -= _금액;
+                매수예약목록.Add((_shcode, _수량, _금액));
+            }
+        }
+
+        // 종목·수량이 같은 가장 오래된 예약을 꺼낸다 (없으면 0). _돌려주기면 예수금에 되돌린다.
+        public long 매수예약꺼내기(string _shcode, long _수량, bool _돌려주기)
+        {
+            lock (ObjObvoro)
+            {
+                int i = 매수예약목록.FindIndex(x => x.code == _shcode && x.qty == _수량);
+                if (i < 0) return 0;
+                long amt = 매수예약목록[i].amt;
+                매수예약목록.RemoveAt(i);
+                if (_돌려주기) _cash += amt;
+                return amt;
+            }
+        }
+
         public NONE 미체결생성(string _accNo, JM _jm, string _주문번호, string _원주문번호, MDMSGB _매도수구분, long _주문수량, long _체결수량, long _미체결수량, long _주문가격, string _호가유형코드, 거래소 _거래소구분, string _매매구분캡션 = "", string _대출일자 = "", string _잔고구분 = "", bool _Is신용 = false, long _신용금액 = 0)
         {
             NONE nONE = null;

@@ -21,6 +21,13 @@ namespace CYRETOR
             Action<bool, string, string> 결과 = (ok, ordNo, msg) =>
             {
                 MyLog.AddLogMM($"[주문{(ok ? "" : "실패")}] {_로직타입} {구분} {_jm?.종목명}({code}) {(_매도수 == "1" ? "매도" : "매수")} {_수량}주 @{_가격} {_거래소} 주문번호={ordNo} {msg}");
+                ACCOUNT acc = GlobaObvoro.GetAcc(_계좌번호);
+                // 접수되지 않은 신규 주문: 보내기 전에 뺀 매도가능수량과 떼어 둔 매수 예약금을 돌려준다.
+                if (!ok && acc != null && _신정취 == 신정취.신규주문)
+                {
+                    if (_매도수 == "1") 보유(acc, _계좌번호, code, _대출일)?.매도가능수량조정(_수량);
+                    else acc.매수예약꺼내기(code, _수량, true);
+                }
                 GlobalSise.RaiseOrderResult(new OrderResultPacket
                 {
                     계좌번호 = _계좌번호, 로직타입 = _로직타입, success = ok, 주문번호 = ordNo, 종목코드 = code, 신정취 = 구분, msg = msg,

@@ -150,7 +150,18 @@ namespace CYRETOR
                 매수누적체결건수 = r.N("mschecnt"),
             };
             if (p.부호 == "4" || p.부호 == "5") p.등락률 = -Math.Abs(p.등락률);
+            보유평가(p.종목코드, (long)p.가격);
             GlobalSise.RaiseChegyul(p);
+        }
+
+        /// <summary>체결 시세로 모든 계좌의 이 종목 보유 손익을 다시 잰다.</summary>
+        static void 보유평가(string _code, long _price)
+        {
+            List<ACCOUNT> accs;
+            lock (GlobaObvoro.계좌딕션) accs = GlobaObvoro.계좌딕션.Values.ToList();
+            foreach (ACCOUNT acc in accs)
+                if (acc.jmTradeDic.TryGetValue(_code ?? "", out JMtrade jt))
+                    foreach (HAVE h in jt.haveByLoanDate.Values) h.평가(_price);
         }
 
         static void 호가수신(R r)
@@ -195,6 +206,11 @@ namespace CYRETOR
 
         #region 주문체결 (계좌 잔고/미체결 반영 후 알림)
         static string 계좌(R r) { string a = r.S("accno1"); return a.Length > 0 ? a : r.S("accno"); }
+        static HAVE 보유(ACCOUNT acc, string _accNo, string _code, string _대출일)
+        {
+            string loan = (_대출일 ?? "").Trim();
+            return acc.보유찾기(_accNo, _code, loan.Trim('0').Length == 0 ? "" : loan);
+        }
         static 거래소 거래소구분(R r) => (r.S("mbrno") + r.S("exchname")).Contains("NXT") ? 거래소.NXT : 거래소.KRX;
 
         static void SC0수신(R r)
@@ -222,8 +238,9 @@ namespace CYRETOR
             {
                 MDMSGB side = p.매도수구분 == "1" ? MDMSGB.매도 : MDMSGB.매수;
                 bool 신용 = (p.대출일 ?? "").Trim('0', ' ').Length > 0;
-                acc.미체결생성(p.accNo, jm, p.주문번호, p.원주문번호, side, p.주문수량, 0, p.주문수량, p.주문가격, p.호가유형코드,
+                NONE none = acc.미체결생성(p.accNo, jm, p.주문번호, p.원주문번호, side, p.주문수량, 0, p.주문수량, p.주문가격, p.호가유형코드,
                     거래소구분(r), side == MDMSGB.매도 ? "매도" : "매수", 신용 ? p.대출일 : "", p.신용구분, 신용, 0);
+                if (none != null && side == MDMSGB.매수) none.예약금액 = acc.매수예약꺼내기(p.종목코드, p.주문수량, false);
             }
             GlobalSise.RaiseSC0(p);
         }
@@ -254,10 +271,16 @@ namespace CYRETOR
             GlobalSise.RaiseSC1(p);
         }
 
-        /// <summary>체결: 미체결 수량을 줄이고 보유를 늘리거나(매수) 줄인다(매도). 매도 대금은 예수금에 더한다.</summary>
+        /// <summary>
+        /// 체결: 미체결 수량을 줄이고 보유를 늘리거나(매수) 줄인다(매도). 예수금은 매수 대금만큼 줄고(주문 전에 떼어 둔
+        /// 예약금은 돌려받는다) 매도 대금만큼 는다. 신용 체결은 대출금(신용금액)을 뺀 몫만 움직인다.
+        /// </summary>
         static void 체결반영(ACCOUNT acc, SC1Packet p)
         {
             NONE none = acc.미체결찾기(p.accNo, p.주문번호);
+            long 예약 = none?.예약금해제(p.체결수량) ?? 0;
+            long 대금 = p.체결수량 * p.체결가격 - p.신용금액;
+            acc.SetCash(1, p.매도수구분 == "2" ? 예약 - 대금 : 대금);
             if (none != null)
             {
                 none.체결수량 += p.체결수량;
@@ -298,7 +321,6 @@ namespace CYRETOR
                     have.SetValue(qty, Math.Min(have.매도가능수량, qty), avg, amt, qty * px, qty * px - amt,
                         amt > 0 ? (qty * px - amt) * 100.0 / amt : 0, have.잔고구분, have.대출일자, have.만기일자, have.신용금액, have.신용이자);
                 }
-                acc.SetCash(1, q * px);
             }
         }
 
@@ -322,11 +344,12 @@ namespace CYRETOR
                 NONE org = acc.미체결찾기(p.accNo, p.원주문번호);
                 if (org != null)
                 {
+                    long 예약 = org.예약금해제(p.정정확인수량);
                     org.미체결수량 -= p.정정확인수량;
                     if (org.미체결수량 <= 0) acc.미체결제거(p.accNo, p.원주문번호);
-                    if (acc.미체결찾기(p.accNo, p.주문번호) == null)
-                        acc.미체결생성(p.accNo, org.jm, p.주문번호, p.원주문번호, org.매도수구분, p.정정확인수량, 0, p.정정확인수량,
-                            p.정정확인가격, p.호가유형코드, org.거래소구분, p.매매구분캡션, org.대출일자, org.잔고구분, org.Is신용, org.신용금액);
+                    NONE moved = acc.미체결찾기(p.accNo, p.주문번호) ?? acc.미체결생성(p.accNo, org.jm, p.주문번호, p.원주문번호, org.매도수구분,
+                        p.정정확인수량, 0, p.정정확인수량, p.정정확인가격, p.호가유형코드, org.거래소구분, p.매매구분캡션, org.대출일자, org.잔고구분, org.Is신용, org.신용금액);
+                    if (moved != null) moved.예약금액 += 예약;
                 }
             }
             GlobalSise.RaiseSC2(p);
@@ -346,8 +369,11 @@ namespace CYRETOR
             };
             ACCOUNT acc = GlobaObvoro.GetAcc(p.accNo);
             NONE org = acc?.미체결찾기(p.accNo, p.원주문번호);
+            // 취소된 매도 수량은 다시 팔 수 있고, 취소된 매수의 예약금은 예수금으로 돌아온다.
+            if (acc != null && p.매매구분 == "1") 보유(acc, p.accNo, p.종목코드, p.대출일)?.매도가능수량조정(p.취소확인수량);
             if (org != null)
             {
+                acc.SetCash(1, org.예약금해제(p.취소확인수량));
                 org.미체결수량 -= p.취소확인수량;
                 if (org.수정가능수량 > org.미체결수량) org.수정가능수량 = Math.Max(0, org.미체결수량);
                 if (org.미체결수량 <= 0) acc.미체결제거(p.accNo, p.원주문번호);
@@ -371,7 +397,14 @@ namespace CYRETOR
                 통신매체구분 = r.S("commdacode"),
             };
             ACCOUNT acc = GlobaObvoro.GetAcc(p.accNo);
-            acc?.미체결제거(p.accNo, p.주문번호);
+            NONE none = acc?.미체결찾기(p.accNo, p.주문번호);
+            if (none != null)
+            {
+                // 접수 뒤 거부된 신규 주문: 남은 매도 수량과 매수 예약금을 돌려준다.
+                if (none.매도수구분 == MDMSGB.매도) 보유(acc, p.accNo, p.종목코드, none.대출일자)?.매도가능수량조정(none.미체결수량);
+                else acc.SetCash(1, none.예약금해제(none.미체결수량));
+                acc.미체결제거(p.accNo, p.주문번호);
+            }
             GlobalSise.RaiseSC4(p);
         }
         #endregion

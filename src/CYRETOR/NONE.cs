@@ -29,6 +29,20 @@ namespace CYRETOR
         /// <summary>정정/취소할 수 있는 남은 수량 (처음엔 미체결수량).</summary>
         public long 수정가능수량 { get; set; }
 
+        /// <summary>주문 전에 예수금에서 떼어 둔 금액 중 남은 것 (ACCOUNT.매수예약, 접수 때 옮겨 온다).</summary>
+        public long 예약금액 { get; set; }
+
+        /// <summary>미체결 _수량 몫의 예약금액을 떼어 돌려준다 (체결/취소/거부로 미체결수량을 줄이기 전에 부른다).</summary>
+        public long 예약금해제(long _수량)
+        {
+            lock (this)
+            {
+                long 몫 = _수량 >= 미체결수량 ? 예약금액 : 예약금액 * _수량 / 미체결수량;
+                예약금액 -= 몫;
+                return 몫;
+            }
+        }
+
         /// <summary>_방향 1 = 더하기, -1 = 빼기. 0 아래로 내려가지 않는다.</summary>
         public void 수정가능수량조정(int _방향, long _수량)
         {

@@ -745,8 +745,8 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
 
         /// <summary>
         /// 매수 — 전 계좌로 나눠 송신. 자산% 토글이면 계좌별 계획(CalcBuyPlanPerAccount)대로, 그 외에는
-        /// 계좌 순서대로 현금(신용이면 현금÷증거금율) 한도까지 채운다. 현금(신용은 증거금분)을 먼저 차감하고
-        /// 거부되면 롤백한다. 한 계좌라도 보냈으면 true.
+        /// 계좌 순서대로 현금(신용이면 현금÷증거금율) 한도까지 채운다. 현금(신용은 증거금분)을 먼저 예약해 두고
+        /// (ACCOUNT.매수예약) 체결·취소·거부 때 ClassLS 가 정산한다. 한 계좌라도 보냈으면 true.
         /// </summary>
         private bool SendBuyOrderOnSta(string code, long qty, long price, string bns, string ordprc, bool credit)
         {
@@ -805,7 +805,7 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
             {
                 long cost = credit ? q * price * margin / 100 : q * price;
                 ACCOUNT a = GlobaObvoro.GetAcc(acc);
-                a?.SetCash(-1, cost);
+                a?.매수예약(code, q, cost);
                 _pendingRollbacks.Enqueue(new OrderRollback(false, code, null, a != null ? cost : 0, acc, false));
                 string fAcc = acc; long fQty = q;
                 Dispatch(() => HogamemeHandler.PlaceOrder(fAcc, code, fQty, price, bns, ordprc, mgn, "", mbr));
@@ -1042,17 +1042,13 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
             if (!p.success)
             {
                 MyLog.WriteHogaLog($"[MainVM] 주문거부 {p.계좌번호} {p.종목코드} — {p.msg}");
+                // 매도가능수량과 예약한 예수금은 ClassLS 가 거부를 받을 때 돌려놓았다: 화면만 맞춘다.
                 if (rb.IsSell && rb.SellPlan != null)
                 {
-                    foreach (var (have, qty) in rb.SellPlan)
-                    {
-                        have.매도가능수량조정(qty);
-                        SyncObvoroRow(rb.Code, have);
-                    }
+                    foreach (var (have, qty) in rb.SellPlan) SyncObvoroRow(rb.Code, have);
                 }
                 else if (!rb.IsSell && !rb.IsCreditRetry && rb.CashDeducted > 0)
                 {
-                    GlobaObvoro.GetAcc(rb.AccountNo)?.SetCash(1, rb.CashDeducted);
                     RefreshCash(true);
                 }
             }
