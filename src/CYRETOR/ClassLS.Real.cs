@@ -150,18 +150,7 @@ namespace CYRETOR
                 매수누적체결건수 = r.N("mschecnt"),
             };
             if (p.부호 == "4" || p.부호 == "5") p.등락률 = -Math.Abs(p.등락률);
-            보유평가(p.종목코드, (long)p.가격);
             GlobalSise.RaiseChegyul(p);
-        }
-
-        /// <summary>체결 시세로 모든 계좌의 이 종목 보유 손익을 다시 잰다.</summary>
-        static void 보유평가(string _code, long _price)
-        {
-            List<ACCOUNT> accs;
-            lock (GlobaObvoro.계좌딕션) accs = GlobaObvoro.계좌딕션.Values.ToList();
-            foreach (ACCOUNT acc in accs)
-                if (acc.jmTradeDic.TryGetValue(_code ?? "", out JMtrade jt))
-                    foreach (HAVE h in jt.haveByLoanDate.Values) h.평가(_price);
         }
 
         static void 호가수신(R r)

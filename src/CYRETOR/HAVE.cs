@@ -95,7 +95,7 @@ namespace CYRETOR
         }
 
         /// <summary>
-        /// 체결 시세로 평가금액/평가손익/수익률을 다시 잰다 (증권사는 틱마다 손익을 주지 않는다: ClassLS 체결수신이 부른다).
+        /// 체결 시세로 평가금액/평가손익/수익률을 다시 잰다 (증권사는 틱마다 손익을 주지 않는다: GlobalSise.RaiseChegyul 이 부른다).
         /// </summary>
         public void 평가(long _현재가)
         {

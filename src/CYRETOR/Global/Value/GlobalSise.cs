@@ -46,7 +46,7 @@ namespace CYRETOR.Global.Value
             JmMasterLoaded?.Invoke(jmDic);
         }
 
-        /// <summary>체결: JM 시세를 갱신한 뒤 알린다.</summary>
+        /// <summary>체결: JM 시세와 보유 평가를 갱신한 뒤 알린다.</summary>
         public static void RaiseChegyul(ChegyulPacket p)
         {
             if (p == null) return;
@@ -56,6 +56,12 @@ namespace CYRETOR.Global.Value
                 if (p.누적거래대금 > 0) jm.거래대금 = p.누적거래대금;
                 if (jm.시가 <= 0 && p.시가 > 0) jm.시가 = (long)p.시가;
                 if (p.거래소 != "NXT" && p.시가 > 0) jm.시가Krx = (long)p.시가;
+                // 보유 손익도 시세를 따른다 (증권사는 틱마다 손익을 주지 않는다).
+                List<ACCOUNT> accs;
+                lock (GlobaObvoro.계좌딕션) accs = new List<ACCOUNT>(GlobaObvoro.계좌딕션.Values);
+                foreach (ACCOUNT acc in accs)
+                    if (acc.jmTradeDic.TryGetValue(p.종목코드, out JMtrade jt))
+                        foreach (HAVE h in jt.haveByLoanDate.Values) h.평가((long)p.가격);
             }
             ChegyulReceived?.Invoke(p);
         }
