@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYRETOR.Global.Value;
+using CYRETOR.Trade.Hogameme;
+using CYRETOR.Trade.Ranking;
+using Xunit;
+using static CYRETOR.Tests.LoginTests;
+using static CYRETOR.Tests.RankingModuleTests;
+
+namespace CYRETOR.Tests
+{
+    /// <summary>
+    /// Issue #9 (and #14's cash and sellable items): orders through MaemaeTime/ClassLS to the xingAPI stand-in and back as
+    /// SC0-SC4 into holdings, open orders and cash; P/L from ticks and the auto-sell; FrmHoga's book; tick rounding.
+    /// </summary>
+    public class OrdersTests
+    {
+        /// <summary>Logged in as demo with both accounts queried (holdings, open orders, cash); Ranking on account 1.</summary>
+        static ACCOUNT LoggedIn()
+        {
+            UseProfile(true);
+            Login();
+            GlobaObvoro.GetAcc(Acc1).계좌비밀번호 = "0000";
+            GlobaObvoro.GetAcc(Acc2).계좌비밀번호 = "1111";
+            Bootstrap.MarkLoginDone();
+            Bootstrap.RequestAccountQuery();
+            ClassLS.종목마스터조회();
+            WaitFor(() => Bootstrap.AccountsLoaded, 30000);
+            ACCOUNT acc = GlobaObvoro.GetAcc(Acc1);
+            OBVORO.Init(acc);
+            return acc;
+        }
+
+        static long 체결금액(IEnumerable<SC1Packet> fills) => fills.Sum(p => p.체결수량 * p.체결가격);
+
+        [Fact]
+        public void A_market_buy_through_MaemaeTime_comes_back_as_SC0_and_SC1_into_holdings_and_cash()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                ACCOUNT acc = LoggedIn();
+                JM jm = GlobalSise.jmDic["005930"];
+                long cash = acc.Cash, held = acc.보유찾기(Acc1, "005930").보유수량;
+                var sc0 = new ConcurrentQueue<SC0Packet>();
+                var sc1 = new ConcurrentQueue<SC1Packet>();
+                GlobalSise.SC0Received += sc0.Enqueue;
+                GlobalSise.SC1Received += sc1.Enqueue;
+
+                MaemaeTime.주문전송해야함(Acc1, "0000", "", "", jm, 신정취.신규주문, 10, 0, "2", "03", "", "000", "");
+                WaitFor(() => sc0.Count == 1 && sc1.Sum(p => p.체결수량) == 10);
+                Assert.Equal(held + 10, acc.보유찾기(Acc1, "005930").보유수량);
+                Assert.Equal(cash - 체결금액(sc1), acc.Cash);
+                Assert.Equal(0, acc.CntNone);
+            }));
+        }
+
+        [Fact]
+        public void A_cancelled_or_refused_sell_gives_its_quantity_back_to_sell()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                ACCOUNT acc = LoggedIn();
+                JM jm = GlobalSise.jmDic["035720"];
+                HAVE h = acc.보유찾기(Acc1, "035720");
+                Assert.Equal(50, h.매도가능수량);
+                var refused = new ConcurrentQueue<OrderResultPacket>();
+                GlobalSise.OrderResultReceived += p => { if (!p.success) refused.Enqueue(p); };
+                // A sender takes the quantity off before the order goes out (as FrmHoga's and FrmHaveSetting's sells do).
+                Action<long, long> sell = (qty, price) =>
+                {
+                    h.매도가능수량조정(-qty);
+                    OBVORO.SendOrder("", "", jm, 신정취.신규주문, qty, price, "1", "00", "", h.Get신용구분코드(), h.Get대출일());
+                };
+
+                sell(20, jm.상한가);   // stays open: no bid reaches the upper limit
+                WaitFor(() => acc.CntNone == 1);
+                Assert.Equal(30, h.매도가능수량);
+                OBVORO.특정종목전체취소주문하기(jm);
+                WaitFor(() => acc.CntNone == 0);
+                Assert.Equal(50, h.매도가능수량);
+
+                sell(5, jm.상한가 + 1000);   // outside the price band: refused
+                WaitFor(() => refused.Count == 1);
+                Assert.Contains("02708", refused.Single().msg);
+                Assert.Equal(50, h.매도가능수량);
+            }));
+        }
+
+        [Fact]
+        public void Hogamaemae_buy_cash_reserved_at_sending_comes_back_on_cancel_and_is_trimmed_to_the_fill()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                ACCOUNT acc = LoggedIn();
+                CYRETOR.Trade.Hogameme.Obvoro.Init(acc);
+                var vm = new CYRETOR.Trade.Hogameme.ViewModels.MainViewModel();
+                JM jm = GlobalSise.jmDic["005930"];
+                long cash = acc.Cash;
+                var sc1 = new ConcurrentQueue<SC1Packet>();
+                GlobalSise.SC1Received += sc1.Enqueue;
+                Action<long, long> buy = (qty, price) => Call(vm, "SendBuyOrderOnSta", "005930", qty, price, "2", "00", false);
+
+                buy(10, jm.하한가);   // no ask comes down to the lower limit
+                Assert.Equal(cash - 10 * jm.하한가, acc.Cash);
+                WaitFor(() => acc.CntNone == 1);
+                Assert.Equal(cash - 10 * jm.하한가, acc.Cash);   // the reservation moved onto the order, not taken twice
+                NONE n = acc.ArrayNone[0];
+                HogamemeHandler.CancelOrder(Acc1, "005930", n.주문번호, 10, n.주문가격, "2", "00", "KRX");
+                WaitFor(() => acc.CntNone == 0);
+                Assert.Equal(cash, acc.Cash);
+
+                buy(10, jm.상한가);   // fills at once at the ask, below the reserved upper limit
+                WaitFor(() => sc1.Sum(p => p.체결수량) == 10 && acc.CntNone == 0);
+                Assert.Equal(cash - 체결금액(sc1), acc.Cash);
+            }));
+        }
+
+        [Fact]
+        public void The_holding_follows_ticks_and_an_auto_sell_goes_out_when_the_price_reaches_익절()
+        {
+            Isolated.Run(() =>
+            {
+                JM jm = Market(1)[0];
+                var acc = new ACCOUNT(Acc1);
+                GlobaObvoro.계좌딕션[Acc1] = acc;
+                acc.보유생성(Acc1, jm.종목코드, 100, 100, 10000, 1000000, 1000000, 0, 0);   // as t0424 reports it
+                OBVORO.Init(acc);
+                HAVE h = acc.보유찾기(Acc1, jm.종목코드);
+                h.ranking.자동매도여부 = true;
+                h.ranking.최대보유수량 = 100;
+                h.ranking.여부_익절 = true;
+                h.ranking.익절률 = 3;
+                var sent = new ConcurrentQueue<OrderResultPacket>();
+                GlobalSise.OrderResultReceived += sent.Enqueue;
+
+                Tick(jm, 10200);
+                Assert.Equal((1020000L, 20000L, 2.0), (h.평가금액, h.평가손익, h.수익률));
+                DateTime until = DateTime.Now.AddSeconds(2.5);
+                while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Empty(sent);
+
+                Tick(jm, 10350);
+                Assert.Equal(3.5, h.수익률, 6);
+                WaitFor(() => sent.Any(p => p.종목코드 == jm.종목코드 && p.신정취 == "신규"));
+                Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains(jm.종목명 + "(" + jm.종목코드 + ") 매도"));
+            });
+        }
+
+        [Fact]
+        public void FrmHoga_lays_the_quote_on_the_price_ladder_with_own_orders_at_their_prices_and_a_right_click_cancels()
+        {
+            Isolated.Run(() =>
+            {
+                JM jm = Market(1)[0];   // 기준가 10,000: 7,000 … 13,000 in ticks of 10
+                Tick(jm, 10000);
+                var acc = new ACCOUNT(Acc1);
+                GlobaObvoro.계좌딕션[Acc1] = acc;
+                NONE sell = acc.미체결생성(Acc1, jm, "11", "", MDMSGB.매도, 5, 0, 5, 10100, "00", 거래소.KRX);
+                acc.미체결생성(Acc1, jm, "12", "", MDMSGB.매수, 3, 0, 3, 9900, "00", 거래소.KRX);
+                OBVORO.Init(acc);
+                using (var f = new FrmHoga(jm))
+                {
+                    f.Show();
+                    var q = new HogaPacket { 종목코드 = jm.종목코드, krx총매도잔량 = 1045, krx총매수잔량 = 2045 };
+                    for (int i = 0; i < 10; i++)
+                    {
+                        q.매도호가[i] = 10010 + 10 * i; q.krx매도잔량[i] = 100 + i;
+                        q.매수호가[i] = 10000 - 10 * i; q.krx매수잔량[i] = 200 + i;
+                    }
+                    GlobalSise.RaiseHoga(q);
+                    Call(f, "Ti_Tick", null, EventArgs.Empty);
+                    Application.DoEvents();
+
+                    var rows = ((System.Collections.IList)Get(f, "hogaDspList")).Cast<object>().ToList();
+                    Assert.Equal(601, rows.Count);
+                    object Row(long price) => rows.Single(r => (long)Get(r, "HogaPrice") == price);
+                    Assert.Equal(109L, Get(Row(10100), "cntMdHogaJan"));
+                    Assert.Equal(200L, Get(Row(10000), "cntMsHogaJan"));
+                    Assert.Equal(5L, Get(Row(10100), "cntMdOrd"));
+                    Assert.Equal(3L, Get(Row(9900), "cntMsOrd"));
+                    Assert.Equal(0L, Get(Row(10000), "cntMdOrd"));
+                    Assert.Contains("매도잔량: 0.1만주", ((Control)Get(f, "lblTotalMdValue")).Text);
+
+                    // right button on the sell-order cell at 10,100 cancels that order's remaining quantity
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(f, "dgvHoga");
+                    var info = (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)view.GetViewInfo();
+                    var cell = info.GetGridCellInfo((int)Get(Row(10100), "indexOfGrid"), view.Columns.ColumnByFieldName("cntMdOrd"));
+                    var at = new System.Drawing.Point(cell.Bounds.X + 2, cell.Bounds.Y + 2);
+                    Call(f, "dgvHoga_MouseDown", view, new MouseEventArgs(MouseButtons.Right, 1, at.X, at.Y, 0));
+                    Assert.Equal(0, sell.수정가능수량);
+                }
+            });
+        }
+
+        [Fact]
+        public void HOGASYS_rounds_to_the_tick_of_the_price_band()
+        {
+            Assert.Equal(new long[] { 1999, 4995, 19990, 49950, 199900, 499500, 200000, 20000, 5000 },
+                new long[] { 1999, 4999, 19999, 49999, 199999, 499999, 200300, 20005, 5004 }.Select(HOGASYS.HogaArrangeDown));
+            Assert.Equal(20050, HOGASYS.HogaArrangeUp(20001));
+            Assert.Equal(2, HOGASYS.GetCountTicks(20050, 19990));   // 20,050 → 20,000 → 19,990
+            Assert.Equal(20000, HOGASYS.GetCalculSanghanga(15400));   // 20,020 is off the 50-won tick
+            Assert.Equal(5010, HOGASYS.GetCalculHahanga(7150));      // 5,005 rounds up to the 10-won tick
+        }
+    }
+}
