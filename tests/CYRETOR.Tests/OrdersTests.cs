@@ -196,6 +196,29 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void A_stock_the_server_lists_as_listed_today_is_a_new_listing_with_its_listing_day_base()
+        {
+            Isolated.Run(() =>
+            {
+                var jms = Market(2);
+                var body = new System.IO.MemoryStream();
+                body.Write(new byte[8], 0, 8);   // the frame kind
+                body.Write(BitConverter.GetBytes(2), 0, 4);
+                foreach (var (jm, day) in new[] { (jms[0], DateTime.Today), (jms[1], DateTime.Today.AddDays(-30)) })
+                {
+                    body.Write(System.Text.Encoding.UTF8.GetBytes(jm.종목코드), 0, 6);
+                    body.Write(BitConverter.GetBytes(day.Ticks), 0, 8);
+                    body.Write(BitConverter.GetBytes(1000000L), 0, 8);
+                }
+                typeof(GlobalSocket).GetMethod("파널상장데이터가공", Any).Invoke(null, new object[] { body.ToArray() });
+                Assert.Equal(new[] { jms[0].종목코드 }, RankingValue.GetJMDicNewListing().Keys);
+                Assert.Equal(10000, jms[0].ranking.have.ranking.등록일기준가);
+                using (var f = new FrmNewListingSetting())
+                    Assert.Equal(1, ((System.Collections.IList)Get(f, "HaveList")).Count);
+            });
+        }
+
+        [Fact]
         public void HOGASYS_rounds_to_the_tick_of_the_price_band()
         {
             Assert.Equal(new long[] { 1999, 4995, 19990, 49950, 199900, 499500, 200000, 20000, 5000 },
