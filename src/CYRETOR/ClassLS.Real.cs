@@ -284,6 +284,13 @@ namespace CYRETOR
             long q = p.체결수량, px = p.체결가격;
             if (p.매도수구분 == "2")
             {
+                if (have == null && loan.Length == 0 && ReferenceEquals(acc, GlobaObvoro.GetModuleAcc("Ranking")) && GlobalSise.jmDic.TryGetValue(p.종목코드, out JM rjm))
+                {
+                    // 랭킹 계좌의 새 보유는 그 종목의 랭킹 매매설정 HAVE(RankingJm.have)에 든다: 설정 창, 차트, 청산 루프가 같은 HAVE 를 본다.
+                    JMtrade jt = acc.jmTradeDic.GetOrAdd(p.종목코드, _ => new JMtrade(rjm));
+                    rjm.ranking.have.trade = jt;
+                    jt.haveByLoanDate[""] = rjm.ranking.have;
+                }
                 if (have == null || have.보유수량 <= 0)
                 {
                     acc.보유생성(p.accNo, p.종목코드, q, q, px, q * px, q * px, 0, 0, loan.Length > 0 ? "유통융자" : "현금", loan, "", p.신용금액, 0);

@@ -126,13 +126,19 @@ namespace CYRETOR.Tests
                 JM jm = Market(1)[0];
                 var acc = new ACCOUNT(Acc1);
                 GlobaObvoro.계좌딕션[Acc1] = acc;
-                acc.보유생성(Acc1, jm.종목코드, 100, 100, 10000, 1000000, 1000000, 0, 0);   // as t0424 reports it
+                Assert.True(GlobaObvoro.TrySetModuleAcc("Ranking", acc, out _));
                 OBVORO.Init(acc);
+                // exit rules set before the stock is held (FrmSettingMM, the chart and FrmHoga edit jm.ranking.have)
+                RankingHave r = jm.ranking.have.ranking;
+                r.자동매도여부 = true;
+                r.최대보유수량 = 100;
+                r.여부_익절 = true;
+                r.익절률 = 3;
+                // then 100 are bought at 10,000 (what ClassLS does with the SC1)
+                var fill = new SC1Packet { accNo = Acc1, 종목코드 = jm.종목코드, 매도수구분 = "2", 주문번호 = "1", 주문수량 = 100, 체결수량 = 100, 주문가격 = 10000, 체결가격 = 10000 };
+                typeof(ClassLS).GetMethod("체결반영", Any).Invoke(null, new object[] { acc, fill });
                 HAVE h = acc.보유찾기(Acc1, jm.종목코드);
-                h.ranking.자동매도여부 = true;
-                h.ranking.최대보유수량 = 100;
-                h.ranking.여부_익절 = true;
-                h.ranking.익절률 = 3;
+                Assert.Same(jm.ranking.have, h);
                 var sent = new ConcurrentQueue<OrderResultPacket>();
                 GlobalSise.OrderResultReceived += sent.Enqueue;
 
