@@ -36,7 +36,8 @@ namespace CYRETOR
 
         public bool Is신용 => !string.IsNullOrEmpty(대출일자) || 신용금액 > 0;
 
-        public CYRETOR.Trade.Ranking.RankingHave ranking;
+        /// <summary>랭킹 매매설정 (화면 그리드가 "ranking.…" 경로로 묶는다).</summary>
+        public CYRETOR.Trade.Ranking.RankingHave ranking { get; set; }
         public FINAL.FinalHave final;
         public COPYTRADE.CopyHave copy;
 
