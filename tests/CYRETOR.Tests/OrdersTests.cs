@@ -202,6 +202,41 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void A_left_click_on_the_daily_chart_sets_the_buy_price_rounded_down_to_a_tick()
+        {
+            Isolated.Run(() =>
+            {
+                JM jm = Market(1)[0];
+                OBVORO.SetCurrentJm(jm);
+                using (var f = new FrmChart())
+                {
+                    f.Show();
+                    var uc = f.Controls.OfType<ucChart>().Single();
+                    var reply = new ClassChartItem { shcode = jm.종목코드, xaqNumber = 8410 };   // t8410, newest first
+                    for (int i = 0; i < 120; i++)
+                    {
+                        double c = 10000 + 37 * Math.Sin(i / 5.0) * 10;
+                        reply.chartList.Add(new ChartItem { date = DateTime.Today.AddDays(-i), open = c - 30, high = c + 60, low = c - 60, close = c, jdiff_vol = 1000 + i });
+                    }
+                    Call(uc, "_fEbest_EbestChartReceive8410", reply);
+                    Application.DoEvents();
+
+                    var viewer = (ChartDirector.WinChartViewer)Get(uc, "winChartViewerDay");
+                    var main = (ChartDirector.XYChart)Get(uc, "mainChartDay");
+                    var area = main.getPlotArea();
+                    int x = main.getAbsOffsetX() + area.getLeftX() + area.getWidth() / 2, y = main.getAbsOffsetY() + main.getYCoor(10235);
+                    Call(viewer, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+                    double at = (double)Get(uc, "currentYvalueDay");
+                    Call(uc, "winChartViewerDay_MouseDown", viewer, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+
+                    int v = jm.ranking.have.ranking.조건_특정호가;
+                    Assert.True(at > 9000 && at < 20000 && at % 10 != 0, "pointer at " + at);
+                    Assert.True(v % 10 == 0 && v <= at && at < v + 10, v + " for " + at);
+                }
+            });
+        }
+
+        [Fact]
         public void A_stock_the_server_lists_as_listed_today_is_a_new_listing_with_its_listing_day_base()
         {
             Isolated.Run(() =>
