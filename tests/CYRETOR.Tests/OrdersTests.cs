@@ -19,7 +19,7 @@ namespace CYRETOR.Tests
     public class OrdersTests
     {
         /// <summary>Logged in as demo with both accounts queried (holdings, open orders, cash); Ranking on account 1.</summary>
-        static ACCOUNT LoggedIn()
+        internal static ACCOUNT LoggedIn()
         {
             UseProfile(true);
             Login();
