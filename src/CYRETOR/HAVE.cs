@@ -36,7 +36,8 @@ namespace CYRETOR
 
         public bool Is신용 => !string.IsNullOrEmpty(대출일자) || 신용금액 > 0;
 
-        public CYRETOR.Trade.Ranking.RankingHave ranking;
+        /// <summary>랭킹 매매설정 (화면 그리드가 "ranking.…" 경로로 묶는다).</summary>
+        public CYRETOR.Trade.Ranking.RankingHave ranking { get; set; }
         public FINAL.FinalHave final;
         public COPYTRADE.CopyHave copy;
 
@@ -91,6 +92,21 @@ namespace CYRETOR
                     대출일자 = "";
                     만기일자 = "";
                 }
+            }
+        }
+
+        /// <summary>
+        /// 체결 시세로 평가금액/평가손익/수익률을 다시 잰다 (증권사는 틱마다 손익을 주지 않는다: GlobalSise.RaiseChegyul 이 부른다).
+        /// </summary>
+        public void 평가(long _현재가)
+        {
+            if (_현재가 <= 0) return;
+            lock (lk)
+            {
+                if (보유수량 <= 0) return;
+                평가금액 = 보유수량 * _현재가;
+                평가손익 = 평가금액 - 매입금액;
+                수익률 = 매입금액 > 0 ? 평가손익 * 100.0 / 매입금액 : 0;
             }
         }
 
