@@ -686,7 +686,7 @@ namespace CYRETOR
             공지요청보내기();
             뉴스필터요청보내기();
             분봉이평요청보내기();
-            일봉증거요청보내기();
+            공용초기데이터요청보내기();
             MyLog.WriteLoginLog("[Cascade_After1405] 요청 송출 완료");
             // Reached only on the logged-in path. The second client is connected after all ranking
             // requests have been queued, on its own thread so a server that does not answer does
@@ -1052,13 +1052,14 @@ namespace CYRETOR
         }
 
         /// <summary>
-        /// 일봉(파널일봉)과 증거금률(파널증거)은 어느 모듈에도 쓰인다 (라인돌파추출, 호가매매 일봉과 신용):
-        /// 종목 마스터 뒤 시작 요청과 재접속 때 보낸다.
+        /// 일봉(파널일봉), 증거금률(파널증거), 상장일(파널상장)은 어느 모듈에도 쓰인다 (라인돌파추출, 호가매매 일봉과 신용,
+        /// 랭킹 신규상장 설정): 종목 마스터 뒤 시작 요청과 재접속 때 보낸다.
         /// </summary>
-        static void 일봉증거요청보내기()
+        static void 공용초기데이터요청보내기()
         {
             메세지송신(GenBytes_Final읽기요청("파널일봉"));
             메세지송신(GenBytes_Final읽기요청("파널증거"));
+            메세지송신(GenBytes_Final읽기요청("파널상장"));
         }
 
         public static void Final초기데이터요청보내기()
@@ -1083,10 +1084,10 @@ namespace CYRETOR
                 return;
             }
             int sent = 0;
-            // 15 requests in this order; 파널일봉 and 파널증거 go with the start-up requests
-            // (일봉증거요청보내기). Each reply is parsed by the matching 파널… case and reported
+            // 14 requests in this order; 파널일봉, 파널증거 and 파널상장 go with the start-up requests
+            // (공용초기데이터요청보내기). Each reply is parsed by the matching 파널… case and reported
             // through Bootstrap.NotifyFinalDumpArrived.
-            string[] reqs = { "파널상장", "파널분할", "파널엔일", "파널홀딩", "파널설정", "파널씨디", "파널매매", "파널필터", "파널매개", "파널종목", "파널스윙", "파널잔고", "파널메모", "파널테마", "파널선정" };
+            string[] reqs = { "파널분할", "파널엔일", "파널홀딩", "파널설정", "파널씨디", "파널매매", "파널필터", "파널매개", "파널종목", "파널스윙", "파널잔고", "파널메모", "파널테마", "파널선정" };
             foreach (var r in reqs)
             {
                 메세지송신(GenBytes_Final읽기요청(r));
@@ -2589,7 +2590,7 @@ namespace CYRETOR
                             뉴스필터요청보내기();
                             분봉이평요청보내기();
                             // 종목 마스터 전이면 Cascade_After1405 가 보낸다.
-                            if (CYRETOR.Global.Value.Bootstrap.JmMasterDone) 일봉증거요청보내기();
+                            if (CYRETOR.Global.Value.Bootstrap.JmMasterDone) 공용초기데이터요청보내기();
 
                             // Subscribers such as OnReconnectedPushF run here on the reader
                             // thread. An exception they throw is swallowed so the rest of the

@@ -14,15 +14,7 @@ namespace CYRETOR.Tests
         {
             Isolated.Run(() => WithClient(() =>
             {
-                UseProfile(true);
-                Login();
-                GlobaObvoro.GetAcc(Acc1).계좌비밀번호 = "0000";
-                GlobaObvoro.GetAcc(Acc2).계좌비밀번호 = "1111";
-                Bootstrap.MarkLoginDone();
-                Bootstrap.RequestAccountQuery();
-                ClassLS.종목마스터조회();
-                WaitFor(() => Bootstrap.AccountsLoaded, 30000);
-                ACCOUNT acc = GlobaObvoro.GetAcc(Acc1);
+                ACCOUNT acc = OrdersTests.LoggedIn();
                 string today = DateTime.Now.ToString("yyyyMMdd");
 
                 // 신용 buy (유통융자 003) of SK하이닉스 (margin 45%): it fills into a holding of today's loan date.
