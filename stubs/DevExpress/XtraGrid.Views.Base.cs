@@ -468,7 +468,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 return null;
             }
             var pd = FindProperty(field);
-            if (pd == null) return null;
+            // A dotted field ("ranking.등록일기준가") reads the member path under the row's object.
+            if (pd == null) return field != null && field.IndexOf('.') > 0 ? DevExpress.XtraVerticalGrid.FieldAccess.Get(item, field) : null;
             try { return pd.GetValue(item); } catch { return null; }
         }
 
