@@ -572,6 +572,7 @@ namespace CYRETOR
                 // floating window appears roughly where it was docked.
                 System.Drawing.Point clientPt = this.PointToScreen(target.Location);
                 target.Hide();
+                Mono창관리자처리기해제(target);
                 target.MdiParent = null;
                 target.TopLevel = true;
                 target.StartPosition = FormStartPosition.Manual;
@@ -597,6 +598,25 @@ namespace CYRETOR
                 target.Location = new System.Drawing.Point(0, 0); // 부모 창 좌측 상단 0,0으로 이동
                 
                 target.KeyDown -= FloatingForm_KeyDown;
+            }
+        }
+
+        /// <summary>
+        /// Mono's MDI window manager leaves its handlers on a child that leaves the MDI host and then throws from them
+        /// (NullReferenceException in FormLocationChangedHandler as the form is shown on its own): they go before the
+        /// child is detached. Nothing to do on .NET.
+        /// </summary>
+        private static void Mono창관리자처리기해제(Form f)
+        {
+            if (Type.GetType("Mono.Runtime") == null) return;
+            const System.Reflection.BindingFlags bf = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", bf).GetValue(f);
+            for (object e = typeof(System.ComponentModel.EventHandlerList).GetField("_head", bf)?.GetValue(events); e != null; e = e.GetType().GetField("_next", bf).GetValue(e))
+            {
+                if (!(e.GetType().GetField("_handler", bf).GetValue(e) is Delegate h)) continue;
+                foreach (Delegate d in h.GetInvocationList())
+                    if (d.Target != null && d.Target.GetType().Name.EndsWith("WindowManager"))
+                        events.RemoveHandler(e.GetType().GetField("_key", bf).GetValue(e), d);
             }
         }
 
