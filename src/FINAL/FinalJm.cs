@@ -23,18 +23,15 @@ namespace FINAL
 			jm = _jm;
 		}
 
-		private HAVE _빈보유;
 		/// <summary>
-		/// FINAL 계좌에서 이 종목의 보유. 보유가 없으면 수량 0 인 이 종목 전용 HAVE (null 이 아님).
+		/// FINAL 계좌에서 이 종목의 보유. 계좌가 이 종목을 들고 있지 않으면 null.
 		/// </summary>
 		public HAVE have
 		{
 			get
 			{
 				HAVE h = OBVORO.cACC != null ? OBVORO.보유찾기(jm.종목코드) : null;
-				if (h != null) return h;
-				if (_빈보유 == null) _빈보유 = new HAVE(jm);
-				return _빈보유;
+				return h != null && h.보유수량 > 0 ? h : null;
 			}
 		}
 

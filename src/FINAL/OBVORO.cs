@@ -326,7 +326,7 @@ namespace FINAL
             else _jm.final.have.매도가능수량 = 0L;
         }
 
-        public static long 특정종목의잔고매입금액구하기(JM _jm) => _jm.final.have.보유수량 * _jm.final.have.평균매수단가;
+        public static long 특정종목의잔고매입금액구하기(JM _jm) => _jm.final.have is HAVE h ? h.보유수량 * h.평균매수단가 : 0L;
 
         /// <summary>
         /// Keyed by stock code. The first record received wins and later duplicates are ignored.

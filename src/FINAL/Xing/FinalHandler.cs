@@ -154,7 +154,7 @@ namespace FINAL.Xing
             if (!isSell)
             {
                 // ── 매수 체결: CashGlobal 기반 ──────────────────────────
-                long orderPrice = p.체결가격;
+                long orderPrice = have?.평균매수단가 ?? p.체결가격;
                 CashGlobal.사용금액가산(orderPrice * p.체결수량);
                 return;
             }
@@ -162,7 +162,7 @@ namespace FINAL.Xing
             // ── 매도 체결: CashGlobal 기반 ─────────────────────────────
             long sellPrice = p.평균매입가 != 0
                 ? p.평균매입가
-                : have?.평균매수단가 > 0 ? have.평균매수단가 : p.체결가격;
+                : have?.평균매수단가 ?? p.체결가격;
 
             PnlHelper.ProcessPnl(jm, p.체결수량, p.체결가격, sellPrice);
             CashGlobal.사용금액차감(sellPrice * p.체결수량);
