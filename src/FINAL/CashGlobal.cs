@@ -66,7 +66,6 @@ namespace FINAL
 		{
 			// Keeps 2% headroom over the price. Example: cash 1,020,000 at price 10,000 gives
 			// 1,020,000 / 10,200 = 100.
-			if (jm!.현재가 <= 0) return 0;
 			long 매수가능수량 = (long)(MyGlobal.cash / (jm!.현재가 * 1.02));
 			return 매수가능수량;
 		}
@@ -109,7 +108,6 @@ namespace FINAL
 		public static long 종목별주문가능수량반환(JM jm)
 		{
 			// The 2% price is truncated to a whole number before dividing.
-			if (jm.현재가 <= 0) return 0;
 			long 매수가능수량 = 사용가능금액 / (long)(jm.현재가 * 1.02);
 			return 매수가능수량;
 		}

@@ -543,8 +543,8 @@ namespace FINAL
 				int rowHandle = dgvCandidate.FocusedRowHandle;
 				if (rowHandle < 0) return;
 
-				// Only limit orders are range- and cash-checked and sent from here. For a market
-				// buy only the quantity is checked.
+				// Limit orders are range- and cash-checked and sent from here. A market buy has only
+				// its quantity checked; OBVORO sends it as a CD or market order.
 				if (!jm.final.isMarketBuy)
 				{
 					// For example, with an upper limit of 13,000, a price of 13,100 is rejected.

@@ -97,7 +97,6 @@ namespace FINAL
         /// </summary>
         public static (long, long) 매수시현금확인(long _price, long _cnt)
         {
-            if (_price <= 0) return (_price, 0);
             long 가용금액 = CashGlobal.사용가능금액반환();
             long tmpPriceCnt = _price * _cnt;
             if(tmpPriceCnt > 가용금액*98/100 )
