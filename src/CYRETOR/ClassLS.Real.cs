@@ -139,7 +139,7 @@ namespace CYRETOR
                 고가 = r.D("high"),
                 저가 = r.D("low"),
                 누적거래량 = r.N("volume"),
-                누적거래대금 = r.N("value") * 1000000L,   // 백만원 단위
+                누적거래대금 = r.N("value"),   // 백만원 단위
                 체결량 = r.N("cvolume"),
                 가중평균가 = r.N("w_avrg"),
                 체결구분 = r.S("cgubun"),

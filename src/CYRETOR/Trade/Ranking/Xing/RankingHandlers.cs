@@ -157,7 +157,7 @@ namespace CYRETOR.Trade.Ranking.Xing
                 jm.ranking.scale1perAvr30_Dwn = dnVal / range30 / 1000000.0;
             }
             double rangeDay = Math.Max(1.0, (p.고가 - p.저가) * 100.0 / 기준가);
-            double 당일대금 = p.누적거래대금;
+            double 당일대금 = p.누적거래대금 * 1000000.0;   // 백만원 → 원
             // 누적 매수/매도 체결건수 비율로 당일 대금을 나눈다.
             double 합 = p.매수누적체결건수 + p.매도누적체결건수;
             double msRatio = 합 > 0 ? p.매수누적체결건수 / 합 : 0.5;
