@@ -488,18 +488,19 @@ namespace FINAL
 					}
 				}
 
-				// 고가이격 CD매도 (CD매도가 켜져 있을 때)
-				if (CDTradeGlobal.IsFollowHighOn && CDTradeGlobal.IsAutoCdMd && jm.고가 > 0 && 가격 < jm.고가
+				// 고가이격 CD매도 (CD매도가 켜져 있을 때): 고가는 보유 중 가장 높았던 가격 (평균매수가 × 최고수익률)
+				long 보유고가 = (long)Math.Round(have.평균매수단가 * (1 + have.final.최고수익률 / 100.0));
+				if (CDTradeGlobal.IsFollowHighOn && CDTradeGlobal.IsAutoCdMd && 가격 < 보유고가
 					&& !CDTradeGlobal.특정종목의CD매도존재하는지여부(OBVORO.cACC, jm))
 				{
 					double 퍼센트 = jm.final.CD매도고가이격허용치_퍼센트 > 0 ? jm.final.CD매도고가이격허용치_퍼센트 : CDTradeGlobal.고가이격CD매도_이격률;
 					long 호가 = jm.final.CD매도고가이격허용치_호가 > 0 ? jm.final.CD매도고가이격허용치_호가 : CDTradeGlobal.고가이격CD매도_호가;
-					double 고가이격 = (jm.고가 - 가격) * 100.0 / jm.고가;
+					double 고가이격 = (보유고가 - 가격) * 100.0 / 보유고가;
 					bool 퍼센트도달 = 퍼센트 > 0 && 고가이격 >= 퍼센트;
-					bool 호가도달 = 호가 > 0 && 가격 <= 고가대비N호가아래(jm.고가, 호가);
+					bool 호가도달 = 호가 > 0 && 가격 <= 고가대비N호가아래(보유고가, 호가);
 					if (퍼센트도달 || 호가도달)
 					{
-						로그(jm, $"고가이격 CD매도 {have.매도가능수량:#,##0}주 (고가 {jm.고가:#,##0} 대비 {고가이격:0.00}%)");
+						로그(jm, $"고가이격 CD매도 {have.매도가능수량:#,##0}주 (보유 고가 {보유고가:#,##0} 대비 {고가이격:0.00}%)");
 						CDTradeGlobal.CD매도주문실행하기(OBVORO.cACC, jm, have.매도가능수량, CD매매유형.고가이격매도, "KRX");
 					}
 				}
