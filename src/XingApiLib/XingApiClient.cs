@@ -555,10 +555,10 @@ namespace XingApiLib
             {
                 if (m.Msg == WM_INVOKE)
                 {
-                    _pending?.Invoke();
-                    // The slot is cleared after running, so a stray WM_INVOKE finds nothing to
-                    // run.
-                    _pending = null;
+                    // The slot is cleared before running, so a stray WM_INVOKE finds nothing to
+                    // run. Clearing it after would race the next caller: once the action sets its
+                    // event, that caller may already have put its own action in the slot.
+                    Interlocked.Exchange(ref _pending, null)?.Invoke();
                     return;
                 }
 
