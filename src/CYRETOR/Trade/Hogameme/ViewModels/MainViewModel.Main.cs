@@ -233,8 +233,7 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
 
         private static void FillMaToggles(ObservableCollection<MaToggle> toggles, int[] periods)
         {
-            int[] colors = { unchecked((int)0xFFFFD700), unchecked((int)0xFFFF66CC), unchecked((int)0xFF66CCFF), unchecked((int)0xFF99FF66),
-                             unchecked((int)0xFFFF9933), unchecked((int)0xFFCC99FF) };
+            int[] colors = { 0xFFD700, 0xFF66CC, 0x66CCFF, 0x99FF66, 0xFF9933, 0xCC99FF };
             int i = 0;
             foreach (int p in periods)
             {
