@@ -49,6 +49,26 @@ namespace COPYTRADE
         static T[] Fill<T>(T v) => Enumerable.Repeat(v, 슬롯수).ToArray();
         #endregion
 
+        /// <summary>
+        /// 운용자금 = 한도 − 운전자 분량의 매입금액 − 운전자 매수 미체결 금액. 운전자 없는("") 보유와 주문은 운용자금 밖.
+        /// 계좌 지정, 분량·주문 운전자 복원, 한도 변경, 가져오기, 자동배정 뒤에 다시 잡는다.
+        /// </summary>
+        public static void 운용자금재설정()
+        {
+            ACCOUNT acc = OBVORO.cACC;
+            if (acc == null) return;
+            long 사용 = 0;
+            for (int i = 0; i < OBVORO.CntHave; i++)
+                foreach (var kv in OBVORO.ArrayHave[i]?.copy.Snapshot운전자() ?? new List<KeyValuePair<string, 운전자분량>>())
+                    if (kv.Key.Length > 0) 사용 += kv.Value.매입금액;
+            for (int i = 0; i < OBVORO.CntNone; i++)
+            {
+                NONE n = OBVORO.ArrayNone[i];
+                if (n != null && n.매도수구분 == MDMSGB.매수 && OBVORO.GetDriver(n.주문번호).Length > 0) 사용 += n.미체결수량 * n.주문가격;
+            }
+            acc.운용자금 = 운용자금제한 * 10000L - 사용;
+        }
+
         /// <summary>'A' → 0 … 'G' → 6, 그 밖은 -1.</summary>
         public static int 슬롯(string _운전자)
         {

@@ -120,13 +120,13 @@ namespace COPYTRADE
             Choojong.자동보정매도가능최상단스위치 = chkAutoMdAll.Checked;
         }
 
-        /// <summary>운용자금(만원)과 F 계좌를 반영. 운용자금 한도가 바뀌면 계좌 운용자금도 새 한도로.</summary>
+        /// <summary>운용자금(만원)과 F 계좌를 반영. 운용자금 한도가 바뀌면 계좌 운용자금도 새 한도에서 다시 잡는다.</summary>
         void 입력반영()
         {
             if (long.TryParse(txtCash.Text.Replace(",", ""), out long cash) && cash != Choojong.운용자금제한)
             {
                 Choojong.운용자금제한 = cash;
-                if (OBVORO.cACC != null) OBVORO.cACC.운용자금 = cash * 10000L;
+                Choojong.운용자금재설정();
             }
             Choojong.운전자F계좌 = txtFAcc.Text.Trim();
         }
@@ -164,7 +164,7 @@ namespace COPYTRADE
                 try
                 {
                     CopyTxt.ReadChoojong(dlg.FileName);
-                    if (OBVORO.cACC != null) OBVORO.cACC.운용자금 = Choojong.운용자금제한 * 10000L;
+                    Choojong.운용자금재설정();
                     설정표시();
                     MyGlobal.RunEventTrProcess("설정 가져오기 " + dlg.FileName + " (저장하려면 [저장])");
                 }
@@ -177,6 +177,7 @@ namespace COPYTRADE
             if (XtraMessageBox.Show("운전자 미지정 보유를 운전자 보유 × 배율 만큼 운전자에게 배정합니다.", "자동배정",
                 MessageBoxButtons.OKCancel) != DialogResult.OK) return;
             var r = CopyTxt.Apply운전자자동배정();
+            Choojong.운용자금재설정();
             MyGlobal.RunEventTrProcess($"자동배정: 처리 {r.processed}건, 이동 {r.movedQty}주, 건너뜀 {r.skipped}건");
             ucHave.새로고침();
         }

@@ -22,14 +22,14 @@ namespace COPYTRADE
 
         static readonly ConcurrentDictionary<string, string> 주문운전자 = new ConcurrentDictionary<string, string>();
 
-        /// <summary>카피트레이드 계좌 지정. 운용자금은 Choojong.운용자금제한(만원) 에서 시작한다.</summary>
+        /// <summary>카피트레이드 계좌 지정. 운용자금은 한도(Choojong.운용자금제한, 만원)에서 운전자 보유·주문 금액을 뺀 값.</summary>
         public static void Init(ACCOUNT _acc)
         {
             if (_acc == null) return;
             if (ReferenceEquals(cACC, _acc)) return;
             cACC = _acc;
-            _acc.운용자금 = Choojong.운용자금제한 * 10000L;
             주문운전자.Clear();
+            Choojong.운용자금재설정();
             MyGlobal.RunEventTrProcess("카피트레이드 계좌 지정 " + _acc.계좌번호 + " 운용자금 " + _acc.운용자금.ToString("#,0"));
         }
 

@@ -19,7 +19,7 @@ namespace COPYTRADE.Xing
         static CopyTradeHandler()
         {
             try { CopyTxt.ReadChoojong(); } catch (Exception ex) { MyGlobal.RunEventTrProcess("설정 읽기 실패: " + ex.Message); }
-            if (OBVORO.cACC != null) OBVORO.cACC.운용자금 = Choojong.운용자금제한 * 10000L;
+            Choojong.운용자금재설정();
 
             GlobalSise.OrderResultReceived += Handle_OrderResult;
             GlobalSise.SC1Received += Handle_SC1;
@@ -55,6 +55,7 @@ namespace COPYTRADE.Xing
                     p.평균매수단가 = h.평균매수단가;
                 }
                 CopyTxt.Apply운전자Split완료후0424();
+                Choojong.운용자금재설정();
                 MyGlobal.RunEventTrProcess("운전자 보유 분량 복원 완료 (보유 " + OBVORO.CntHave + "건)");
             }
             catch (Exception ex) { MyGlobal.RunEventTrProcess("운전자 보유 분량 복원 실패: " + ex.Message); }
@@ -66,6 +67,7 @@ namespace COPYTRADE.Xing
             try
             {
                 CopyTxt.Apply운전자매핑완료후0425();
+                Choojong.운용자금재설정();
                 for (int i = 0; i < OBVORO.CntNone; i++)
                 {
                     NONE n = OBVORO.ArrayNone[i];
@@ -91,7 +93,10 @@ namespace COPYTRADE.Xing
             }
         }
 
-        /// <summary>체결: 주문의 운전자 분량을 늘리거나(매수) 줄인다(매도). 운전자 없는 주문은 미지정("") 분량.</summary>
+        /// <summary>
+        /// 체결: 주문의 운전자 분량을 늘리거나(매수) 줄인다(매도). 운전자 없는 주문은 미지정("") 분량.
+        /// 운전자 주문이면 운용자금에 매수 주문가와 체결가의 차이를, 매도면 판 주식의 매입금액을 되돌린다.
+        /// </summary>
         static void Handle_SC1(SC1Packet p)
         {
             if (p == null || p.accNo != OBVORO.계좌번호 || p.체결수량 <= 0) return;
@@ -112,26 +117,26 @@ namespace COPYTRADE.Xing
                 }
                 else
                 {
-                    long 평단 = part.평균매수단가;
+                    long 평단 = part.평균매수단가, 매입전 = part.매입금액;
                     part.보유수량 = Math.Max(0, part.보유수량 - q);
                     part.매입금액 = part.보유수량 * 평단;
                     if (part.매도가능수량 > part.보유수량) part.매도가능수량 = part.보유수량;
                     h.copy.운전자정리(drv);
-                    OBVORO.cACC?.운용자금원복(q * px);
+                    if (drv.Length > 0) OBVORO.cACC?.운용자금원복(매입전 - part.매입금액);
                 }
             }
             MyGlobal.RunEventTrProcess($"체결 [{(drv.Length > 0 ? drv : "-")}] {p.종목코드} {(p.매도수구분 == "2" ? "매수" : "매도")} {q}주 @{px:#,0}");
-            if (p.매도수구분 == "2" && p.주문가격 > px) OBVORO.cACC?.운용자금원복((p.주문가격 - px) * q);
+            if (drv.Length > 0 && p.매도수구분 == "2" && p.주문가격 > px) OBVORO.cACC?.운용자금원복((p.주문가격 - px) * q);
             주문정리(p.주문번호);
             try { CopyTxt.WriteTxt_HaveState(); } catch { }
         }
 
-        /// <summary>취소 확인: 매수면 남은 운용자금을, 매도면 운전자 매도가능수량을 되돌린다.</summary>
+        /// <summary>취소 확인: 운전자 매수면 남은 운용자금을, 매도면 운전자 매도가능수량을 되돌린다.</summary>
         static void Handle_SC3(SC3Packet p)
         {
             if (p == null || p.accNo != OBVORO.계좌번호) return;
             string drv = OBVORO.GetDriver(p.원주문번호);
-            if (p.매매구분 == "2") OBVORO.cACC?.운용자금원복(p.취소확인수량 * p.주문가격);
+            if (p.매매구분 == "2") { if (drv.Length > 0) OBVORO.cACC?.운용자금원복(p.취소확인수량 * p.주문가격); }
             else 매도가능복원(p.종목코드, p.대출일, drv, p.취소확인수량);
             MyGlobal.RunEventTrProcess($"취소 확인 {p.종목코드} 원주문 {p.원주문번호} {p.취소확인수량}주");
             주문정리(p.원주문번호);
@@ -141,7 +146,7 @@ namespace COPYTRADE.Xing
         {
             if (p == null || p.accNo != OBVORO.계좌번호) return;
             string drv = OBVORO.GetDriver(p.주문번호);
-            if (p.매매구분 == "2") OBVORO.cACC?.운용자금원복(p.거부수량 * p.주문가격);
+            if (p.매매구분 == "2") { if (drv.Length > 0) OBVORO.cACC?.운용자금원복(p.거부수량 * p.주문가격); }
             else 매도가능복원(p.종목코드, p.대출일, drv, p.거부수량);
             MyGlobal.RunEventTrProcess($"주문 거부 {p.종목코드} 주문 {p.주문번호} {p.거부수량}주");
             OBVORO.RemoveDriver(p.주문번호);
