@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYRETOR.Global.Value;
+using CYRETOR.Trade.Hogameme;
+using CYRETOR.Trade.Hogameme.ViewModels;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace CYRETOR.Tests
+{
+    /// <summary>
+    /// Issue 14: 호가매매 opened from the host on the xingAPI stand-in's accounts (55501234501: 100,000,000 won and
+    /// 100 × 삼성전자; 55501234502: 30,000,000 won), driven through its view model as FrmHogaMain and UcMaemae call it.
+    /// </summary>
+    public class HogaMaemaeTests
+    {
+        /// <summary>
+        /// Logs in, loads the master and the accounts, opens 호가매매 from the host and selects 삼성전자 by search. The
+        /// orders the brokerage accepts from then on (SC0) go to accepted as "account side qty price type".
+        /// </summary>
+        static MainViewModel Open(out FrmViwer host, out FrmHogaMain form, List<string> accepted)
+        {
+            LoginTests.UseProfile(true);
+            LoginTests.Login();
+            GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
+            GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
+            GlobalSise.SC0Received += p =>
+            {
+                if (p.주문유형코드 == "SONAT000")
+                    lock (accepted) accepted.Add($"{p.accNo} {p.매도수구분} {p.주문수량} {p.주문가격} {p.호가유형코드}");
+            };
+            host = new FrmViwer();
+            host.Show();
+            Bootstrap.MarkLoginDone();
+            Bootstrap.RequestAccountQuery();
+            ClassLS.종목마스터조회();
+            LoginTests.WaitFor(() => Bootstrap.AccountsLoaded && Bootstrap.IsReady, 30000);
+            RankingModuleTests.Call(host, "btnHogaMaemae_ItemClick", null, null);
+            form = (FrmHogaMain)RankingModuleTests.Get(host, "_frmHoga");
+            var vm = (MainViewModel)RankingModuleTests.Get(form, "_vm");
+            ((TextEdit)RankingModuleTests.Get(form, "txtSearch")).Text = "005930";
+            RankingModuleTests.Call(form, "PickSearch", 0);
+            Assert.Equal("005930", vm.StockCode);
+            LoginTests.WaitFor(() => vm.HogaRows.Count == 20);
+            return vm;
+        }
+
+        /// <summary>Waits until the accepted orders number n and returns them.</summary>
+        static List<string> Accepted(List<string> accepted, int n)
+        {
+            LoginTests.WaitFor(() => { lock (accepted) return accepted.Count >= n; });
+            lock (accepted) return accepted.ToList();
+        }
+
+        [Fact]
+        public void Selecting_a_stock_fills_the_ladder_from_its_quote()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                var rows = vm.HogaRows.ToList();
+                Assert.Equal(rows.Select(r => r.가격).OrderByDescending(p => p), rows.Select(r => r.가격));
+                Assert.All(rows.Take(10), r => Assert.True(r.매도잔량 > 0 && r.매수잔량 == 0));
+                Assert.All(rows.Skip(10), r => Assert.True(r.매수잔량 > 0 && r.매도잔량 == 0));
+                Assert.Equal(rows.Sum(r => r.매도잔량).ToString("#,0"), vm.총매도잔량);
+                Assert.Equal(rows.Sum(r => r.매수잔량).ToString("#,0"), vm.총매수잔량);
+                host.Dispose();
+            }));
+        }
+
+        [Fact]
+        public void A_cash_percent_buy_sends_that_share_of_each_account_s_cash()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                long price = vm.HogaRows[12].가격;
+                vm.CashPctBuyCommand.Execute("50");
+                vm.OneClickBuy(price);
+                Assert.Equal(new[]
+                {
+                    $"{LoginTests.Acc1} 2 {50000000 / price} {price} 00",
+                    $"{LoginTests.Acc2} 2 {15000000 / price} {price} 00",
+                }, Accepted(accepted, 2).OrderBy(s => s));
+                Assert.Equal(MainViewModel.OneClickMode.None, vm.ActiveBuyMode);
+                host.Dispose();
+            }));
+        }
+
+        [Fact]
+        public void Sell_all_sells_every_sellable_share_of_the_selected_holding()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                Assert.True(vm.SelectedObvoroItem.IsGroup && vm.SelectedObvoroItem.종목코드 == "005930");
+                long price = vm.HogaRows[3].가격;
+                vm.SellAllCommand.Execute();
+                vm.OneClickSell(price);
+                Assert.Equal(new[] { $"{LoginTests.Acc1} 1 100 {price} 00" }, Accepted(accepted, 1));
+                Assert.Equal(0, GlobaObvoro.GetAcc(LoginTests.Acc1).보유찾기(LoginTests.Acc1, "005930").매도가능수량);
+                host.Dispose();
+            }));
+        }
+
+        /// <summary>A 100-share buy at the ladder's row (below the market: it stays open), shown in 미체결.</summary>
+        static MichegyulItem OpenBuy(MainViewModel vm, int row)
+        {
+            long price = vm.HogaRows[row].가격;
+            vm.QtyBuyCommand.Execute("100");
+            vm.OneClickBuy(price);
+            LoginTests.WaitFor(() => vm.MichegyulItems.Any(m => m.주문가격 == price));
+            return vm.MichegyulItems.Single(m => m.주문가격 == price);
+        }
+
+        [Fact]
+        public void Dragging_an_open_order_to_another_price_amends_it()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                MichegyulItem org = OpenBuy(vm, 18);
+                long to = vm.HogaRows[19].가격;
+                // UcMaemae's drop from the 미체결매수 cell of one row onto another's.
+                vm.ModifyMichegyulAtPrice("매수", org.주문가격, to);
+                LoginTests.WaitFor(() => vm.MichegyulItems.Count == 1 && vm.MichegyulItems[0].주문가격 == to);
+                Assert.Equal(100, vm.MichegyulItems[0].미체결수량);
+                Assert.NotEqual(org.주문번호, vm.MichegyulItems[0].주문번호);
+                host.Dispose();
+            }));
+        }
+
+        [Fact]
+        public void Cancel_sends_only_the_orders_left_checked_in_the_dialog()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                MichegyulItem kept = OpenBuy(vm, 18), cancelled = OpenBuy(vm, 19);
+                LoginTests.WhenShown("FrmCancelOrdersDialog", d =>
+                {
+                    var rows = (System.Collections.IList)RankingModuleTests.Get(d, "_rows");
+                    foreach (var r in rows)
+                    {
+                        var item = (MichegyulItem)r.GetType().GetField("Item1").GetValue(r);
+                        ((CheckEdit)r.GetType().GetField("Item2").GetValue(r)).Checked = item == cancelled;
+                    }
+                    d.Controls.OfType<SimpleButton>().Single(b => b.Text == "취소주문").PerformClick();
+                }, () => vm.CancelBuyOrdersCommand.Execute());
+                LoginTests.WaitFor(() => vm.MichegyulItems.Count == 1);
+                Assert.Equal(kept.주문번호, vm.MichegyulItems[0].주문번호);
+                host.Dispose();
+            }));
+        }
+
+        [Fact]
+        public void CD_sell_sends_the_quantity_as_market_slices_within_its_time()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                vm.CdSellQtyInput = "20";
+                vm.CdSellSecInput = "4";
+                vm.CdSellToggleCommand.Execute();
+                Assert.True(vm.IsCdSellRunning);
+                LoginTests.WaitFor(() => !vm.IsCdSellRunning);
+                Func<List<string>> sent = () => { lock (accepted) return accepted.ToList(); };
+                LoginTests.WaitFor(() => sent().Sum(s => long.Parse(s.Split(' ')[2])) >= 20);
+                Assert.True(sent().Count >= 2, string.Join(", ", sent()));
+                Assert.All(sent(), s => Assert.Matches($"^{LoginTests.Acc1} 1 \\d+ 0 03$", s));
+                Assert.Equal(20, sent().Sum(s => long.Parse(s.Split(' ')[2])));
+                Assert.StartsWith("CD매도 종료(", vm.CdSellStatus);
+                host.Dispose();
+            }));
+        }
+    }
+}
