@@ -181,5 +181,34 @@ namespace CYRETOR.Tests
                 host.Dispose();
             }));
         }
+        [Fact]
+        public void Rotation_sells_the_held_side_whose_stock_lags_and_buys_the_other()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                // 55501234502 holds both sides: 700 × KODEX 삼성전자2X, 300 × KODEX SK하이닉스2X. The step the
+                // 200 ms tick takes in KRX hours, with the trigger gap n given.
+                Action<double> monitor = n => RankingModuleTests.Call(vm, "TickRotation_Monitor", DateTime.Now, n);
+                Func<string, double> rate = code => GlobalSise.jmDic[code].현재등락률;
+                monitor(100);
+                Assert.StartsWith("감시중", vm.RotationStatus);
+
+                string expected = null;
+                for (int i = 0; i < 50 && expected == null; i++)
+                {
+                    double s = rate("005930"), h = rate("000660");
+                    monitor(0.001);
+                    if (s != h && s == rate("005930") && h == rate("000660"))
+                        expected = s < h ? "스위칭 시작 [삼성→하이닉스]" : "스위칭 시작 [하이닉스→삼성]";
+                    else System.Threading.Thread.Sleep(100);
+                }
+                Assert.NotNull(expected);
+                Assert.StartsWith(expected, vm.RotationStatus);
+                Assert.EndsWith(expected.Contains("[삼성") ? "전량 700주" : "전량 300주", vm.RotationStatus);
+                host.Dispose();
+            }));
+        }
     }
 }
