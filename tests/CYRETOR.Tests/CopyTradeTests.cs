@@ -28,21 +28,34 @@ namespace CYRETOR.Tests
             Directory.CreateDirectory(Dir);
             File.WriteAllLines(Path.Combine(Dir, "choojong.txt"), choojong);
             GlobalSetting.LoadAccountSetting();
+            Login();
+        }
+
+        /// <summary>Logs in to the xingAPI stand-in with both account passwords.</summary>
+        internal static void Login()
+        {
             LoginTests.Login();
             GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
             GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
         }
 
-        /// <summary>The host as the start leaves it (master, accounts), 55501234502 assigned to CopyTrade, then its button.</summary>
-        static FrmCopyTrade Open(out FrmViwer host)
+        /// <summary>The host as the start leaves it: stock master and accounts loaded, module buttons open.</summary>
+        internal static FrmViwer Host()
         {
-            Assert.True(GlobaObvoro.TrySetModuleAcc("CopyTrade", GlobaObvoro.GetAcc(LoginTests.Acc2), out _));
-            host = new FrmViwer();
+            var host = new FrmViwer();
             host.Show();
             Bootstrap.MarkLoginDone();
             Bootstrap.RequestAccountQuery();
             ClassLS.종목마스터조회();
             LoginTests.WaitFor(() => Bootstrap.AccountsLoaded && Bootstrap.IsReady, 30000);
+            return host;
+        }
+
+        /// <summary>55501234502 assigned to CopyTrade, then the host's CopyTrade button.</summary>
+        static FrmCopyTrade Open(out FrmViwer host)
+        {
+            Assert.True(GlobaObvoro.TrySetModuleAcc("CopyTrade", GlobaObvoro.GetAcc(LoginTests.Acc2), out _));
+            host = Host();
             RankingModuleTests.Call(host, "btnCopyTrade_ItemClick", null, null);
             return (FrmCopyTrade)RankingModuleTests.Get(host, "_frmCopy");
         }

@@ -23,20 +23,13 @@ namespace CYRETOR.Tests
         static MainViewModel Open(out FrmViwer host, out FrmHogaMain form, List<string> accepted)
         {
             LoginTests.UseProfile(true);
-            LoginTests.Login();
-            GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
-            GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
+            CopyTradeTests.Login();
             GlobalSise.SC0Received += p =>
             {
                 if (p.주문유형코드 == "SONAT000")
                     lock (accepted) accepted.Add($"{p.accNo} {p.매도수구분} {p.주문수량} {p.주문가격} {p.호가유형코드}");
             };
-            host = new FrmViwer();
-            host.Show();
-            Bootstrap.MarkLoginDone();
-            Bootstrap.RequestAccountQuery();
-            ClassLS.종목마스터조회();
-            LoginTests.WaitFor(() => Bootstrap.AccountsLoaded && Bootstrap.IsReady, 30000);
+            host = CopyTradeTests.Host();
             RankingModuleTests.Call(host, "btnHogaMaemae_ItemClick", null, null);
             form = (FrmHogaMain)RankingModuleTests.Get(host, "_frmHoga");
             var vm = (MainViewModel)RankingModuleTests.Get(form, "_vm");
