@@ -61,14 +61,14 @@ namespace CYRETOR.Tests
         }
 
         /// <summary>
-        /// The ranking-server stand-in with driver tape rows "seconds from now|driver|code|side (1 sell, 2 buy)|qty|price",
+        /// The ranking-server stand-in with driver tape rows "seconds after its start|driver|code|side (1 sell, 2 buy)|qty|price",
         /// the program connected to it and the drivers' holdings received.
         /// </summary>
         static RankingServer Drivers(params string[] tape)
         {
             string dir = RankingServerTests.DataCopy();
             File.WriteAllLines(Path.Combine(dir, "driver_tape.txt"), tape.Select(t =>
-                DateTime.Now.AddSeconds(int.Parse(t.Split('|')[0])).ToString("HHmmss") + t.Substring(t.IndexOf('|'))));
+                TimeSpan.FromSeconds(int.Parse(t.Split('|')[0])) + t.Substring(t.IndexOf('|'))));
             var srv = RankingServerTests.Server(dir);
             RankingServerTests.Set(typeof(GlobalSocket), "ipAddress", IPAddress.Loopback);
             RankingServerTests.Set(typeof(GlobalSocket), "port", srv.Port);
@@ -170,6 +170,30 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void Manual_correction_plans_the_deviation_and_nothing_once_the_driver_sold_out()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                Start(new string[0], "RATIO_A:0.5", "MS_A:1", "MD_A:1");
+                var f = Open(out FrmViwer host);
+                RankingServer srv = null;
+                try
+                {
+                    // A sells all its 100 × 삼성전자 6 s after the server starts.
+                    srv = Drivers("6|A|005930|1|100|71300");
+                    // Target 100 × 0.5 = 50 of 삼성전자, none held; 247540: 20 × 0.5 = 10, the 10 held.
+                    var plan = Plan(f, 0, out _);
+                    Assert.Equal(new[] { "005930 2 50" }, plan.Select(r => r.shcode + " " + r.매도수구분 + " " + r.수량));
+
+                    LoginTests.WaitFor(() => MyGlobal.운전자보유가져오기("A").항목들.All(i => i.종목코드 != "005930"));
+                    Assert.Null(Plan(f, 0, out string message));
+                    Assert.StartsWith("운전자 A 보정할 종목 없음.", message);
+                }
+                finally { Close(host, srv); }
+            }));
+        }
+
+        [Fact]
         public void The_F_account_holdings_are_stored_by_the_server_and_read_back_into_the_F_tab()
         {
             Isolated.Run(() => LoginTests.WithClient(() =>
@@ -208,7 +232,7 @@ namespace CYRETOR.Tests
                 try
                 {
                     Assert.Equal(30000000, acc.운용자금);
-                    // A buys 20 × 삼성전자 in 5 s, sells all its 20 × 247540 in 9 s.
+                    // A buys 20 × 삼성전자 5 s after the server starts, sells all its 20 × 247540 at 9 s.
                     srv = Drivers("5|A|005930|2|20|71000", "9|A|247540|1|20|250000");
                     // 자동배정: A's target of 247540 is 10, the 10 unassigned shares bought at 251,000.
                     LoginTests.WhenShown("MessageBoxForm", m => m.DialogResult = DialogResult.OK,
