@@ -203,5 +203,72 @@ namespace CYRETOR.Tests
                 host.Dispose();
             }));
         }
+
+        [Fact]
+        public void Credit_retry_halves_its_step_on_each_refusal_and_doubles_it_on_each_accepted_round()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                var accepted = new List<string>();
+                var vm = Open(out FrmViwer host, out _, accepted);
+                // Margin rates come from the ranking server after the stock master (파널증거).
+                var srv = RankingServerTests.Server(RankingServerTests.DataCopy());
+                RankingServerTests.Set(typeof(GlobalSocket), "ipAddress", System.Net.IPAddress.Loopback);
+                RankingServerTests.Set(typeof(GlobalSocket), "port", srv.Port);
+                MySetting.이베스트아이디 = "demo";
+                try
+                {
+                    Assert.True(GlobalSocket.서버연결());
+                    LoginTests.WaitFor(() => GlobalSise.jmDic["005930"].신용증거금율 > 0);
+                    // The brokerage refuses every order while the account passwords are wrong: 8, 4, 2, then 1 share.
+                    foreach (string a in new[] { LoginTests.Acc1, LoginTests.Acc2 }) GlobaObvoro.GetAcc(a).계좌비밀번호 = "9999";
+                    vm.CreditRetryPriceInput = vm.HogaRows[12].가격.ToString();
+                    vm.CreditRetryTotalInput = "20";
+                    vm.CreditRetryToggleCommand.Execute();
+                    LoginTests.WaitFor(() => vm.CreditRetryStatus.Contains("거부 3회"));
+                    GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
+                    GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
+                    LoginTests.WaitFor(() => !vm.IsCreditRetryRunning, 60000);
+                    Assert.Equal("신용매수 종료(완료) · 접수 20/20주", vm.CreditRetryStatus);
+                    Assert.Equal(new[] { "1", "2", "4", "8", "5" }, Accepted(accepted, 5).Select(a => a.Split(' ')[2]));
+                    Assert.All(accepted, a => Assert.StartsWith(LoginTests.Acc1 + " 2 ", a));
+                }
+                finally { GlobalSocket.연결정상해제(); srv.Stop(); host.Dispose(); }
+            }));
+        }
+
+        [Fact]
+        public void News_the_server_pushes_reaches_the_news_grid_above_the_recent_items()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                // The news server (the ranking server's port): one item published before its start, one 15 s after.
+                string dir = RankingServerTests.DataCopy();
+                System.IO.File.WriteAllLines(System.IO.Path.Combine(dir, "news.txt"), new[]
+                {
+                    "-0:10:00|005930|뉴스|연합뉴스|삼성전자 지난 소식",
+                    "0:00:15|000660|뉴스|이데일리|SK하이닉스 새 소식",
+                });
+                var srv = RankingServerTests.Server(dir);
+                RankingServerTests.Set(typeof(GlobalSocket), "port", srv.Port);
+                try
+                {
+                    var accepted = new List<string>();
+                    Open(out FrmViwer host, out FrmHogaMain form, accepted);
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)RankingModuleTests.Get(form, "viewNews");
+                    Func<List<string>> titles = () =>
+                    {
+                        view.RefreshData();
+                        return Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Title")).ToList();
+                    };
+                    LoginTests.WaitFor(() => titles().Contains("삼성전자 지난 소식"));
+                    Assert.DoesNotContain("SK하이닉스 새 소식", titles());
+                    LoginTests.WaitFor(() => titles().Count == 2);
+                    Assert.Equal(new[] { "SK하이닉스 새 소식", "삼성전자 지난 소식" }, titles());
+                    host.Dispose();
+                }
+                finally { srv.Stop(); }
+            }));
+        }
     }
 }
