@@ -84,7 +84,7 @@ namespace CYRETOR.Tests
         {
             GlobalSocket.연결정상해제();
             srv?.Stop();
-            host.Dispose();
+            host?.Dispose();
         }
 
         /// <summary>The shares of code held for driver in the CopyTrade account (cash holding).</summary>
@@ -204,6 +204,7 @@ namespace CYRETOR.Tests
                 try
                 {
                     srv = Drivers();
+                    LoginTests.WaitFor(() => MyGlobal.운전자보유가져오기("F") != null);   // the server sends A, B, D, then F
                     Assert.Empty(MyGlobal.운전자보유가져오기("F").항목들);
                     var f = Open(out host);
                     // Once the accounts are loaded the host sends the F account's holdings; the drivers' request of the
