@@ -5,6 +5,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 [ -f src/bin/Debug/net48/CYRETOR.exe ] || bash stubs/build.sh
 export MONO_IOMAP=all
+# the xingAPI stand-in keeps deposits, holdings and open orders here between runs (delete it to start afresh)
+export XINGAPI_STANDIN_STATE=${XINGAPI_STANDIN_STATE:-$HOME/.xingapi-standin/state.txt}
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:${XVFB_DISPLAY:-77}
   pgrep -f "Xvfb $DISPLAY" >/dev/null || { Xvfb "$DISPLAY" -screen 0 1920x1080x24 >/dev/null 2>&1 & sleep 1; }

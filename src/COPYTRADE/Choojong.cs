@@ -50,7 +50,8 @@ namespace COPYTRADE
         #endregion
 
         /// <summary>
-        /// 운용자금 = 한도 − 운전자 분량의 매입금액 − 운전자 매수 미체결 금액. 운전자 없는("") 보유와 주문은 운용자금 밖.
+        /// 운용자금 = 한도 − 운전자 분량의 매입금액 − 운전자 매수 미체결 금액 − 응답을 기다리는 운전자 매수 금액.
+        /// 운전자 없는("") 보유와 주문은 운용자금 밖.
         /// 계좌 지정, 분량·주문 운전자 복원, 한도 변경, 가져오기, 자동배정 뒤에 다시 잡는다.
         /// </summary>
         public static void 운용자금재설정()
@@ -66,6 +67,8 @@ namespace COPYTRADE
                 NONE n = OBVORO.ArrayNone[i];
                 if (n != null && n.매도수구분 == MDMSGB.매수 && OBVORO.GetDriver(n.주문번호).Length > 0) 사용 += n.미체결수량 * n.주문가격;
             }
+            foreach (var q in 응답대기.Values)
+                foreach (var w in q) 사용 += w.금액;
             acc.운용자금 = 운용자금제한 * 10000L - 사용;
         }
 
@@ -78,16 +81,16 @@ namespace COPYTRADE
         }
 
         #region 주문번호 ↔ 운전자 (신규 주문 응답 대기)
-        /// <summary>종목코드별로 응답을 기다리는 신규 주문 (운전자, 매도수, 운용자금 차감액).</summary>
-        static readonly ConcurrentDictionary<string, ConcurrentQueue<(string drv, string side, long 금액)>> 응답대기 =
-            new ConcurrentDictionary<string, ConcurrentQueue<(string, string, long)>>();
+        /// <summary>종목코드별로 응답을 기다리는 신규 주문 (운전자, 매도수, 운용자금 차감액, 매도 수량과 대출일).</summary>
+        static readonly ConcurrentDictionary<string, ConcurrentQueue<(string drv, string side, long 금액, long 수량, string 대출일)>> 응답대기 =
+            new ConcurrentDictionary<string, ConcurrentQueue<(string, string, long, long, string)>>();
 
-        static void 대기추가(string code, string drv, string side, long 금액)
+        static void 대기추가(string code, string drv, string side, long 금액, long 수량 = 0, string 대출일 = "")
         {
-            응답대기.GetOrAdd(code, _ => new ConcurrentQueue<(string, string, long)>()).Enqueue((drv, side, 금액));
+            응답대기.GetOrAdd(code, _ => new ConcurrentQueue<(string, string, long, long, string)>()).Enqueue((drv, side, 금액, 수량, 대출일));
         }
 
-        /// <summary>신규 주문 응답: 성공이면 주문번호에 운전자를 붙이고, 실패면 운용자금을 되돌린다.</summary>
+        /// <summary>신규 주문 응답: 성공이면 주문번호에 운전자를 붙이고, 실패면 운용자금이나 운전자 매도가능수량을 되돌린다.</summary>
         public static void 주문응답(string _종목코드, string _주문번호, bool _성공, string _msg)
         {
             if (!응답대기.TryGetValue(_종목코드 ?? "", out var q) || !q.TryDequeue(out var w)) return;
@@ -99,6 +102,7 @@ namespace COPYTRADE
             else
             {
                 if (w.금액 > 0) OBVORO.cACC?.운용자금원복(w.금액);
+                if (w.side == "1") COPYTRADE.Xing.CopyTradeHandler.매도가능복원(_종목코드, w.대출일, w.drv, w.수량);
                 MyGlobal.RunEventTrProcess($"주문 거절 [{w.drv}] {_종목코드} {(w.side == "2" ? "매수" : "매도")} : {_msg}");
             }
         }
@@ -226,7 +230,7 @@ namespace COPYTRADE
                 p.매도가능수량 -= q;
                 h.매도가능수량조정(-q);
                 남은 -= q;
-                대기추가(jm.종목코드, _운전자, "1", 0);
+                대기추가(jm.종목코드, _운전자, "1", 0, q, h.대출일자);
                 MyGlobal.RunEventTrProcess($"{(_수동 ? "수동" : "추종")}매도 [{_운전자}] {jm.종목명} {q}주{(_전부매도 ? " (전부)" : "")}{(h.Is신용 ? " 신용 " + h.대출일자 : "")}");
                 if (nxt && jm.하한가 > 0)
                     OBVORO.SendOrder(jm, 신정취.신규주문, q, jm.하한가, "1", "00", "", h.Get신용구분코드(), h.Get대출일());

@@ -393,11 +393,13 @@ namespace CYRETOR
                     string loandt = 필드(q, B, "loandt", i);
                     string singb = 필드(q, B, "singb", i);
                     bool 신용 = !string.IsNullOrEmpty(loandt) && loandt.Trim('0').Length > 0;
-                    acc.미체결생성(acc.계좌번호, jm, 주문번호(필드(q, B, "ordno", i)), 주문번호(필드(q, B, "orgordno", i)), side,
+                    // 예수금(MnyOrdAbleAmt)은 미체결 매수 몫(신용은 증거금)을 이미 빼고 온다: 그 몫을 예약금으로 달아 체결·취소 때 정산한다.
+                    NONE none = acc.미체결생성(acc.계좌번호, jm, 주문번호(필드(q, B, "ordno", i)), 주문번호(필드(q, B, "orgordno", i)), side,
                         q.GetFieldDataLong(B, "qty", i), q.GetFieldDataLong(B, "cheqty", i), rem,
                         q.GetFieldDataLong(B, "price", i), 필드(q, B, "hogagb", i),
                         필드(q, B, "exchname", i).Contains("NXT") ? 거래소.NXT : 거래소.KRX,
                         medosu, 신용 ? loandt : "", singb, 신용, 0);
+                    if (none != null && side == MDMSGB.매수) none.예약금액 = rem * none.주문가격 * (신용 && jm?.신용증거금율 > 0 ? jm.신용증거금율 : 100) / 100;
                 }
                 string cts = 필드(q, "t0425OutBlock", "cts_ordno");
                 if (q.IsNext && cts.Length > 0) { 미체결조회(acc, cts, q); return; }

@@ -428,7 +428,10 @@ namespace CYRETOR
 			// another running instance.
 			foreach (System.Diagnostics.Process tempProcess in existingProcess)
 			{
-				if (tempProcess.ProcessName.ToString() == runningAssemblyName)
+				// Under Mono the name of a process that has ended since GetProcesses() can't be read: pass over it.
+				string name;
+				try { name = tempProcess.ProcessName; } catch (InvalidOperationException) when (Type.GetType("Mono.Runtime") != null) { continue; }
+				if (name.ToString() == runningAssemblyName)
 				{
 					SetForegroundWindow(tempProcess.MainWindowHandle);
 					BringWindowToTop(tempProcess.MainWindowHandle);

@@ -252,5 +252,30 @@ namespace CYRETOR.Tests
                 finally { Close(host, srv); }
             }));
         }
+
+        [Fact]
+        public void A_follow_sell_the_brokerage_refuses_gives_the_driver_its_shares_to_sell_back()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                Start(new string[0], "RATIO_A:0.5", "MS_A:1", "MD_A:1");
+                var f = Open(out FrmViwer host);
+                RankingServer srv = null;
+                try
+                {
+                    // A sells all its 20 × 247540 12 s after the server starts; 자동배정 gives A the 10 held.
+                    srv = Drivers("12|A|247540|1|20|250000");
+                    LoginTests.WhenShown("MessageBoxForm", m => m.DialogResult = DialogResult.OK,
+                        () => RankingModuleTests.Call(f, "btnAutoAssign_Click", null, EventArgs.Empty));
+                    Assert.Equal(10, Part("A", "247540", p => p.매도가능수량));
+                    // A sell sent from elsewhere holds the 10 shares at the brokerage, which then refuses the follow sell.
+                    JM jm = GlobalSise.jmDic["247540"];
+                    ClassLS.주문(LoginTests.Acc2, "1111", "", "KRX", jm, 신정취.신규주문, 10, jm.상한가, "1", "00", "", "000", "");
+                    LoginTests.WaitFor(() => MyGlobal.로그목록.Any(l => l.msg.StartsWith("주문 거절 [A] 247540 매도")));
+                    Assert.Equal(10, Part("A", "247540", p => p.매도가능수량));
+                }
+                finally { Close(host, srv); }
+            }));
+        }
     }
 }

@@ -119,6 +119,49 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void Open_buys_loaded_at_start_up_settle_their_reservation_when_filled_or_cancelled()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                UseProfile(true);
+                Login();
+                GlobaObvoro.GetAcc(Acc1).계좌비밀번호 = "0000";
+                GlobaObvoro.GetAcc(Acc2).계좌비밀번호 = "1111";
+                Bootstrap.MarkLoginDone();
+                ClassLS.종목마스터조회();
+                WaitFor(() => Bootstrap.IsReady);
+                JM jm = GlobalSise.jmDic["005930"];
+                Func<long> brokerage = () =>
+                {
+                    long c = -1;
+                    typeof(ClassLS).GetMethod("예수금조회", Any).Invoke(null, new object[] { GlobaObvoro.GetAcc(Acc1), (Action<long>)(x => c = x), (Action<string>)(e => { }) });
+                    WaitFor(() => c >= 0);
+                    return c;
+                };
+                long before = brokerage();
+                var ordNos = new ConcurrentQueue<string>();
+                GlobalSise.OrderResultReceived += p => { if (p.success && p.신정취 == "신규") ordNos.Enqueue(p.주문번호); };
+                // Two buys the brokerage holds open before this start (as from an earlier run): no ask reaches the lower limit.
+                for (int i = 0; i < 2; i++)
+                    ClassLS.주문(Acc1, "0000", "", "KRX", jm, 신정취.신규주문, 10, jm.하한가, "2", "00", "", "000", "");
+                WaitFor(() => ordNos.Count == 2);
+                Bootstrap.RequestAccountQuery();
+                WaitFor(() => Bootstrap.AccountsLoaded, 30000);
+                ACCOUNT acc = GlobaObvoro.GetAcc(Acc1);
+                Assert.Equal(2, acc.CntNone);
+                var sc1 = new ConcurrentQueue<SC1Packet>();
+                GlobalSise.SC1Received += sc1.Enqueue;
+
+                ClassLS.주문(Acc1, "0000", "", "KRX", jm, 신정취.정정주문, 10, jm.상한가, "2", "00", ordNos.ElementAt(0), "000", "");
+                ClassLS.주문(Acc1, "0000", "", "KRX", jm, 신정취.취소주문, 10, 0, "2", "00", ordNos.ElementAt(1), "000", "");
+                WaitFor(() => sc1.Sum(p => p.체결수량) == 10 && acc.CntNone == 0);
+
+                // What the brokerage's deposit was before the two orders, less the fill (its fee is the brokerage's own).
+                Assert.Equal(before - 체결금액(sc1), acc.Cash);
+            }));
+        }
+
+        [Fact]
         public void The_holding_follows_ticks_and_an_auto_sell_goes_out_when_the_price_reaches_익절()
         {
             Isolated.Run(() =>

@@ -153,7 +153,7 @@ namespace COPYTRADE.Xing
             주문시각.TryRemove(p.주문번호, out _);
         }
 
-        static void 매도가능복원(string code, string loandt, string drv, long q)
+        internal static void 매도가능복원(string code, string loandt, string drv, long q)
         {
             string loan = (loandt ?? "").Trim();
             if (loan.Trim('0').Length == 0) loan = "";

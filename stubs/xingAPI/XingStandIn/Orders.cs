@@ -6,8 +6,11 @@
 // Credit: a buy with 신용구분 003 (유통융자) pays the stock's margin rate (stocks.txt) from the deposit and
 // borrows the rest; it fills into a holding of its own, keyed by its loan date (the order's day). A sell
 // with a credit code and that loan date sells that holding and repays its share of the loan.
+// With XINGAPI_STANDIN_STATE set (stubs/run.sh sets it), deposits, holdings and the day's open orders are kept in that
+// file between runs, as a brokerage keeps them; without it every run starts from accounts.txt.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace XingStandIn
@@ -27,6 +30,8 @@ namespace XingStandIn
         public string Acc, Code, Side, Ptn, OrgOrdNo = "", Mbr = "KRX", MgnCode = "000", LoanDt = "", Kind = "SONAT000";
         public long OrdNo, Qty, Price, Filled, Rem, FillAmt;
         public DateTime Time;
+        /// <summary>Its acceptance (SC0, or SC2 for an amended order) has gone out: only then can it fill.</summary>
+        public bool Accepted;
         public bool Credit => MgnCode != "000";
         /// <summary>What the deposit pays of amt: all of it, or the stock's margin rate on a credit buy.</summary>
         public long Due(Stock s, long amt) => Credit && Side == "2" && s != null ? amt * s.Row.CreditRate / 100 : amt;
@@ -70,6 +75,50 @@ namespace XingStandIn
                     a.Holdings[Holding.Key(code, "")] = new Holding { Code = code, Qty = qty, AvgPrice = avg, BuyAmt = qty * avg };
                 _accts[r.No] = a;
             }
+            LoadState();
+        }
+
+        private static readonly string StatePath = Environment.GetEnvironmentVariable("XINGAPI_STANDIN_STATE");
+
+        // Lines: next|ordno|execno, cash|acc|cash, hold|acc|code|loandt|qty|avg|buyamt|loan|lastdt,
+        // order|acc|ordno|code|side|ptn|qty|rem|price|mbr|mgn|loandt|kind|orgordno|filled|fillamt|time (open orders; today's are restored).
+        private void LoadState()
+        {
+            if (string.IsNullOrEmpty(StatePath) || !File.Exists(StatePath)) return;
+            foreach (string[] f in File.ReadAllLines(StatePath).Select(l => l.Split('|')))
+            {
+                long N(int i) => long.Parse(f[i]);
+                if (f[0] == "next") { _nextOrdNo = N(1); _nextExecNo = N(2); continue; }
+                if (f.Length < 3 || !_accts.TryGetValue(f[1], out AccountState a)) continue;
+                if (f[0] == "cash") { a.Cash = N(2); a.Holdings.Clear(); }
+                else if (f[0] == "hold")
+                    a.Holdings[Holding.Key(f[2], f[3])] = new Holding { Code = f[2], LoanDt = f[3], Qty = N(4), AvgPrice = N(5), BuyAmt = N(6), Loan = N(7), LastDt = f[8] };
+                else if (f[0] == "order" && f[16].StartsWith(DateTime.Now.ToString("yyyyMMdd")))
+                    a.Orders.Add(new Order
+                    {
+                        Acc = a.Row.No, OrdNo = N(2), Code = f[3], Side = f[4], Ptn = f[5], Qty = N(6), Rem = N(7), Price = N(8), Mbr = f[9],
+                        MgnCode = f[10], LoanDt = f[11], Kind = f[12], OrgOrdNo = f[13], Filled = N(14), FillAmt = N(15), Accepted = true,
+                        Time = DateTime.ParseExact(f[16], "yyyyMMddHHmmssfff", null),
+                    });
+            }
+        }
+
+        private void SaveState()
+        {
+            if (string.IsNullOrEmpty(StatePath)) return;
+            lock (_b.Sync)
+            {
+                var lines = new List<string> { $"next|{_nextOrdNo}|{_nextExecNo}" };
+                foreach (AccountState a in _accts.Values)
+                {
+                    lines.Add($"cash|{a.Row.No}|{a.Cash}");
+                    lines.AddRange(a.Holdings.Values.Select(h => string.Join("|", "hold", a.Row.No, h.Code, h.LoanDt, h.Qty, h.AvgPrice, h.BuyAmt, h.Loan, h.LastDt)));
+                    lines.AddRange(a.Orders.Where(o => o.Rem > 0).Select(o => string.Join("|", "order", a.Row.No, o.OrdNo, o.Code, o.Side, o.Ptn, o.Qty, o.Rem,
+                        o.Price, o.Mbr, o.MgnCode, o.LoanDt, o.Kind, o.OrgOrdNo, o.Filled, o.FillAmt, o.Time.ToString("yyyyMMddHHmmssfff"))));
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(StatePath));
+                File.WriteAllLines(StatePath, lines);
+            }
         }
 
         /// <summary>The account if it belongs to the logged-in user and the password matches; else an error text.</summary>
@@ -110,6 +159,7 @@ namespace XingStandIn
             o.OrdNo = ++_nextOrdNo;
             a.Orders.Add(o);
             PostSC0(a, o);
+            SaveState();
             return new OrderResult { Ok = true, Code = "00039", Message = (side == "2" ? "매수" : "매도") + "주문이 완료되었습니다.", Order = o };
         }
 
@@ -150,6 +200,7 @@ namespace XingStandIn
                 a.Orders.Add(n);
                 PostSC2(a, n, q);
             }
+            SaveState();
             return new OrderResult { Ok = true, Code = cancel ? "00156" : "00136", Message = (cancel ? "취소" : "정정") + "주문이 완료되었습니다.", Order = n };
         }
 
@@ -159,7 +210,7 @@ namespace XingStandIn
             lock (_b.Sync)
             {
                 foreach (AccountState a in _accts.Values)
-                    foreach (Order o in a.Orders.Where(x => x.Rem > 0 && (x.Kind == "SONAT000" || x.Kind == "SONAT001")).ToList())
+                    foreach (Order o in a.Orders.Where(x => x.Rem > 0 && x.Accepted && (x.Kind == "SONAT000" || x.Kind == "SONAT001")).ToList())
                     {
                         Stock s = _b.Market.Find(o.Code);
                         if (s == null || s.InVi) continue;
@@ -198,6 +249,7 @@ namespace XingStandIn
             }
             o.Filled += qty; o.Rem -= qty; o.FillAmt += amt;
             PostSC1(a, o, qty, px, h, loan);
+            SaveState();
         }
 
         // ── queries ──
@@ -221,7 +273,7 @@ namespace XingStandIn
         {
             Rec r = Common(a, o);
             r["trcode"] = o.Kind;
-            _b.Later(() => _b.PostReal("SC0", "", r));
+            _b.Later(() => { _b.PostReal("SC0", "", r); if (o.Kind == "SONAT000") o.Accepted = true; });
         }
 
         private void PostSC1(AccountState a, Order o, long qty, long px, Holding h, long loan)
@@ -237,7 +289,7 @@ namespace XingStandIn
         {
             Rec r = Common(a, n);
             r["mdfycnfqty"] = q; r["mdfycnfprc"] = n.Price;
-            _b.Later(() => _b.PostReal("SC2", "", r));
+            _b.Later(() => { _b.PostReal("SC2", "", r); n.Accepted = true; });
         }
 
         private void PostSC3(AccountState a, Order n, Order org, long q)
