@@ -67,8 +67,13 @@ namespace CYRETOR
                             return false;
                         }
                         // 수신 창이 이 스레드에 있으면(Mono) 응답은 이 스레드의 메시지 루프로 온다: 기다리며 메시지를 돌린다.
-                        var 시계 = System.Diagnostics.Stopwatch.StartNew();
-                        while (!done.Wait(15) && 시계.ElapsedMilliseconds < 30000) System.Windows.Forms.Application.DoEvents();
+                        // 그 밖에는 수신 창이 제 스레드에서 응답을 받으므로 기다리기만 한다.
+                        if (Type.GetType("Mono.Runtime") != null)
+                        {
+                            var 시계 = System.Diagnostics.Stopwatch.StartNew();
+                            while (!done.Wait(15) && 시계.ElapsedMilliseconds < 30000) System.Windows.Forms.Application.DoEvents();
+                        }
+                        else done.Wait(30000);
                         if (!done.IsSet)
                         {
                             _msg = "로그인 응답 없음";

@@ -278,9 +278,8 @@ namespace CYRETOR
             접속끊김팝업 = false;
             if (isConnect)
             {
-                // The disconnect notice is sent after isConnect is cleared. It is written
-                // synchronously: 메세지송신's unawaited WriteAsync was still pending when the socket
-                // was closed below, so the notice never reached the server.
+                // The disconnect notice is sent after isConnect is cleared. It is written to the
+                // stream synchronously, so it has gone out before the socket is closed below.
                 isConnect = false;
                 // 명시적 접속해제 패킷 송신 — 서버가 즉시 소켓을 제거하도록
                 try

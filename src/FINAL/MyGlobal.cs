@@ -112,7 +112,7 @@ namespace FINAL
         public static ConcurrentQueue<로그> 뷰어용로그 { get; set; } = new ConcurrentQueue<로그>();
         public static void AddLog(로그구분 _구분, string _txt)
         {
-            // 뷰어용로그 must be assigned before the first call.
+            // 뷰어용로그 starts empty; FrmFinal's log viewer takes the entries off it.
             뷰어용로그.Enqueue(new 로그(_구분, _txt));
         }
 

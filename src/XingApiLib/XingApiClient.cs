@@ -555,9 +555,8 @@ namespace XingApiLib
             {
                 if (m.Msg == WM_INVOKE)
                 {
-                    // The slot is cleared before running, so a stray WM_INVOKE finds nothing to
-                    // run. Clearing it after would race the next caller: once the action sets its
-                    // event, that caller may already have put its own action in the slot.
+                    // Takes the action out of the slot, then runs it: the slot is empty by the time
+                    // the action releases its caller, and a stray WM_INVOKE finds nothing to run.
                     Interlocked.Exchange(ref _pending, null)?.Invoke();
                     return;
                 }

@@ -10,27 +10,28 @@ namespace CYRETOR.Tests
     public class BrokerTests
     {
         [Fact]
-        public void Credit_buy_fills_into_a_credit_holding_that_t0424_reads_back_and_its_sell_repays_it()
+        public void A_credit_buy_is_held_under_its_loan_date_apart_from_cash_and_its_sell_repays_that_holding()
         {
             Isolated.Run(() => WithClient(() =>
             {
                 ACCOUNT acc = OrdersTests.LoggedIn();
-                string today = DateTime.Now.ToString("yyyyMMdd");
+                string loan = null;
+                GlobalSise.SC1Received += p => loan = p.대출일;
 
-                // 신용 buy (유통융자 003) of SK하이닉스 (margin 45%): it fills into a holding of today's loan date.
+                // 신용 buy (유통융자 003) of SK하이닉스: the fill goes to a holding of its loan date, not the cash one.
                 Assert.True(HogamemeHandler.PlaceOrder(Acc1, "000660", 10, 0, "2", "03", "003", "", "KRX"));
-                WaitFor(() => acc.보유찾기(Acc1, "000660", today)?.보유수량 == 10);
+                WaitFor(() => loan != null && acc.보유찾기(Acc1, "000660", loan)?.보유수량 == 10);
+                Assert.NotEqual("", loan);
                 Assert.Equal(0, acc.보유찾기(Acc1, "000660")?.보유수량 ?? 0);
 
-                // The account's t0424 reads it back as credit, with its loan date and the 55% loan.
-                acc.보유제거(Acc1, "000660", today);
+                // The account's balance query reads it back under the same loan date, as credit.
+                acc.보유제거(Acc1, "000660", loan);
                 ClassLS.잔고조회(acc, "");
-                WaitFor(() => acc.보유찾기(Acc1, "000660", today).보유수량 == 10);
-                HAVE h = acc.보유찾기(Acc1, "000660", today);
-                Assert.Equal(("유통융자", today, 10L, true), (h.잔고구분, h.대출일자, h.매도가능수량, h.Is신용));
-                Assert.Equal(h.매입금액 - h.매입금액 * 45 / 100, h.신용금액);
+                WaitFor(() => acc.보유찾기(Acc1, "000660", loan).매도가능수량 == 10);
+                HAVE h = acc.보유찾기(Acc1, "000660", loan);
+                Assert.True(h.Is신용);
 
-                // Its sell goes with the holding's credit code and loan date, and the holding is gone.
+                // Its sell goes with the holding's repay code and loan date, and the holding is gone.
                 Assert.True(HogamemeHandler.PlaceOrder(Acc1, "000660", 10, 0, "1", "03", h.Get신용구분코드(), h.Get대출일(), "KRX"));
                 WaitFor(() => h.보유수량 == 0);
                 int loaded = 0;

@@ -163,15 +163,18 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
-        public void Follow_etf_picker_rows_show_code_and_name()
+        public void Follow_etf_picker_lists_the_etfs_that_hold_the_picked_stock()
         {
             Isolated.Run(() => Windows(() =>
             {
                 var jms = Market(5);
+                jms[3].ranking.이종목이속한etf리스트.AddRange(new[] { jms[0], jms[1] });   // as the server's 홀딩종목 leaves it
                 var etf = Menu<FrmFollowEtf>(Open(out FrmViwer host), "btnEtf_ItemClick");
                 var picker = (GridView)Get(etf, "dgvJm");
-                Assert.Equal(jms.Select(j => j.종목코드 + " " + j.종목명),
-                    Enumerable.Range(0, picker.RowCount).Select(i => picker.GetRowCellDisplayText(i, (DevExpress.XtraGrid.Columns.GridColumn)Get(etf, "gridColumn6"))));
+                picker.FocusedRowHandle = Enumerable.Range(0, picker.RowCount).Single(i => picker.GetRow(i) == jms[3]);
+                Call(etf, "dgvJm_KeyDown", picker, new KeyEventArgs(Keys.Return));
+                var etfs = (GridView)Get(etf, "dgvEtf");
+                Assert.Equal(new[] { jms[0].종목명, jms[1].종목명 }, Enumerable.Range(0, etfs.RowCount).Select(i => etfs.GetRowCellValue(i, "종목명")));
             }));
         }
 

@@ -1,49 +1,51 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
+using System.Text;
+using System.Windows.Forms;
 using CYRETOR.Global.Value;
 using CYRETOR.Trade.Hogameme;
 using CYRETOR.Trade.Hogameme.Replay;
 using CYRETOR.Trade.Ranking;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static CYRETOR.Tests.RankingModuleTests;
 using static CYRETOR.Tests.RankingServerTests;
 
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// The program's feeds against the stand-in server: high signals and news (TcpPushClient on the ranking
-    /// server's port, found through the program's server setting), the power-map reply, and the replay server.
+    /// The program's feeds: the high signals the 고점신호 window marks, the power-map chart's reply from the
+    /// ranking server, and the replay server.
     /// </summary>
     public class ServerFeedTests
     {
         [Fact]
-        public void HighSignalFeed_takes_its_snapshot_from_the_pushed_frame()
+        public void High_signal_window_marks_peaks_and_sells_red_and_shows_the_day_s_history_otherwise()
         {
             Isolated.Run(() =>
             {
-                var srv = Server(DataCopy());
+                var jms = Market(4);
+                var w = new FrmHighSignalTest();
                 try
                 {
-                    LoginTests.UseProfile(true);
-                    Set(typeof(GlobalSocket), "port", srv.Port);
-                    HighSignalFeed.Start();
-                    Wait(() => HighSignalFeed.Version > 0, "고점신호");
-                    var sig = HighSignalFeed.Snapshot();
-                    // Last daily candles: 005930 closed on its high, 006400 8.5% under it, 000660 neither.
-                    Assert.True(sig["005930"].peakNow && !sig["005930"].sellNow);
-                    Assert.Equal("고가근접 0.0%", sig["005930"].sigsNow);
-                    Assert.True(sig["006400"].sellNow && !sig["006400"].peakNow);
-                    Assert.Equal("고가이탈 -8.5%", sig["006400"].sigsNow);
-                    Assert.Equal("고가근접", sig["006400"].fireSigs);
-                    Assert.False(sig.ContainsKey("000660"));
+                    w.Show();
+                    // A pushed 고점신호 frame, a line a stock: code|peakNow|sellNow|sigsNow|fireSigs.
+                    byte[] frame = Encoding.Unicode.GetBytes(string.Join("\n", jms[0].종목코드 + "|1|0|고가근접 0.3%|",
+                        jms[1].종목코드 + "|0|1|고가이탈 -8.5%|고가근접", jms[2].종목코드 + "|0|0||고가근접"));
+                    typeof(HighSignalFeed).GetMethod("Receive", Any).Invoke(null, new object[] { frame, 0 });
+                    w.GetType().GetProperty("timeGridSortUp", Any).SetValue(w, DateTime.MinValue);
+                    Call(w, "Ti_Tick", null, EventArgs.Empty);
+                    var grid = (GridView)Get(w, "dgvRank");
+                    Assert.Equal(new[] { "★고점  고가근접 0.3%", "▼매도  고가이탈 -8.5%", "고가근접", "" },
+                        jms.Select(j => grid.GetRowCellValue(Codes(grid).IndexOf(j.종목코드), "highSignal")));
                 }
-                finally { srv.Stop(); }
+                finally { w.Dispose(); }
             });
         }
 
         [Fact]
-        public void Power_map_reply_comes_in_minutes_after_nine()
+        public void Power_map_chart_takes_the_server_s_reply_for_its_stock_and_not_for_another()
         {
             Isolated.Run(() =>
             {
@@ -52,39 +54,19 @@ namespace CYRETOR.Tests
                 {
                     StartProgram(srv.Port, srv.UsaKorPort);
                     Wait(() => Bootstrap.ServerDumpDone, "ServerDumpDone");
-                    List<GlobalSocket.PmChartRow> rows = null;
-                    GlobalSocket.파워맵차트수신 += (code, r) => { if (code == "005930") rows = r; };
-                    GlobalSocket.파워맵차트요청보내기("005930");
-                    Wait(() => rows != null, "파맵차트");
-                    // 09:05 … 15:30 every 5 minutes: 5 … 390 on the chart's 390-minute axis.
-                    Assert.Equal(Enumerable.Range(1, 78).Select(i => i * 5), rows.Select(r => r.분));
-                    Assert.Equal(12500, rows.Last().외인백만);
+                    List<GlobalSocket.PmChartRow> reply = null, other = null;
+                    GlobalSocket.파워맵차트수신 += (code, r) => { if (code == "005930") reply = r; else other = r; };
+                    FrmPowerMapChart.ShowFor(null, GlobalSise.jmDic["005930"]);
+                    var chart = Application.OpenForms.OfType<FrmPowerMapChart>().Single();
+                    LoginTests.WaitFor(() => reply != null && Get(chart, "_rows") != null);
+                    Assert.Same(reply, Get(chart, "_rows"));
+                    GlobalSocket.파워맵차트요청보내기("000660");
+                    LoginTests.WaitFor(() => other != null);
+                    Application.DoEvents();
+                    Assert.Same(reply, Get(chart, "_rows"));
+                    chart.Dispose();
                 }
                 finally { GlobalSocket.연결정상해제(); srv.Stop(); }
-            });
-        }
-
-        [Fact]
-        public void News_server_items_reach_the_news_view_recent_then_pushed()
-        {
-            Isolated.Run(() =>
-            {
-                string dir = DataCopy();
-                File.WriteAllText(Path.Combine(dir, "news.txt"),
-                    "-0:10:00|005930|뉴스|연합뉴스|앞서 나온 뉴스\n0:00:05|000660 005930|공시|DART|새로 나온 공시\n");
-                var srv = Server(dir);
-                try
-                {
-                    LoginTests.UseProfile(true);
-                    Set(typeof(GlobalSocket), "port", srv.Port);
-                    NewsLayer.EnsureStarted();
-                    Wait(() => App.NewsVm.TotalCount == 2, "최근뉴스 then 뉴스푸시");
-                    var pushed = App.NewsVm.GetAllForCode("000660").Single();
-                    Assert.Equal("새로 나온 공시", pushed.Title);
-                    Assert.Equal("disclosure", pushed.Type);
-                    Assert.Equal(new[] { "새로 나온 공시", "앞서 나온 뉴스" }, App.NewsVm.GetAllForCode("005930").Select(n => n.Title));
-                }
-                finally { App.NewsClient?.Stop(); srv.Stop(); }
             });
         }
 

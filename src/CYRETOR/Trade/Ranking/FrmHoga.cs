@@ -154,7 +154,7 @@ namespace CYRETOR.Trade.Ranking
                     sFollowEtf = "추종:" + currentJm.ranking.followEtfJm.종목명 + " " + currentJm.ranking.followEtfJm.ranking.정배열;
                 }
                 string s원인 = have.Is신용 ? " [신용 " + have.대출일자 +"]" : "";
-                // Market cap is shown in units of 100,000,000. For example, 523,400,000,000 shows
+                // 시총 is held in 억 (100,000,000 won) and shown as it is. For example, 5234 shows
                 // as "5234억".
                 this.Text = "[A] " + currentJm.종목명 + " 시총:" + currentJm.시총.ToString() + "억" + s원인 + " " + sFollowEtf;
 

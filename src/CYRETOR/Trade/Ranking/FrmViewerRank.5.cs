@@ -96,17 +96,20 @@ namespace CYRETOR.Trade.Ranking
 
         #region 외부 종목선택 포커스 동기화
         // 외부에서 종목이 선택되면 같은 종목코드 행으로 포커스를 옮긴다.
-        private void On외부종목선택(string code)
+        private void On외부종목선택(string code) => 외부종목포커스(this, dgvUp, code, v => _extFocusing = v);
+
+        /// <summary>외부 종목선택 포커스 — FrmViewerRank2 의 상위 그리드도 이것을 쓴다.</summary>
+        internal static void 외부종목포커스(Form form, GridView dgvUp, string code, Action<bool> 외부포커스중)
         {
             try
             {
                 // BeginInvoke needs a live window handle, so the disposed and handle checks run
                 // before marshalling. Empty codes are ignored.
-                if (IsDisposed || !IsHandleCreated || string.IsNullOrEmpty(code)) return;
-                if (InvokeRequired)
+                if (form.IsDisposed || !form.IsHandleCreated || string.IsNullOrEmpty(code)) return;
+                if (form.InvokeRequired)
                 {
                     // Reposts itself to the UI thread and returns. All checks run again there.
-                    BeginInvoke(new Action<string>(On외부종목선택), code);
+                    form.BeginInvoke(new Action(() => 외부종목포커스(form, dgvUp, code, 외부포커스중)));
                     return;
                 }
                 if (!MySetting.외부연동_랭킹포커스) return;
@@ -121,13 +124,13 @@ namespace CYRETOR.Trade.Ranking
                     if (row["shcode"]?.ToString().Trim() != code) continue;
                     // _extFocusing is true only while focus is being moved from here. finally
                     // clears it even if focusing throws.
-                    _extFocusing = true;
+                    외부포커스중(true);
                     try
                     {
                         dgvUp.FocusedRowHandle = i;
                         dgvUp.MakeRowVisible(i);
                     }
-                    finally { _extFocusing = false; }
+                    finally { 외부포커스중(false); }
                     return;
                 }
             }
@@ -135,14 +138,17 @@ namespace CYRETOR.Trade.Ranking
         }
 
         // 상재료가 수신되면 해당 JM 행만(전체 RefreshData 대신) 다시 그린다.
-        private void On상재료Received(JM _jm)
+        private void On상재료Received(JM _jm) => 상재료행갱신(this, dgvUp, _jm);
+
+        /// <summary>상재료 행 다시 그리기 — FrmViewerRank2 의 상위 그리드도 이것을 쓴다.</summary>
+        internal static void 상재료행갱신(Form form, GridView dgvUp, JM _jm)
         {
             try
             {
-                if (IsDisposed || !IsHandleCreated) return;
-                if (InvokeRequired)
+                if (form.IsDisposed || !form.IsHandleCreated) return;
+                if (form.InvokeRequired)
                 {
-                    BeginInvoke(new Action<JM>(On상재료Received), _jm);
+                    form.BeginInvoke(new Action(() => 상재료행갱신(form, dgvUp, _jm)));
                     return;
                 }
                 // While a cell is being edited the update is dropped, not queued. The row repaints

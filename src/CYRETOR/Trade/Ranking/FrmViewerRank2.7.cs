@@ -21,87 +21,9 @@ namespace CYRETOR.Trade.Ranking
         private static DevExpress.Utils.AppearanceObject Create동료Appear() => FrmViewerRank.Create동료Appear();
         private static DevExpress.Utils.AppearanceObject Create외기Appear() => FrmViewerRank.Create외기Appear();
 
-        #region 외부 종목선택 포커스 동기화
-        // 외부에서 종목이 선택되면 같은 종목코드 행으로 포커스를 옮긴다.
-        private void On외부종목선택(string code)
-        {
-            try
-            {
-                // BeginInvoke needs a live window handle, so the disposed and handle checks run
-                // before marshalling. Empty codes are ignored.
-                if (IsDisposed || !IsHandleCreated || string.IsNullOrEmpty(code)) return;
-                if (InvokeRequired)
-                {
-                    // Reposts itself to the UI thread and returns. All checks run again there.
-                    BeginInvoke(new Action<string>(On외부종목선택), code);
-                    return;
-                }
-                if (!MySetting.외부연동_랭킹포커스) return;
-                if (dgvUp.IsEditing) return; // 사용자가 등급/메모 편집 중이면 포커스 이동으로 방해하지 않는다
-
-                for (int i = 0; i < dgvUp.RowCount; i++)
-                {
-                    var row = dgvUp.GetDataRow(i);
-                    if (row == null) continue;
-                    // Compares trimmed shcode with the code exactly as received. The comparison is
-                    // case-sensitive, and the first matching row in view order wins.
-                    if (row["shcode"]?.ToString().Trim() != code) continue;
-                    // _extFocusing is true only while focus is being moved from here. finally
-                    // clears it even if focusing throws.
-                    _extFocusing = true;
-                    try
-                    {
-                        dgvUp.FocusedRowHandle = i;
-                        dgvUp.MakeRowVisible(i);
-                    }
-                    finally { _extFocusing = false; }
-                    return;
-                }
-            }
-            catch { }
-        }
-
-        // 상재료가 수신되면 해당 JM 행만(전체 RefreshData 대신) 다시 그린다.
-        private void On상재료Received(JM _jm)
-        {
-            try
-            {
-                if (IsDisposed || !IsHandleCreated) return;
-                if (InvokeRequired)
-                {
-                    BeginInvoke(new Action<JM>(On상재료Received), _jm);
-                    return;
-                }
-                // While a cell is being edited the update is dropped, not queued. The row repaints
-                // only on a later refresh.
-                if (dgvUp.IsEditing) return;
-
-                // Begin and End are paired through finally, so End runs even if RefreshRow throws.
-                RankingGridRefresh.Begin();
-                try
-                {
-                    for (int i = 0; i < dgvUp.RowCount; i++)
-                    {
-                        var row = dgvUp.GetDataRow(i);
-                        if (row == null) continue;
-                        // Matches by reference, not by stock code: only the row holding this exact
-                        // JM instance is refreshed. A null JM refreshes every row; a non-null one
-                        // stops at the first match.
-                        if (_jm == null || row["classJm"] == (object)_jm)
-                        {
-                            dgvUp.RefreshRow(i);
-                            if (_jm != null) break; // 특정 종목이면 첫 일치 행만
-                        }
-                    }
-                }
-                finally
-                {
-                    RankingGridRefresh.End();
-                }
-            }
-            catch { }
-        }
-        #endregion
+        // 외부 종목선택 포커스와 상재료 행 다시 그리기는 FrmViewerRank 의 것 (이 창의 상위 그리드).
+        private void On외부종목선택(string code) => FrmViewerRank.외부종목포커스(this, dgvUp, code, v => _extFocusing = v);
+        private void On상재료Received(JM _jm) => FrmViewerRank.상재료행갱신(this, dgvUp, _jm);
 
         /// <summary>
         /// 언바운드 열 값 공급 (수급 / 상재료 / 파워맵수급 / 동료종목 / 거래량순위) — FrmViewerRank 의 것.
