@@ -99,6 +99,7 @@ namespace CYRETOR.Trade.Ranking
             btnTeleWriter.ItemClick += btnTeleWriter_ItemClick;
             btnNews.ItemClick += btnNews_ItemClick;
 
+            btnAcc.ItemClick += btnAcc_ItemClick;
             btnNew.ItemClick += btnNew_ItemClick;
             btnEtf.ItemClick += btnEtf_ItemClick;
             btnRank.ItemClick += btnRank_ItemClick;
