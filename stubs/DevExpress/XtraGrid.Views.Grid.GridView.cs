@@ -216,7 +216,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             L.vScroll = vs ? new Rectangle(rc.Right - sw, rc.Y, sw, h) : Rectangle.Empty;
             L.hScroll = hs ? new Rectangle(rc.X, rc.Bottom - sh, w, sh) : Rectangle.Empty;
             L.fullRows = Math.Max(1, L.rows.Height / L.rowH);
-            // Column widths: stretched to fill the width (auto width, fixed-width columns kept) or as set.
+            // Column widths: stretched to fill the width (auto width, fixed-width columns kept), or as set with the AutoFillColumn taking what they leave.
             int avail = w - L.left;
             var widths = new int[L.cols.Count];
             for (int i = 0; i < widths.Length; i++) widths[i] = L.cols[i].Width;
@@ -234,6 +234,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (lastFlex >= 0 && used < avail) widths[lastFlex] += avail - used;
                 hOffset = 0;
             }
+            else if (AutoFillColumn != null && L.cols.IndexOf(AutoFillColumn) is int fill && fill >= 0 && avail > total) widths[fill] += avail - total;
             total = 0; foreach (var x in widths) total += x;
             L.totalColWidth = total;
             hOffset = Math.Max(0, Math.Min(hOffset, total - avail));
@@ -1203,7 +1204,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void ShowFilterEditor(GridColumn c)
         {
-            if (!c.OptionsFilter.AllowAutoFilter || !c.OptionsFilter.AllowFilter) return;
+            if (!c.OptionsFilter.AllowAutoFilter) return;
             var r = GetCellRect(GridControl.AutoFilterRowHandle, c);
             if (r.IsEmpty) return;
             filterEditor?.Dispose();
