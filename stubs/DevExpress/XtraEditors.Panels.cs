@@ -1,7 +1,8 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors panels) — not the vendor's code.
 // Written from the project's callers: PanelControl (on XtraScrollableControl) with DevExpress border
 // styles, GroupControl with a painted caption, SidePanel with a draggable inner edge, and
-// SplitContainerControl laying out two SplitGroupPanels with a draggable splitter.
+// SplitContainerControl laying out two SplitGroupPanels with a draggable splitter (a SplitGroupPanel draws
+// its children too into a bitmap).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -226,6 +227,22 @@ namespace DevExpress.XtraEditors
         {
             get => minSize;
             set { minSize = Math.Max(0, value); (Parent as SplitContainerControl)?.PerformLayout(); }
+        }
+
+        /// <summary>Draws the panel and, over it, its visible children, as Windows does (Mono's draws the control alone).</summary>
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle targetBounds) => DrawWithChildren(this, bitmap, targetBounds);
+
+        static void DrawWithChildren(Control c, Bitmap bitmap, Rectangle r)
+        {
+            c.DrawToBitmap(bitmap, r);
+            if (c.Controls.Count == 0) return;
+            // Children stand in the client area, which a border moves off the control's corner.
+            var client = c.Parent == null ? Point.Empty : Point.Subtract(c.PointToScreen(Point.Empty), (Size)c.Parent.PointToScreen(c.Location));
+            for (int i = c.Controls.Count - 1; i >= 0; i--)
+            {
+                var ch = c.Controls[i];
+                if (ch.Visible) DrawWithChildren(ch, bitmap, new Rectangle(r.X + client.X + ch.Left, r.Y + client.Y + ch.Top, ch.Width, ch.Height));
+            }
         }
     }
 
