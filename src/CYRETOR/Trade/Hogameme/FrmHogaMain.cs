@@ -92,6 +92,11 @@ namespace CYRETOR.Trade.Hogameme
                 ("CurrentPrice", "현재가", 70), ("ChangeRate", "등락률", 60));
             SetupView(viewNews, ("TimeDisplay", "시간", 55), ("SourceTag", "출처", 35), ("Name", "종목", 90), ("Title", "제목", 330),
                 ("Ret", "등락률", 55), ("RetAfter", "이후", 55), ("RankLabel", "순위", 55));
+            foreach (var f in new[] { "Ret", "RetAfter" })
+            {
+                viewNews.Columns[f].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                viewNews.Columns[f].DisplayFormat.FormatString = "0.00";
+            }
 
             Bind(gridObvoro, _bsObvoro, _vm.ObvoroItems);
             Bind(gridMichegyul, _bsMichegyul, _vm.MichegyulItems);
