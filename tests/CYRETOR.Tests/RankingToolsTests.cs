@@ -15,7 +15,7 @@ namespace CYRETOR.Tests
 {
     /// <summary>
     /// Issues 10 and 11 (client side): FrmViewerRank2, the Choochool breakout labels and alerts, the start-up
-    /// data, FrmFollowEtf's picker, the trade-alert windows, FrmJan and the theme editor.
+    /// data, FrmFollowEtf's picker, the Ranking menu's 계좌지정, the trade-alert windows, FrmJan and the theme editor.
     /// </summary>
     public class RankingToolsTests
     {
@@ -172,6 +172,18 @@ namespace CYRETOR.Tests
                 var picker = (GridView)Get(etf, "dgvJm");
                 Assert.Equal(jms.Select(j => j.종목코드 + " " + j.종목명),
                     Enumerable.Range(0, picker.RowCount).Select(i => picker.GetRowCellDisplayText(i, (DevExpress.XtraGrid.Columns.GridColumn)Get(etf, "gridColumn6"))));
+            }));
+        }
+
+        [Fact]
+        public void Menu_account_item_opens_the_account_window()
+        {
+            Isolated.Run(() => Windows(() =>
+            {
+                var menu = ((DevExpress.XtraEditors.DropDownButton)Get(Open(out FrmViwer host), "dropDownButton1")).DropDownControl;
+                menu.ItemLinks.Single(l => l.Caption == "계좌지정").Item.PerformClick();
+                Application.DoEvents();
+                Assert.Single(Application.OpenForms.OfType<CYRETOR.LS.FrmSelectAccount>());
             }));
         }
 
