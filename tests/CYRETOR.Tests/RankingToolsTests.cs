@@ -15,7 +15,7 @@ namespace CYRETOR.Tests
 {
     /// <summary>
     /// Issues 10 and 11 (client side): FrmViewerRank2, the Choochool breakout labels and alerts, the start-up
-    /// data, FrmFollowEtf's picker, the trade-alert windows, FrmJan and the theme editor.
+    /// data, FrmFollowEtf's picker, the Ranking menu's 계좌지정, the trade-alert windows, FrmJan and the theme editor.
     /// </summary>
     public class RankingToolsTests
     {
@@ -175,6 +175,18 @@ namespace CYRETOR.Tests
                 Call(etf, "dgvJm_KeyDown", picker, new KeyEventArgs(Keys.Return));
                 var etfs = (GridView)Get(etf, "dgvEtf");
                 Assert.Equal(new[] { jms[0].종목명, jms[1].종목명 }, Enumerable.Range(0, etfs.RowCount).Select(i => etfs.GetRowCellValue(i, "종목명")));
+            }));
+        }
+
+        [Fact]
+        public void Menu_account_item_opens_the_account_window()
+        {
+            Isolated.Run(() => Windows(() =>
+            {
+                var menu = ((DevExpress.XtraEditors.DropDownButton)Get(Open(out FrmViwer host), "dropDownButton1")).DropDownControl;
+                menu.ItemLinks.Single(l => l.Caption == "계좌지정").Item.PerformClick();
+                Application.DoEvents();
+                Assert.Single(Application.OpenForms.OfType<CYRETOR.LS.FrmSelectAccount>());
             }));
         }
 
