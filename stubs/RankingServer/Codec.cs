@@ -181,6 +181,7 @@ namespace RankingServerStandIn
         public static DateTime ToDate(string v)
         {
             if (string.IsNullOrEmpty(v)) return DateTime.MinValue;
+            if (v == "today") return DateTime.Today;
             string[] fmts = { "yyyy-MM-dd HH:mm:ss", "yyyyMMdd", "yyyy-MM-dd", "yyyyMMddHHmmss" };
             return DateTime.TryParseExact(v, fmts, Inv, DateTimeStyles.None, out DateTime d) ? d : DateTime.MinValue;
         }

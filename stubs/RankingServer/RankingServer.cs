@@ -402,7 +402,7 @@ namespace RankingServerStandIn
                     case "파맵차트":
                         {
                             string code = r.Code();
-                            var rows = store.Rows("pmchart.txt").Where(x => x[0] == code).ToList();
+                            var rows = PmSoFar().Where(x => x[0] == code).ToList();
                             var b = new Codec.Body("파맵차트").Code(code).I32(rows.Count);
                             // The minute goes out as minutes after 09:00 (FrmPowerMapChart's axis, 0-390).
                             foreach (var p in rows) b.I16((short)(Codec.ToInt(p[1]) / 100 * 60 + Codec.ToInt(p[1]) % 100 - 540)).I32(Codec.ToInt(p[2])).I32(Codec.ToInt(p[3])).I32(Codec.ToInt(p[4])).I32(Codec.ToInt(store.Field(p, 5)));
@@ -865,9 +865,12 @@ namespace RankingServerStandIn
             foreach (var x in rows) Codec.WriteFields(b, "clll", new[] { x[0] }.Concat(x.Skip(4)).ToArray());
             Send(c, b);
 
+            // A code with a power-map chart gets its values at the chart's last minute so far (백만 → 억).
             rows = store.Rows("powermap.txt");
+            var pm = PmSoFar().GroupBy(x => x[0]).ToDictionary(g => g.Key, g => g.Last());
             b = new Codec.Body("파워맵 ").I32(rows.Count);
-            foreach (var x in rows) Codec.WriteFields(b, "cii", x);
+            foreach (var x in rows)
+                Codec.WriteFields(b, "cii", pm.TryGetValue(x[0], out var p) ? new[] { x[0], (Codec.ToInt(p[3]) / 100).ToString(Inv), (Codec.ToInt(p[4]) / 100).ToString(Inv) } : x);
             Send(c, b);
 
             rows = store.Rows("kiwoom.txt");
@@ -987,22 +990,31 @@ namespace RankingServerStandIn
 
         // ------------------------------------------------------------------ TcpPushClient feeds (high signals, news)
 
+        /// <summary>Today's pmchart.txt rows (code|HHmm|price|…) of the minutes that have passed by the clock.</summary>
+        IEnumerable<string[]> PmSoFar()
+        {
+            int now = Codec.ToInt(DateTime.Now.ToString("HHmm", Inv));
+            return store.Rows("pmchart.txt").Where(x => Codec.ToInt(x[1]) <= now);
+        }
+
         /// <summary>
-        /// 고점신호 from each stock's last daily candle: near its high (close within 0.5% of it, up on the
-        /// day) or falling from it (2% or more under it, the high having fired earlier). One line a stock
-        /// with a signal: code|peak now|sell now|signals now|signals fired today.
+        /// 고점신호 from the day's prices so far (pmchart.txt up to now; a stock without them has none):
+        /// near its high (last price within 0.5% of it, up from the first) or falling from it (2% or more
+        /// under it, the high having fired earlier). One line a stock with a signal:
+        /// code|peak now|sell now|signals now|signals fired today.
         /// </summary>
         Codec.Body HighSignalFrame()
         {
             var sb = new StringBuilder();
-            foreach (var kv in store.Candles.ByCode)
+            foreach (var g in PmSoFar().GroupBy(x => x[0]))
             {
-                var d = kv.Value[kv.Value.Count - 1];
-                if (d.High <= 0) continue;
-                double off = (d.Close - d.High) * 100.0 / d.High;
-                bool peak = off >= -0.5 && d.Close > d.Open, sell = off <= -2;
+                var p = g.Select(x => Codec.ToInt(x[2])).ToList();
+                int high = p.Max(), close = p[p.Count - 1];
+                if (high <= 0) continue;
+                double off = (close - high) * 100.0 / high;
+                bool peak = off >= -0.5 && close > p[0], sell = off <= -2;
                 if (!peak && !sell) continue;
-                sb.Append(kv.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
+                sb.Append(g.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
             }
             return new Codec.Body("고점신호").Text(sb.ToString());
         }

@@ -1,8 +1,10 @@
 // Stand-in for xingAPI.dll (LS Securities' brokerage API) — not the vendor's code.
 // A small exchange: every stock of XingData/stocks.txt follows a seeded random walk in KRX price ticks,
-// inside its ±30% band, with static VI (±10% from its VI base: 2 minutes without trades). Today's
-// minute bars start 390 minutes before the stand-in starts; daily bars go back 600 weekdays from the
-// previous close. Trades (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
+// inside its ±30% band; now and then a large order sweeps 2-5% of the book in one trade. VI stops trades
+// for 2 minutes: static on ±10% from its VI base, dynamic on a trade ±3% from the one before. Today's
+// minute bars run from the 09:00 open to the stand-in's start (15:30 at most; t8412 answers 09:00-15:30,
+// the walk goes on outside them); daily bars go back 600 weekdays from the previous close. Trades
+// (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,6 +46,12 @@ namespace XingStandIn
         public readonly Dictionary<string, Stock> Stocks = new Dictionary<string, Stock>();
         public readonly List<Stock> Ordered = new List<Stock>();
         private const int Seed = 20240607;
+        /// <summary>
+        /// Chance of a sweep in a live trade, times the square of the stock's volatility and 10,000 over its
+        /// previous close (a book level holds the same shares, so fewer won, in a cheap stock).
+        /// </summary>
+        private const double SweepChance = 0.000035;
+        public static readonly TimeSpan OpenTime = new TimeSpan(9, 0, 0), CloseTime = new TimeSpan(15, 30, 0);
 
         public Market(List<StockRow> rows, Broker broker)
         {
@@ -116,17 +124,24 @@ namespace XingStandIn
 
         private void MinuteHistory(Stock s, DateTime now)
         {
-            DateTime t = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes(-390);
+            DateTime end = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
+            if (end.TimeOfDay > CloseTime) end = now.Date + CloseTime;
             s.Price = s.PrevClose;
             s.Open = 0;
-            for (int m = 0; m < 390; m++, t = t.AddMinutes(1))
+            for (DateTime t = now.Date + OpenTime; t < end; t = t.AddMinutes(1))
                 for (int k = 0; k < 12; k++) Trade(s, t.AddSeconds(k * 5), false);
         }
 
         /// <summary>One trade at time t: maybe a move, a volume, the day's and the minute's aggregates.</summary>
         private void Trade(Stock s, DateTime t, bool live)
         {
-            if (s.Rnd.NextDouble() < 0.06 * s.Vol)
+            if (live && s.Rnd.NextDouble() < SweepChance * s.Vol * s.Vol * 10000 / s.PrevClose)
+            {
+                s.LastUp = s.Rnd.Next(2) == 0;
+                double m = (0.02 + s.Rnd.NextDouble() * 0.03) * (s.LastUp ? 1 : -1);
+                s.Price = Math.Min(s.Upper, Math.Max(s.Lower, TickDown((long)(s.Price * (1 + m)))));
+            }
+            else if (s.Rnd.NextDouble() < 0.06 * s.Vol)
             {
                 int n = MoveTicks(s);
                 s.Price = Math.Min(s.Upper, Math.Max(s.Lower, AddTicks(s.Price, n)));
@@ -163,14 +178,16 @@ namespace XingStandIn
                     {
                         s.ViUntil = DateTime.MinValue;
                         s.ViBase = s.Price;
-                        PostVi(s, "0", 0);
+                        PostVi(s, "0", 0, 0);
                     }
                     if (s.InVi || s.Rnd.NextDouble() > 0.35) continue;
+                    long last = s.Price;
                     Trade(s, now, true);
-                    if (Math.Abs(s.Price - s.ViBase) * 10 >= s.ViBase)
+                    bool dynamic = Math.Abs(s.Price - last) * 100 >= last * 3, stat = Math.Abs(s.Price - s.ViBase) * 10 >= s.ViBase;
+                    if (dynamic || stat)
                     {
                         s.ViUntil = now.AddMinutes(2);
-                        PostVi(s, "2", s.Price);
+                        PostVi(s, dynamic && stat ? "3" : dynamic ? "2" : "1", s.Price, dynamic ? last : 0);
                     }
                     if (tradeKeys.Contains(s.Code)) PostTrade(s);
                     if (quoteKeys.Contains(s.Code)) PostQuote(s);
@@ -217,12 +234,12 @@ namespace XingStandIn
             _broker.PostReal(QuoteTr(s), s.Code, r);
         }
 
-        /// <summary>VI_ keyed by the code and by "000000" (all codes). vi_gubun 0 release, 2 static VI.</summary>
-        private void PostVi(Stock s, string gubun, long trigger)
+        /// <summary>VI_ keyed by the code and by "000000" (all codes). vi_gubun 0 release, 1 static, 2 dynamic, 3 both.</summary>
+        private void PostVi(Stock s, string gubun, long trigger, long dynamicBase)
         {
             var r = new Rec
             {
-                ["vi_gubun"] = gubun, ["svi_recprice"] = s.ViBase, ["dvi_recprice"] = 0, ["vi_trgprice"] = trigger,
+                ["vi_gubun"] = gubun, ["svi_recprice"] = s.ViBase, ["dvi_recprice"] = dynamicBase, ["vi_trgprice"] = trigger,
                 ["shcode"] = s.Code, ["ref_shcode"] = s.Code, ["time"] = DateTime.Now.ToString("HHmmss"), ["exchname"] = "KRX",
             };
             _broker.PostReal("VI_", s.Code, r);
