@@ -15,6 +15,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using XingStandIn;
 
 namespace RankingServerStandIn
 {
@@ -997,24 +998,29 @@ namespace RankingServerStandIn
             return store.Rows("pmchart.txt").Where(x => Codec.ToInt(x[1]) <= now);
         }
 
+        /// <summary>Each stock's day so far (the brokerage stand-in's DayPath from its last daily close), with its open and high.</summary>
+        readonly Dictionary<string, (DayPath path, long open, long high)> today = new Dictionary<string, (DayPath, long, long)>();
+
         /// <summary>
-        /// 고점신호 from the day's prices so far (pmchart.txt up to now; a stock without them has none):
-        /// near its high (last price within 0.5% of it, up from the first) or falling from it (2% or more
-        /// under it, the high having fired earlier). One line a stock with a signal:
-        /// code|peak now|sell now|signals now|signals fired today.
+        /// 고점신호 from the day's prices so far: near the day's high (the price within 0.5% of it, up from
+        /// the open) or falling from it (2% or more under it, the high having fired earlier). One line a
+        /// stock with a signal: code|peak now|sell now|signals now|signals fired today.
         /// </summary>
         Codec.Body HighSignalFrame()
         {
             var sb = new StringBuilder();
-            foreach (var g in PmSoFar().GroupBy(x => x[0]))
+            DateTime now = DateTime.Now;
+            foreach (var kv in store.Candles.ByCode)
             {
-                var p = g.Select(x => Codec.ToInt(x[2])).ToList();
-                int high = p.Max(), close = p[p.Count - 1];
-                if (high <= 0) continue;
-                double off = (close - high) * 100.0 / high;
-                bool peak = off >= -0.5 && close > p[0], sell = off <= -2;
+                if (!today.TryGetValue(kv.Key, out var d) || d.path.At.Date != now.Date)
+                    d = (new DayPath(kv.Key, kv.Value[kv.Value.Count - 1].Close, now), 0, 0);
+                while (d.path.Next(now) != null) { if (d.open == 0) d.open = d.path.Price; d.high = Math.Max(d.high, d.path.Price); }
+                today[kv.Key] = d;
+                if (d.high <= 0) continue;
+                double off = (d.path.Price - d.high) * 100.0 / d.high;
+                bool peak = off >= -0.5 && d.path.Price > d.open, sell = off <= -2;
                 if (!peak && !sell) continue;
-                sb.Append(g.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
+                sb.Append(kv.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
             }
             return new Codec.Body("고점신호").Text(sb.ToString());
         }

@@ -1,10 +1,9 @@
 // Stand-in for xingAPI.dll (LS Securities' brokerage API) — not the vendor's code.
-// A small exchange: every stock of XingData/stocks.txt follows a seeded random walk in KRX price ticks,
-// inside its ±30% band; now and then a large order sweeps 2-5% of the book in one trade. VI stops trades
-// for 2 minutes: static on ±10% from its VI base, dynamic on a trade ±3% from the one before. Today's
-// minute bars run from the 09:00 open to the stand-in's start (15:30 at most; t8412 answers 09:00-15:30,
-// the walk goes on outside them); daily bars go back 600 weekdays from the previous close. Trades
-// (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
+// A small exchange: the price of every stock of XingData/stocks.txt follows its DayPath (a seeded walk in
+// KRX ticks over the 09:00-15:30 session, VI included), with a trade at each step and others at the
+// standing price in between (at any hour, so the feeds run outside the session too; t8412 answers the
+// session's minutes). Today's minute bars so far are made at the start; daily bars go back 600 weekdays
+// from the previous close. Trades (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,24 +19,26 @@ namespace XingStandIn
     internal sealed class Stock
     {
         public StockRow Row;
+        public DayPath Path;
         public string Code => Row.Code;
-        public long PrevClose, Upper, Lower, Price, Open, High, Low, Volume, Value, MsCnt, MdCnt, LastVol;
+        public long PrevClose => Path.PrevClose;
+        public long Upper => Path.Upper;
+        public long Lower => Path.Lower;
+        public double Vol => Path.Vol;
+        public long Price, Open, High, Low, Volume, Value, MsCnt, MdCnt, LastVol;
         public DateTime HighTime, Time;
-        public double Vol;
         public Random Rnd;
-        public long ViBase;
-        public DateTime ViUntil = DateTime.MinValue;
         public bool LastUp = true;
         public readonly List<Bar> Minutes = new List<Bar>();
         public List<Bar> Days;
-        public bool InVi => DateTime.Now < ViUntil;
+        public bool InVi => Path.ViUntil != DateTime.MinValue;
         public double Rate => PrevClose > 0 ? (Price - PrevClose) * 100.0 / PrevClose : 0;
 
         /// <summary>Sign code: 1 upper limit, 2 up, 3 flat, 4 lower limit, 5 down.</summary>
         public string Sign => Price >= Upper ? "1" : Price <= Lower ? "4" : Price > PrevClose ? "2" : Price < PrevClose ? "5" : "3";
 
-        public long Ask(int i) => Math.Min(Upper, Market.AddTicks(Price, i + (LastUp ? 0 : 1)));
-        public long Bid(int i) => Math.Max(Lower, Market.AddTicks(Price, -(i + (LastUp ? 1 : 0))));
+        public long Ask(int i) => Math.Min(Upper, DayPath.AddTicks(Price, i + (LastUp ? 0 : 1)));
+        public long Bid(int i) => Math.Max(Lower, DayPath.AddTicks(Price, -(i + (LastUp ? 1 : 0))));
     }
 
     internal sealed class Market
@@ -45,13 +46,7 @@ namespace XingStandIn
         private readonly Broker _broker;
         public readonly Dictionary<string, Stock> Stocks = new Dictionary<string, Stock>();
         public readonly List<Stock> Ordered = new List<Stock>();
-        private const int Seed = 20240607;
-        /// <summary>
-        /// Chance of a sweep in a live trade, times the square of the stock's volatility and 10,000 over its
-        /// previous close (a book level holds the same shares, so fewer won, in a cheap stock).
-        /// </summary>
-        private const double SweepChance = 0.000035;
-        public static readonly TimeSpan OpenTime = new TimeSpan(9, 0, 0), CloseTime = new TimeSpan(15, 30, 0);
+        private const int Seed = DayPath.Seed;
 
         public Market(List<StockRow> rows, Broker broker)
         {
@@ -59,14 +54,9 @@ namespace XingStandIn
             DateTime now = DateTime.Now;
             foreach (StockRow r in rows)
             {
-                var s = new Stock { Row = r, PrevClose = r.PrevClose, Rnd = new Random(Seed ^ r.Code.GetHashCode()) };
-                s.Upper = TickDown((long)(r.PrevClose * 1.3));
-                s.Lower = TickUp((long)Math.Ceiling(r.PrevClose * 0.7));
-                s.Vol = 0.5 + s.Rnd.NextDouble() * 1.5;
+                var s = new Stock { Row = r, Path = new DayPath(r.Code, r.PrevClose, now), Rnd = new Random(Seed ^ r.Code.GetHashCode()) };
                 s.Days = DailyHistory(s, now.Date, 600);
                 MinuteHistory(s, now);
-                // the day so far ran without VI; the static VI base is where it stands now
-                s.ViBase = s.Price;
                 Stocks[r.Code] = s;
                 Ordered.Add(s);
             }
@@ -79,25 +69,7 @@ namespace XingStandIn
             return Stocks.TryGetValue(code, out Stock s) ? s : null;
         }
 
-        // ── KRX tick sizes ──
-        public static long TickSize(long p) =>
-            p < 2000 ? 1 : p < 5000 ? 5 : p < 20000 ? 10 : p < 50000 ? 50 : p < 200000 ? 100 : p < 500000 ? 500 : 1000;
-        public static long TickDown(long p) { long t = TickSize(p); return p / t * t; }
-        public static long TickUp(long p) { long t = TickSize(p); return (p + t - 1) / t * t; }
-        public static bool OnTick(long p) => p > 0 && p % TickSize(p) == 0;
-        public static long AddTicks(long p, int n)
-        {
-            for (int i = 0; i < Math.Abs(n); i++)
-                p = n > 0 ? p + TickSize(p) : Math.Max(1, p - TickSize(p - 1));
-            return p;
-        }
-
-        private int MoveTicks(Stock s)
-        {
-            double u = s.Rnd.NextDouble();
-            int n = u < 0.7 ? 1 : u < 0.93 ? 2 : 3;
-            return s.Rnd.Next(2) == 0 ? n : -n;
-        }
+        public static bool OnTick(long p) => p > 0 && p % DayPath.TickSize(p) == 0;
 
         private List<Bar> DailyHistory(Stock s, DateTime today, int count)
         {
@@ -109,13 +81,13 @@ namespace XingStandIn
             {
                 while (d.DayOfWeek == DayOfWeek.Saturday || d.DayOfWeek == DayOfWeek.Sunday) d = d.AddDays(-1);
                 double r = (rnd.NextDouble() - 0.5) * 0.06 * s.Vol;
-                long open = Math.Max(1, TickDown((long)(close / (1 + r))));
-                long hi = TickDown((long)(Math.Max(open, close) * (1 + rnd.NextDouble() * 0.02 * s.Vol)));
-                long lo = TickUp((long)(Math.Min(open, close) * (1 - rnd.NextDouble() * 0.02 * s.Vol)));
+                long open = Math.Max(1, DayPath.TickDown((long)(close / (1 + r))));
+                long hi = DayPath.TickDown((long)(Math.Max(open, close) * (1 + rnd.NextDouble() * 0.02 * s.Vol)));
+                long lo = DayPath.TickUp((long)(Math.Min(open, close) * (1 - rnd.NextDouble() * 0.02 * s.Vol)));
                 long vol = 50000 + rnd.Next(2000000);
                 days.Add(new Bar { Time = d, Open = open, High = Math.Max(hi, Math.Max(open, close)), Low = Math.Max(1, Math.Min(lo, Math.Min(open, close))), Close = close, Volume = vol, Value = vol * close });
                 // the previous day closed a little away from this day's open
-                close = Math.Max(1, TickDown((long)(open * (1 + (rnd.NextDouble() - 0.5) * 0.01))));
+                close = Math.Max(1, DayPath.TickDown((long)(open * (1 + (rnd.NextDouble() - 0.5) * 0.01))));
                 d = d.AddDays(-1);
             }
             days.Reverse();
@@ -124,30 +96,18 @@ namespace XingStandIn
 
         private void MinuteHistory(Stock s, DateTime now)
         {
-            DateTime end = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
-            if (end.TimeOfDay > CloseTime) end = now.Date + CloseTime;
             s.Price = s.PrevClose;
-            s.Open = 0;
-            for (DateTime t = now.Date + OpenTime; t < end; t = t.AddMinutes(1))
-                for (int k = 0; k < 12; k++) Trade(s, t.AddSeconds(k * 5), false);
+            while (s.Path.Next(now) != null)
+            {
+                s.Price = s.Path.Price;
+                s.LastUp = s.Path.LastUp;
+                Trade(s, s.Path.At);
+            }
         }
 
-        /// <summary>One trade at time t: maybe a move, a volume, the day's and the minute's aggregates.</summary>
-        private void Trade(Stock s, DateTime t, bool live)
+        /// <summary>One trade at time t at the standing price: a volume, the day's and the minute's aggregates.</summary>
+        private void Trade(Stock s, DateTime t)
         {
-            if (live && s.Rnd.NextDouble() < SweepChance * s.Vol * s.Vol * 10000 / s.PrevClose)
-            {
-                s.LastUp = s.Rnd.Next(2) == 0;
-                double m = (0.02 + s.Rnd.NextDouble() * 0.03) * (s.LastUp ? 1 : -1);
-                s.Price = Math.Min(s.Upper, Math.Max(s.Lower, TickDown((long)(s.Price * (1 + m)))));
-            }
-            else if (s.Rnd.NextDouble() < 0.06 * s.Vol)
-            {
-                int n = MoveTicks(s);
-                s.Price = Math.Min(s.Upper, Math.Max(s.Lower, AddTicks(s.Price, n)));
-                s.LastUp = n > 0;
-            }
-            else if (s.Rnd.NextDouble() < 0.3) s.LastUp = !s.LastUp;
             long vol = 1 + (long)(s.Rnd.NextDouble() * s.Rnd.NextDouble() * 3000);
             s.LastVol = vol;
             s.Volume += vol;
@@ -174,21 +134,16 @@ namespace XingStandIn
             {
                 foreach (Stock s in Ordered)
                 {
-                    if (s.ViUntil != DateTime.MinValue && !s.InVi)
+                    // the path's steps due: a move trades at once; a VI fires or ends
+                    string vi;
+                    while ((vi = s.Path.Next(now)) != null)
                     {
-                        s.ViUntil = DateTime.MinValue;
-                        s.ViBase = s.Price;
-                        PostVi(s, "0", 0, 0);
+                        if (s.Path.Price != s.Price) { s.Price = s.Path.Price; s.LastUp = s.Path.LastUp; Trade(s, now); }
+                        if (vi.Length > 0) PostVi(s, vi);
                     }
                     if (s.InVi || s.Rnd.NextDouble() > 0.35) continue;
-                    long last = s.Price;
-                    Trade(s, now, true);
-                    bool dynamic = Math.Abs(s.Price - last) * 100 >= last * 3, stat = Math.Abs(s.Price - s.ViBase) * 10 >= s.ViBase;
-                    if (dynamic || stat)
-                    {
-                        s.ViUntil = now.AddMinutes(2);
-                        PostVi(s, dynamic && stat ? "3" : dynamic ? "2" : "1", s.Price, dynamic ? last : 0);
-                    }
+                    if (s.Rnd.NextDouble() < 0.3) s.LastUp = !s.LastUp;
+                    Trade(s, now);
                     if (tradeKeys.Contains(s.Code)) PostTrade(s);
                     if (quoteKeys.Contains(s.Code)) PostQuote(s);
                 }
@@ -235,11 +190,12 @@ namespace XingStandIn
         }
 
         /// <summary>VI_ keyed by the code and by "000000" (all codes). vi_gubun 0 release, 1 static, 2 dynamic, 3 both.</summary>
-        private void PostVi(Stock s, string gubun, long trigger, long dynamicBase)
+        private void PostVi(Stock s, string gubun)
         {
             var r = new Rec
             {
-                ["vi_gubun"] = gubun, ["svi_recprice"] = s.ViBase, ["dvi_recprice"] = dynamicBase, ["vi_trgprice"] = trigger,
+                ["vi_gubun"] = gubun, ["svi_recprice"] = s.Path.ViBase, ["dvi_recprice"] = gubun == "2" || gubun == "3" ? s.Path.DynamicBase : 0,
+                ["vi_trgprice"] = gubun == "0" ? 0 : s.Price,
                 ["shcode"] = s.Code, ["ref_shcode"] = s.Code, ["time"] = DateTime.Now.ToString("HHmmss"), ["exchname"] = "KRX",
             };
             _broker.PostReal("VI_", s.Code, r);

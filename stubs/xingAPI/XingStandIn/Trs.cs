@@ -269,7 +269,7 @@ namespace XingStandIn
             if (s == null) return TrReply.Error("02705", "종목코드가 올바르지 않습니다.");
             int ncnt = (int)Math.Max(1, i.N("ncnt"));
             List<Bar> mins;
-            lock (b.Sync) mins = s.Minutes.Where(x => x.Time.Date == DateTime.Today && x.Time.TimeOfDay >= Market.OpenTime && x.Time.TimeOfDay < Market.CloseTime).Select(x => new Bar { Time = x.Time, Open = x.Open, High = x.High, Low = x.Low, Close = x.Close, Volume = x.Volume, Value = x.Value }).ToList();
+            lock (b.Sync) mins = s.Minutes.Where(x => x.Time.Date == DateTime.Today && x.Time.TimeOfDay >= DayPath.OpenTime && x.Time.TimeOfDay < DayPath.CloseTime).Select(x => new Bar { Time = x.Time, Open = x.Open, High = x.High, Low = x.Low, Close = x.Close, Volume = x.Volume, Value = x.Value }).ToList();
             DateTime t0 = mins.Count > 0 ? mins[0].Time : DateTime.Now;
             // bar time = the end of its ncnt-minute span
             List<Bar> bars = mins.GroupBy(x => (int)((x.Time - t0).TotalMinutes) / ncnt).Select(gr => new Bar
