@@ -58,6 +58,8 @@ namespace RankingServerStandIn
         public TimeSpan PushInterval { get; set; } = TimeSpan.FromSeconds(30);
         /// <summary>Delay of the first push round after a login.</summary>
         public TimeSpan FirstPushDelay { get; set; } = TimeSpan.FromSeconds(3);
+        /// <summary>The time of day the power map and 고점신호 answer for.</summary>
+        public Func<DateTime> Clock { get; set; } = () => DateTime.Now;
         public string DataDir => store.Dir;
         public Action<string> Log { get; set; } = s => Console.WriteLine(DateTime.Now.ToString("HH:mm:ss ") + s);
 
@@ -994,7 +996,7 @@ namespace RankingServerStandIn
         /// <summary>Today's pmchart.txt rows (code|HHmm|price|…) of the minutes that have passed by the clock.</summary>
         IEnumerable<string[]> PmSoFar()
         {
-            int now = Codec.ToInt(DateTime.Now.ToString("HHmm", Inv));
+            int now = Codec.ToInt(Clock().ToString("HHmm", Inv));
             return store.Rows("pmchart.txt").Where(x => Codec.ToInt(x[1]) <= now);
         }
 
@@ -1009,7 +1011,7 @@ namespace RankingServerStandIn
         Codec.Body HighSignalFrame()
         {
             var sb = new StringBuilder();
-            DateTime now = DateTime.Now;
+            DateTime now = Clock();
             foreach (var kv in store.Candles.ByCode)
             {
                 if (!today.TryGetValue(kv.Key, out var d) || d.path.At.Date != now.Date)

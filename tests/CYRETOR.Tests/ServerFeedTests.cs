@@ -23,6 +23,7 @@ namespace CYRETOR.Tests
             Isolated.Run(() =>
             {
                 var srv = Server(DataCopy());
+                srv.Clock = () => DateTime.Today.AddHours(15.5);
                 try
                 {
                     LoginTests.UseProfile(true);
@@ -30,12 +31,12 @@ namespace CYRETOR.Tests
                     HighSignalFeed.Start();
                     Wait(() => HighSignalFeed.Version > 0, "고점신호");
                     var sig = HighSignalFeed.Snapshot();
-                    // Last daily candles: 005930 closed on its high, 006400 8.5% under it, 000660 neither.
-                    Assert.True(sig["005930"].peakNow && !sig["005930"].sellNow);
-                    Assert.Equal("고가근접 0.0%", sig["005930"].sigsNow);
-                    Assert.True(sig["006400"].sellNow && !sig["006400"].peakNow);
-                    Assert.Equal("고가이탈 -8.5%", sig["006400"].sigsNow);
-                    Assert.Equal("고가근접", sig["006400"].fireSigs);
+                    // The day at its close: 035420 0.2% under its high and up from the open, 005930 6.5% under it, 000660 neither.
+                    Assert.True(sig["035420"].peakNow && !sig["035420"].sellNow);
+                    Assert.Equal("고가근접 -0.2%", sig["035420"].sigsNow);
+                    Assert.True(sig["005930"].sellNow && !sig["005930"].peakNow);
+                    Assert.Equal("고가이탈 -6.5%", sig["005930"].sigsNow);
+                    Assert.Equal("고가근접", sig["005930"].fireSigs);
                     Assert.False(sig.ContainsKey("000660"));
                 }
                 finally { srv.Stop(); }
@@ -48,6 +49,7 @@ namespace CYRETOR.Tests
             Isolated.Run(() =>
             {
                 var srv = Server(DataCopy());
+                srv.Clock = () => DateTime.Today.AddHours(15.5);
                 try
                 {
                     StartProgram(srv.Port, srv.UsaKorPort);
