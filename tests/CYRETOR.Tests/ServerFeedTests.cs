@@ -31,11 +31,11 @@ namespace CYRETOR.Tests
                     HighSignalFeed.Start();
                     Wait(() => HighSignalFeed.Version > 0, "고점신호");
                     var sig = HighSignalFeed.Snapshot();
-                    // The day at its close: 035420 0.2% under its high and up from the open, 005930 6.5% under it, 000660 neither.
-                    Assert.True(sig["035420"].peakNow && !sig["035420"].sellNow);
-                    Assert.Equal("고가근접 -0.2%", sig["035420"].sigsNow);
+                    // The day at the close: 051910 0.1% under its high and up from the open, 005930 3.5% under it, 000660 neither.
+                    Assert.True(sig["051910"].peakNow && !sig["051910"].sellNow);
+                    Assert.Equal("고가근접 -0.1%", sig["051910"].sigsNow);
                     Assert.True(sig["005930"].sellNow && !sig["005930"].peakNow);
-                    Assert.Equal("고가이탈 -6.5%", sig["005930"].sigsNow);
+                    Assert.Equal("고가이탈 -3.5%", sig["005930"].sigsNow);
                     Assert.Equal("고가근접", sig["005930"].fireSigs);
                     Assert.False(sig.ContainsKey("000660"));
                 }

@@ -1,11 +1,10 @@
 // Stand-in for xingAPI.dll (LS Securities' brokerage API) — not the vendor's code. Also built into the
 // ranking server stand-in (stubs/RankingServer), which reads its 고점신호 off the same day.
-// One stock's price through the day: a step every 5 seconds of the 09:00-15:30 session, seeded by the
-// code, so every process gets the same price at the same time; before the open it stands at the previous
-// close, after the close at the day's last price. A step now and then moves 1-3 KRX ticks inside the ±30%
+// One stock's price through the day: a step every 5 seconds from midnight, seeded by the code, so every
+// process gets the same price at the same time. A step now and then moves 1-3 KRX ticks inside the ±30%
 // band; rarely a large order sweeps 2-5% of the book (more often in a volatile or a cheap stock, whose book
-// levels hold the same shares, so fewer won). VI halts the path for 2 minutes: static on ±10% from its VI
-// base, dynamic on a step ±3% from the price before.
+// levels hold the same shares, so fewer won). Outside the 09:00-15:30 session both come a fifth as often.
+// VI halts the path for 2 minutes: static on ±10% from its VI base, dynamic on a step ±3% from the one before.
 using System;
 
 namespace XingStandIn
@@ -17,7 +16,7 @@ namespace XingStandIn
         /// <summary>Chance of a sweep in a step, times the square of the volatility and 10,000 over the previous close.</summary>
         private const double SweepChance = 0.00024;
         private readonly Random _rnd;
-        private readonly DateTime _close;
+        private readonly DateTime _end;
         public readonly double Vol;
         public readonly long PrevClose, Upper, Lower;
         public long Price, ViBase, DynamicBase;
@@ -33,18 +32,19 @@ namespace XingStandIn
             Upper = TickDown((long)(prevClose * 1.3));
             Lower = TickUp((long)Math.Ceiling(prevClose * 0.7));
             Price = ViBase = prevClose;
-            At = day.Date + OpenTime - Step;
-            _close = day.Date + CloseTime;
+            At = day.Date - Step;
+            _end = day.Date.AddDays(1);
         }
 
         /// <summary>
-        /// Takes the next step when its time has come by now (a VI running at the close still ends): null none
-        /// due, "" a step, "0" the VI ended, "1" static, "2" dynamic, "3" both VIs fired.
+        /// Takes the next step of the day when its time has come by now: null none due, "" a step, "0" the VI
+        /// ended, "1" static, "2" dynamic, "3" both VIs fired.
         /// </summary>
         public string Next(DateTime now)
         {
-            if (At + Step > now || (ViUntil == DateTime.MinValue && At + Step >= _close)) return null;
+            if (At + Step > now || At + Step >= _end) return null;
             At += Step;
+            double f = At.TimeOfDay >= OpenTime && At.TimeOfDay < CloseTime ? 1 : 0.2;
             if (ViUntil != DateTime.MinValue)
             {
                 if (At < ViUntil) return "";
@@ -53,12 +53,12 @@ namespace XingStandIn
                 return "0";
             }
             long last = Price;
-            if (_rnd.NextDouble() < SweepChance * Vol * Vol * 10000 / PrevClose)
+            if (_rnd.NextDouble() < f * SweepChance * Vol * Vol * 10000 / PrevClose)
             {
                 LastUp = _rnd.Next(2) == 0;
                 Price = Band(TickDown((long)(Price * (1 + (0.02 + _rnd.NextDouble() * 0.03) * (LastUp ? 1 : -1)))));
             }
-            else if (_rnd.NextDouble() < 0.1 * Vol)
+            else if (_rnd.NextDouble() < f * 0.1 * Vol)
             {
                 double u = _rnd.NextDouble();
                 int n = (u < 0.7 ? 1 : u < 0.93 ? 2 : 3) * (_rnd.Next(2) == 0 ? 1 : -1);
