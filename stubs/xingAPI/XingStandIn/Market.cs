@@ -129,22 +129,26 @@ namespace XingStandIn
             DateTime now = DateTime.Now;
             var tradeKeys = new HashSet<string>(_broker.AdvisedKeys("S3_").Concat(_broker.AdvisedKeys("K3_")));
             var quoteKeys = new HashSet<string>(_broker.AdvisedKeys("H1_").Concat(_broker.AdvisedKeys("HA_")));
+            void Post(Stock s)
+            {
+                if (tradeKeys.Contains(s.Code)) PostTrade(s);
+                if (quoteKeys.Contains(s.Code)) PostQuote(s);
+            }
             lock (_broker.Sync)
             {
                 foreach (Stock s in Ordered)
                 {
-                    // the path's steps due: a move trades at once; a VI fires or ends
+                    // the path's steps due: a move trades at once (the one that fires a VI too); a VI fires or ends
                     string vi;
                     while ((vi = s.Path.Next(now)) != null)
                     {
-                        if (s.Path.Price != s.Price) { s.Price = s.Path.Price; s.LastUp = s.Path.LastUp; Trade(s, now); }
+                        if (s.Path.Price != s.Price) { s.Price = s.Path.Price; s.LastUp = s.Path.LastUp; Trade(s, now); Post(s); }
                         if (vi.Length > 0) PostVi(s, vi);
                     }
                     if (s.InVi || s.Rnd.NextDouble() > 0.35) continue;
                     if (s.Rnd.NextDouble() < 0.3) s.LastUp = !s.LastUp;
                     Trade(s, now);
-                    if (tradeKeys.Contains(s.Code)) PostTrade(s);
-                    if (quoteKeys.Contains(s.Code)) PostQuote(s);
+                    Post(s);
                 }
             }
         }
