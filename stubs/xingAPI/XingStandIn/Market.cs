@@ -2,7 +2,8 @@
 // A small exchange: the price of every stock of XingData/stocks.txt follows its DayPath (a seeded walk in
 // KRX ticks through the day, VI included), with a trade at each step and others at the standing price in
 // between; t8412 answers the minutes of the 09:00-15:30 session. The day so far is traded at the start;
-// daily bars go back 600 weekdays from the previous close. Trades (S3_/K3_), quotes (H1_/HA_) and VI (VI_) go to the advised windows.
+// daily bars go back 600 weekdays from the previous close. Trades (S3_/K3_), quotes (H1_/HA_) and VI
+// (VI_) go to the advised windows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
