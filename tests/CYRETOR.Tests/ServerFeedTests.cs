@@ -50,6 +50,7 @@ namespace CYRETOR.Tests
             Isolated.Run(() =>
             {
                 var srv = Server(DataCopy());
+                srv.Clock = () => DateTime.Today.AddHours(15.5);   // the whole day's minutes
                 try
                 {
                     StartProgram(srv.Port, srv.UsaKorPort);
