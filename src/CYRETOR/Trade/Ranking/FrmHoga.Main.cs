@@ -311,6 +311,8 @@ namespace CYRETOR.Trade.Ranking
         private SpinEdit 선택매수스핀;
         /// <summary>Set once the constructor has loaded the controls; option handlers save only after it.</summary>
         private bool _initload;
+        /// <summary>Flashes the amounts of the automatic buys and sells of the shown stock on the setting grids.</summary>
+        private MMBLINK mmblink;
         #endregion
 
         public FrmHoga(JM _jm)
@@ -347,8 +349,10 @@ namespace CYRETOR.Trade.Ranking
             OBVORO.JmChanged += OBVORO_JmChanged;
             OBVORO.eventCandidate += OBVORO_eventCandidate;
             OBVORO.eventTradeSetChanged += OBVORO_eventTradeSetChanged;
+            mmblink = new MMBLINK(this, vGridSettingMs, vGridSettingMd);
             FormClosed += (s, e) =>
             {
+                mmblink.해제();
                 GlobalSise.HogaReceived -= GlobalSise_HogaReceived;
                 OBVORO.JmChanged -= OBVORO_JmChanged;
                 OBVORO.eventCandidate -= OBVORO_eventCandidate;
@@ -378,6 +382,7 @@ namespace CYRETOR.Trade.Ranking
             msBindingList.Clear();
             msHave = _jm?.ranking.have;
             if (msHave != null) msBindingList.Add(msHave);
+            mmblink.SetJm(_jm);
             호가리스트생성();
             현재종목매수세팅확인();
             호가센터맞춤필요 = true;

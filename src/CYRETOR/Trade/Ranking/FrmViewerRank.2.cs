@@ -224,6 +224,10 @@ namespace CYRETOR.Trade.Ranking
                 // The snapshot is pushed on every sort interval, even when automatic sorting is
                 // off.
                 PushTop100Snapshot();
+                // The ranked stocks are matched against the 자동매매설정 presets on the same interval.
+                foreach (RANKDataSet.viewRankRow dr in upDt.Rows)
+                    if (dr.RowState != DataRowState.Deleted && dr.shcode != null && JMDic.TryGetValue(dr.shcode, out JM rj))
+                        OBVORO.자동매매설정매수(rj);
             }
             else
             {

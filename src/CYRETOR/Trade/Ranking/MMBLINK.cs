@@ -13,8 +13,8 @@ namespace CYRETOR.Trade.Ranking
     {
         FrmHoga frmHoga = null;
         JM jm = null;
-        PropertyGridControl pDgvMs = null;
-        PropertyGridControl pDgvMd = null;
+        VGridControl pDgvMs = null;
+        VGridControl pDgvMd = null;
         System.Windows.Forms.Timer tiPaint = null;
         bool blink = false;
         /// <summary>
@@ -46,7 +46,7 @@ namespace CYRETOR.Trade.Ranking
         string 값_매도_상한가에 = "46,000";
 
 
-        public MMBLINK(FrmHoga _frmHoga, PropertyGridControl _pDgvMs, PropertyGridControl _pDgvMd)
+        public MMBLINK(FrmHoga _frmHoga, VGridControl _pDgvMs, VGridControl _pDgvMd)
         {
             frmHoga = _frmHoga;
             pDgvMs = _pDgvMs;
@@ -103,7 +103,7 @@ namespace CYRETOR.Trade.Ranking
         }
         private void pDgvMs_Click(object sender, EventArgs e)
         {
-            PropertyGridControl attachedGrid = sender as PropertyGridControl;
+            VGridControl attachedGrid = sender as VGridControl;
             if (attachedGrid != null)
             {
                 // Relies on the grid raising Click with DXMouseEventArgs to learn where the click
@@ -155,7 +155,7 @@ namespace CYRETOR.Trade.Ranking
         }
         private void PDgvMd_Click(object sender, EventArgs e)
         {
-            PropertyGridControl attachedGrid = sender as PropertyGridControl;
+            VGridControl attachedGrid = sender as VGridControl;
             if (attachedGrid != null)
             {
                 DevExpress.Utils.DXMouseEventArgs dxMouseArgs = e as DevExpress.Utils.DXMouseEventArgs;

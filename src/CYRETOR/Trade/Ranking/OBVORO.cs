@@ -1082,6 +1082,120 @@ namespace CYRETOR.Trade.Ranking
         private static AUTOJOKUN auto0 = new AUTOJOKUN();
         private static AUTOJOKUN auto1 = new AUTOJOKUN();
         private static AUTOJOKUN auto2 = new AUTOJOKUN();
+
+        /// <summary>
+        /// FrmViewerRank calls this for each stock its up grid ranks. With 자동매수실행 and A계좌 on, the
+        /// first preset (자동1-3) with 매수가능 whose every enabled condition the stock meets buys it once
+        /// with that preset's amount; with 자동청산실행 on, the preset's 자동청산 rows become the
+        /// holding's exit settings, which the auto-sell loop applies.
+        /// </summary>
+        public static void 자동매매설정매수(JM _jm)
+        {
+            if (!자동매수실행 || !자동매매계좌허용 || cACC == null || _jm == null || _jm.ranking.IsLockingMsMd) return;
+            for (int i = 0; i < 3; i++)
+            {
+                AUTOJOKUN a = GetAUTOJOKUN(i);
+                if (!a.매수가능 || !자동매매조건충족(a, _jm)) continue;
+
+                HAVE have = _jm.ranking.have;
+                long qty = 자동매수주문(have, 0, 자동매매금액(a, _jm), 매매분류.매수_자동);
+                if (qty > 0 && 자동청산실행)
+                {
+                    RankingHave r = have.ranking;
+                    r.자동매도여부 = a.자동매도여부; r.매도시간 = a.매도시간; r.최대보유수량 = have.보유수량 + qty;
+                    r.여부_특정호가청산 = a.여부_특정호가청산; r.조건_특정호가청산 = a.조건_특정호가청산;
+                    r.여부_익절 = a.여부_익절; r.익절률 = a.익절률; r.여부_손절 = a.여부_손절; r.손절률 = a.손절률;
+                    r.여부_고가따라가기 = a.여부_고가따라가기; r.조건_고가이격률 = a.조건_고가이격률;
+                    r.여부_고가따라가기틱수 = a.여부_고가따라가기틱수; r.조건_틱수 = a.조건_틱수;
+                    r.여부_체결순위로손절 = a.여부_체결순위로손절; r.조건_체결건수순위_손절 = a.조건_체결건수순위_손절;
+                    r.조건_상한가시상한가매도 = a.조건_상한가시상한가매도;
+                    매매설정변경함(have, false, true);
+                }
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Every enabled 매수조건 row against the stock's live figures: 1%Up in 억 (scale1perAvr_Up is in
+        /// 백만원), 매수대금 in 억 over 10 s, the 10 s buy-trade count and its rank, the follow ETF's
+        /// 정배열 and 20-day line, the gap below the day's high and around the buy line (%), 시총 in 억.
+        /// </summary>
+        private static bool 자동매매조건충족(AUTOJOKUN a, JM jm)
+        {
+            RankingJm r = jm.ranking;
+            JM etf = r.followEtfJm;
+            long line = r.have.ranking.조건_특정호가;
+            return (!a.후보여부 || r.후보여부)
+                && (!a.일퍼업여부 || r.scale1perAvr_Up / 100d >= a.일퍼업)
+                && (!a.거래대금매수10s여부 || r.매수금액10sMs >= a.거래대금매수10s)
+                && (!a.매수체결건수여부 || r.체결건수10sMs >= a.매수체결건수)
+                && (!a.체결건수순위여부 || (r.매수체결순위 > 0 && r.매수체결순위 <= a.체결건수순위))
+                && (!a.추종ETF정배열여부 || (etf != null && etf.ranking.정배열 == "정"))
+                && (!a.추종ETF20일선유지여부 || (etf != null && etf.ranking.sum19 > 0 && etf.현재가 >= (etf.ranking.sum19 + etf.현재가) / 20d))
+                && (!a.고가범위여부 || (jm.고가 > 0 && (jm.고가 - jm.현재가) * 100d / jm.고가 <= a.고가범위율))
+                && (!a.현재가의라인값범위여부 || (line > 0 && Math.Abs(jm.현재가 - line) * 100d / line <= a.현재가의라인값범위))
+                && (!a.시총여부 || jm.시총 >= a.시총);
+        }
+
+        /// <summary>
+        /// 매수금액종류 1 고정 (만원), 2 가변 between its min and max by its ratio, 3 n틱: what the first
+        /// n ask levels (max 10) hold.
+        /// </summary>
+        private static long 자동매매금액(AUTOJOKUN a, JM jm)
+        {
+            if (a.매수금액종류 == 2) return 가변매수금액(jm, a.가변매수비율, a.최소가변금액, a.최대가변금액);
+            if (a.매수금액종류 != 3) return a.매수고정금액 * 10000;
+            long v = 0;
+            for (int n = 0; n < Math.Min(a.n틱수, 10); n++) v += jm.hoga.매도호가[n] * jm.hoga.매도잔량[n];
+            return v;
+        }
+        #endregion
+
+        #region 매수 세팅 종목의 자동매수 (FrmHoga: 특정호가, 시초가, 직전 VI 추월, 후보와 체결건수순위)
+        /// <summary>
+        /// RankingHandlers calls this on each trade with the price before and after it. A stock in
+        /// ArrayAutoMs buys when the price passes a set price from below (to it or above), or when it
+        /// is a Final candidate within its 체결건수순위 of the 10 s buy-trade ranking.
+        /// </summary>
+        internal static void 자동매수판단(JM _jm, long _직전가, long _현재가)
+        {
+            if (!자동매수여부 || cACC == null) return;
+            HAVE have = MS찾기(_jm.종목코드);
+            if (have == null || !have.ranking.자동매수여부 || _jm.ranking.IsLockingMsMd) return;
+            RankingHave r = have.ranking;
+            if (r.여부_특정호가) 추월매수(have, r.조건_특정호가, _직전가, _현재가, 매매분류.매수_특정호가);
+            if (r.여부_매수_시초위) 추월매수(have, _jm.시가, _직전가, _현재가, 매매분류.매수_시초추월);
+            if (r.여부_매수_직전Vi추월시) 추월매수(have, _jm.vi발동가격, _직전가, _현재가, 매매분류.매수_Vi발동가추월);
+            int rank = _jm.ranking.매수체결순위;
+            if (r.여부_매수_후보와체결건수순위이내 && _jm.ranking.후보여부 && rank > 0 && rank <= r.조건_체결건수순위_매수)
+                자동매수주문(have, 0, 자동매수금액(have), 매매분류.매수_후보와체결건수순위);
+        }
+
+        private static void 추월매수(HAVE _have, long _가격, long _직전가, long _현재가, 매매분류 _매매분류)
+        {
+            if (_가격 > 0 && _직전가 > 0 && _직전가 < _가격 && _현재가 >= _가격)
+                자동매수주문(_have, _가격, 자동매수금액(_have), _매매분류);
+        }
+
+        /// <summary>매수_예정금액 (만원), or with 가변매수금액적용 the 가변 amount of FrmHoga's setting.</summary>
+        private static long 자동매수금액(HAVE _have)
+        {
+            if (_have.ranking.가변매수금액적용)
+                return 가변매수금액(_have.jm, RankingHave.가변매수비율, RankingHave.가변매수최소금액, RankingHave.가변매수최대금액);
+            return _have.ranking.매수_예정금액 * 10000;
+        }
+
+        /// <summary>
+        /// 가변 매수금액 (원): the 1% buy scale of the last 30 minutes (scale1perAvr30_Up, 백만원) times the
+        /// ratio, kept within min and max (만원); min wins over max.
+        /// </summary>
+        private static long 가변매수금액(JM _jm, double _비율, long _최소, long _최대)
+        {
+            long v = (long)(_jm.ranking.scale1perAvr30_Up * 1000000.0 * _비율);
+            if (v > _최대 * 10000) v = _최대 * 10000;
+            if (v < _최소 * 10000) v = _최소 * 10000;
+            return v;
+        }
         #endregion
 
         #region 신고가52주 종목을 설정
@@ -1223,6 +1337,26 @@ namespace CYRETOR.Trade.Ranking
                 return 1;
             }
             return -1;
+        }
+
+        /// <summary>
+        /// One market buy per price: a price already in 매수된리스트 (0 for the buys without a price,
+        /// 후보와 체결건수순위 and 자동매매설정) is not bought again until its setting is cleared. Returns
+        /// the quantity sent, 0 when nothing was.
+        /// </summary>
+        internal static long 자동매수주문(HAVE _have, long _가격, long _금액, 매매분류 _매매분류)
+        {
+            JM jm = _have.jm;
+            long qty = jm.현재가 > 0 ? _금액 / jm.현재가 : 0;
+            lock (jm.ranking.매수된리스트)
+            {
+                if (qty <= 0 || jm.ranking.매수된리스트.Contains(_가격)) return 0;
+                // SendOrder's credit gate (Try매수신용코드) may refuse it and stop the stock's auto buy.
+                if (!OBVORO.SendOrder("", "", jm, 신정취.신규주문, qty, 0, "2", "03", "", "000", "")) return 0;
+                jm.ranking.매수된리스트.Add(_가격);
+            }
+            매매되는거알림(_매매분류, jm, (qty * jm.현재가 / 10000).ToString("#,0"));
+            return qty;
         }
 
         private struct CancelTarget

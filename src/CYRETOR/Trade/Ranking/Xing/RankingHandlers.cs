@@ -36,6 +36,7 @@ namespace CYRETOR.Trade.Ranking.Xing
         private static readonly ConcurrentDictionary<string, long> _매수누적 = new ConcurrentDictionary<string, long>();
         private static readonly ConcurrentDictionary<string, long> _매도누적 = new ConcurrentDictionary<string, long>();
         private static readonly ConcurrentDictionary<string, bool> _상한가근접 = new ConcurrentDictionary<string, bool>();
+        private static readonly ConcurrentDictionary<string, long> _직전체결가 = new ConcurrentDictionary<string, long>();
         private static bool _started;
         private static System.Threading.Timer _집계타이머;
 
@@ -120,6 +121,11 @@ namespace CYRETOR.Trade.Ranking.Xing
 
             규모갱신(jm, p);
             Vi예상검사(jm, price);
+
+            // 매수 세팅 종목의 추월 매수는 직전 체결가에서 이번 체결가로 넘어가는 것을 본다.
+            long prev = _직전체결가.TryGetValue(p.종목코드, out long pv) ? pv : 0;
+            _직전체결가[p.종목코드] = price;
+            OBVORO.자동매수판단(jm, prev, price);
 
             // 상한가 근접: 20% 이상으로 들어올 때 한 번 알린다.
             bool near = p.등락률 >= 상한가근접률;
