@@ -298,9 +298,8 @@ namespace DevExpress.XtraVerticalGrid
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
             var g = e.Graphics;
-            if (initCount > 0) return;
+            if (initCount > 0) { base.OnPaint(e); return; }
             var record = Record;
             var lineColor = SystemColors.ControlDark;
             using (var linePen = new Pen(lineColor))
@@ -375,6 +374,8 @@ namespace DevExpress.XtraVerticalGrid
                 }
             }
             if (BorderWidth > 0) ControlPaint.DrawBorder(g, ClientRectangle, lineColor, ButtonBorderStyle.Solid);
+            // Paint handlers draw over the grid (MMBLINK's flashing amounts), as over DevExpress's own painting.
+            base.OnPaint(e);
         }
 
         // ---------- hit testing and mouse ----------
