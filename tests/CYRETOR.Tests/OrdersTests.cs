@@ -124,9 +124,7 @@ namespace CYRETOR.Tests
             Isolated.Run(() => WithClient(() =>
             {
                 UseProfile(true);
-                Login();
-                GlobaObvoro.GetAcc(Acc1).계좌비밀번호 = "0000";
-                GlobaObvoro.GetAcc(Acc2).계좌비밀번호 = "1111";
+                CopyTradeTests.Login();
                 Bootstrap.MarkLoginDone();
                 ClassLS.종목마스터조회();
                 WaitFor(() => Bootstrap.IsReady);
