@@ -76,7 +76,7 @@ namespace CYRETOR.Tests
                 WaitFor(() => sent.Count == 3);
                 Assert.Equal("매수_특정호가 매수_시초추월 매수_Vi발동가추월", string.Join(" ", kinds.Select(k => k.Item1)));
                 Assert.Equal(jms, kinds.Select(k => k.Item2));
-                Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains("(" + jms[0].종목코드 + ") 매수 99주"));
+                lock (CYRETOR.Trade.Ranking.MyLog.주문로그리스트) Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains("(" + jms[0].종목코드 + ") 매수 99주"));
                 Assert.Equal(new long[] { 10100 }, jms[0].ranking.매수된리스트);
 
                 // down and past again: the price was bought already
@@ -141,7 +141,7 @@ namespace CYRETOR.Tests
                 Refresh(f);
                 Settle();
                 Assert.Equal(new[] { jms[228].종목코드 }, sent);
-                Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains("(" + jms[228].종목코드 + ") 매수 162주"));
+                lock (CYRETOR.Trade.Ranking.MyLog.주문로그리스트) Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains("(" + jms[228].종목코드 + ") 매수 162주"));
                 RankingHave r = jms[228].ranking.have.ranking;
                 Assert.True(r.자동매도여부 && r.여부_익절 && r.익절률 == 5);
                 Assert.False(jms[229].ranking.have.ranking.자동매도여부);

@@ -119,7 +119,7 @@ namespace CYRETOR.Tests
                 var accepted = new List<string>();
                 var vm = Open(out FrmViwer host, out _, accepted);
                 MichegyulItem org = OpenBuy(vm, 18);
-                long to = vm.HogaRows[19].가격;
+                long to = HOGASYS.GetDownN(org.주문가격, 1);   // a tick lower, wherever the book has moved since
                 // UcMaemae's drop from the 미체결매수 cell of one row onto another's.
                 vm.ModifyMichegyulAtPrice("매수", org.주문가격, to);
                 LoginTests.WaitFor(() => vm.MichegyulItems.Count == 1 && vm.MichegyulItems[0].주문가격 == to);
@@ -136,7 +136,7 @@ namespace CYRETOR.Tests
             {
                 var accepted = new List<string>();
                 var vm = Open(out FrmViwer host, out _, accepted);
-                MichegyulItem kept = OpenBuy(vm, 18), cancelled = OpenBuy(vm, 19);
+                MichegyulItem kept = OpenBuy(vm, 17), cancelled = OpenBuy(vm, 19);   // two ticks apart should the book move between
                 LoginTests.WhenShown("FrmCancelOrdersDialog", d =>
                 {
                     var rows = (System.Collections.IList)RankingModuleTests.Get(d, "_rows");

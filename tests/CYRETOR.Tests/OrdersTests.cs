@@ -192,7 +192,7 @@ namespace CYRETOR.Tests
                 Tick(jm, 10350);
                 Assert.Equal(3.5, h.수익률, 6);
                 WaitFor(() => sent.Any(p => p.종목코드 == jm.종목코드 && p.신정취 == "신규"));
-                Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains(jm.종목명 + "(" + jm.종목코드 + ") 매도"));
+                lock (CYRETOR.Trade.Ranking.MyLog.주문로그리스트) Assert.Contains(CYRETOR.Trade.Ranking.MyLog.주문로그리스트, l => l.Contains(jm.종목명 + "(" + jm.종목코드 + ") 매도"));
             });
         }
 

@@ -166,7 +166,7 @@ namespace CYRETOR.Tests
                     RankingValue.AddNewsContents("가 뉴스", Body);
                     RankingValue.AddNewsContents("나 뉴스", Body);
                     Application.DoEvents();
-                    LoginTests.WaitFor(() => Trade.Ranking.MyLog.주문로그리스트.Count(l => l.Contains("GPT에러")) == 2);
+                    LoginTests.WaitFor(() => { lock (Trade.Ranking.MyLog.주문로그리스트) return Trade.Ranking.MyLog.주문로그리스트.Count(l => l.Contains("GPT에러")) == 2; });
                     var ai = new OpenAIStandIn(Dir()) { Log = _ => { } };
                     ai.Start(39192);
                     try

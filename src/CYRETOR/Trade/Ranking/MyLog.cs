@@ -11,7 +11,8 @@ namespace CYRETOR.Trade.Ranking
         {
             // Each entry is prefixed with local time only, for example "09:05:07 text", so entries
             // from different days cannot be told apart.
-            주문로그리스트.Add(DateTime.Now.ToString("HH:mm:ss") + " " + _txt);
+            // Orders log from the UI and the TR threads; readers (FrmLog) take the same lock.
+            lock (주문로그리스트) 주문로그리스트.Add(DateTime.Now.ToString("HH:mm:ss") + " " + _txt);
         }
     }
 }
