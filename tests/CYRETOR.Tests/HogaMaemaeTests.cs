@@ -207,34 +207,46 @@ namespace CYRETOR.Tests
         [Fact]
         public void Credit_retry_halves_its_step_on_each_refusal_and_doubles_it_on_each_accepted_round()
         {
-            Isolated.Run(() => LoginTests.WithClient(() =>
+            // The box sends no round from 15:20 to 15:40 (동시호가/장후): near that window the test runs on a clock an hour earlier.
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            TimeSpan now = DateTime.Now.TimeOfDay;
+            if (now >= new TimeSpan(15, 15, 0) && now < new TimeSpan(15, 45, 0))
             {
-                var accepted = new List<string>();
-                var vm = Open(out FrmViwer host, out _, accepted);
-                // Margin rates come from the ranking server after the stock master (파널증거).
-                var srv = RankingServerTests.Server(RankingServerTests.DataCopy());
-                RankingServerTests.Set(typeof(GlobalSocket), "ipAddress", System.Net.IPAddress.Loopback);
-                RankingServerTests.Set(typeof(GlobalSocket), "port", srv.Port);
-                MySetting.이베스트아이디 = "demo";
-                try
+                int h = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalHours - 1;
+                Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (h >= 0 ? "-" : "+") + Math.Abs(h));
+            }
+            try
+            {
+                Isolated.Run(() => LoginTests.WithClient(() =>
                 {
-                    Assert.True(GlobalSocket.서버연결());
-                    LoginTests.WaitFor(() => GlobalSise.jmDic["005930"].신용증거금율 > 0);
-                    // The brokerage refuses every order while the account passwords are wrong: 8, 4, 2, then 1 share.
-                    foreach (string a in new[] { LoginTests.Acc1, LoginTests.Acc2 }) GlobaObvoro.GetAcc(a).계좌비밀번호 = "9999";
-                    vm.CreditRetryPriceInput = vm.HogaRows[12].가격.ToString();
-                    vm.CreditRetryTotalInput = "20";
-                    vm.CreditRetryToggleCommand.Execute();
-                    LoginTests.WaitFor(() => vm.CreditRetryStatus.Contains("거부 3회"));
-                    GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
-                    GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
-                    LoginTests.WaitFor(() => !vm.IsCreditRetryRunning, 60000);
-                    Assert.Equal("신용매수 종료(완료) · 접수 20/20주", vm.CreditRetryStatus);
-                    Assert.Equal(new[] { "1", "2", "4", "8", "5" }, Accepted(accepted, 5).Select(a => a.Split(' ')[2]));
-                    Assert.All(accepted, a => Assert.StartsWith(LoginTests.Acc1 + " 2 ", a));
-                }
-                finally { GlobalSocket.연결정상해제(); srv.Stop(); host.Dispose(); }
-            }));
+                    var accepted = new List<string>();
+                    var vm = Open(out FrmViwer host, out _, accepted);
+                    // Margin rates come from the ranking server after the stock master (파널증거).
+                    var srv = RankingServerTests.Server(RankingServerTests.DataCopy());
+                    RankingServerTests.Set(typeof(GlobalSocket), "ipAddress", System.Net.IPAddress.Loopback);
+                    RankingServerTests.Set(typeof(GlobalSocket), "port", srv.Port);
+                    MySetting.이베스트아이디 = "demo";
+                    try
+                    {
+                        Assert.True(GlobalSocket.서버연결());
+                        LoginTests.WaitFor(() => GlobalSise.jmDic["005930"].신용증거금율 > 0);
+                        // The brokerage refuses every order while the account passwords are wrong: 8, 4, 2, then 1 share.
+                        foreach (string a in new[] { LoginTests.Acc1, LoginTests.Acc2 }) GlobaObvoro.GetAcc(a).계좌비밀번호 = "9999";
+                        vm.CreditRetryPriceInput = vm.HogaRows[12].가격.ToString();
+                        vm.CreditRetryTotalInput = "20";
+                        vm.CreditRetryToggleCommand.Execute();
+                        LoginTests.WaitFor(() => vm.CreditRetryStatus.Contains("거부 3회"));
+                        GlobaObvoro.GetAcc(LoginTests.Acc1).계좌비밀번호 = "0000";
+                        GlobaObvoro.GetAcc(LoginTests.Acc2).계좌비밀번호 = "1111";
+                        LoginTests.WaitFor(() => !vm.IsCreditRetryRunning, 60000);
+                        Assert.Equal("신용매수 종료(완료) · 접수 20/20주", vm.CreditRetryStatus);
+                        Assert.Equal(new[] { "1", "2", "4", "8", "5" }, Accepted(accepted, 5).Select(a => a.Split(' ')[2]));
+                        Assert.All(accepted, a => Assert.StartsWith(LoginTests.Acc1 + " 2 ", a));
+                    }
+                    finally { GlobalSocket.연결정상해제(); srv.Stop(); host.Dispose(); }
+                }));
+            }
+            finally { Environment.SetEnvironmentVariable("TZ", tz); }   // the next tests' domains read it
         }
 
         [Fact]
