@@ -312,8 +312,9 @@ namespace CYRETOR
                 if (targetHave != null)
                 {
                     // The HAVE is reset but stays in haveByLoanDate, so 보유찾기 still returns it
-                    // afterwards.
+                    // afterwards; its next buy starts its Final data afresh.
                     targetHave.보유초기화(key != "");
+                    targetHave.final = new FINAL.FinalHave(targetHave);
                 }
             }
 

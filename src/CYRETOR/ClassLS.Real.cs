@@ -345,7 +345,9 @@ namespace CYRETOR
                     if (org.미체결수량 <= 0) acc.미체결제거(p.accNo, p.원주문번호);
                     NONE moved = acc.미체결찾기(p.accNo, p.주문번호) ?? acc.미체결생성(p.accNo, org.jm, p.주문번호, p.원주문번호, org.매도수구분,
                         p.정정확인수량, 0, p.정정확인수량, p.정정확인가격, p.호가유형코드, org.거래소구분, p.매매구분캡션, org.대출일자, org.잔고구분, org.Is신용, org.신용금액);
-                    if (moved != null) moved.예약금액 += 예약;
+                    // 정정된 매수는 새 가격의 몫(신용은 증거금)을 예약하고, 옛 예약과의 차이를 예수금에서 떼거나 돌려준다.
+                    long 새예약 = 예약 > 0 && p.정정확인가격 > 0 ? p.정정확인수량 * p.정정확인가격 * (org.Is신용 && org.jm?.신용증거금율 > 0 ? org.jm.신용증거금율 : 100) / 100 : 예약;
+                    if (moved != null) { moved.예약금액 += 새예약; acc.SetCash(1, 예약 - 새예약); }
                 }
             }
             GlobalSise.RaiseSC2(p);

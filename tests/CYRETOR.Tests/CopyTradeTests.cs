@@ -170,6 +170,27 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void An_open_follow_buy_is_saved_with_its_driver_once_the_brokerage_accepts_it()
+        {
+            Isolated.Run(() => LoginTests.WithClient(() =>
+            {
+                Start(new string[0], "CASHLIMIT:3000", "RATIO_A:0.5", "MS_A:1", "NRATIO_A:-10");
+                Open(out FrmViwer host);
+                RankingServer srv = null;
+                try
+                {
+                    // Bought 10 % under the price: the order stays open.
+                    srv = Drivers("3|A|005930|2|20|71000");
+                    ACCOUNT acc = GlobaObvoro.GetAcc(LoginTests.Acc2);
+                    LoginTests.WaitFor(() => acc.CntNone == 1);
+                    string saved = Path.Combine(Dir, "none_driver.txt");
+                    LoginTests.WaitFor(() => File.ReadAllLines(saved).Contains(acc.ArrayNone[0].주문번호 + "|A"));
+                }
+                finally { Close(host, srv); }
+            }));
+        }
+
+        [Fact]
         public void Manual_correction_plans_the_deviation_and_nothing_once_the_driver_sold_out()
         {
             Isolated.Run(() => LoginTests.WithClient(() =>

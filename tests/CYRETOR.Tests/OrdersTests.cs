@@ -36,6 +36,15 @@ namespace CYRETOR.Tests
 
         static long 체결금액(IEnumerable<SC1Packet> fills) => fills.Sum(p => p.체결수량 * p.체결가격);
 
+        /// <summary>The brokerage's orderable cash for account 1 (CSPAQ12200, as the account query reads it).</summary>
+        static long 주문가능금액()
+        {
+            long c = -1;
+            typeof(ClassLS).GetMethod("예수금조회", Any).Invoke(null, new object[] { GlobaObvoro.GetAcc(Acc1), (Action<long>)(x => c = x), (Action<string>)(e => { }) });
+            WaitFor(() => c >= 0);
+            return c;
+        }
+
         [Fact]
         public void A_market_buy_through_MaemaeTime_comes_back_as_SC0_and_SC1_into_holdings_and_cash()
         {
@@ -90,7 +99,29 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
-        public void Hogamaemae_buy_cash_reserved_at_sending_comes_back_on_cancel_and_is_trimmed_to_the_fill()
+        public void A_holding_sold_out_and_bought_again_starts_its_Final_data_afresh()
+        {
+            Isolated.Run(() => WithClient(() =>
+            {
+                ACCOUNT acc = LoggedIn();
+                JM jm = GlobalSise.jmDic["035720"];
+                HAVE h = acc.보유찾기(Acc1, "035720");
+                h.final.최고수익률 = 5;
+                h.final._손절상태 = FINAL.손절상태.절반손절;
+                Action<long, string> market = (qty, side) => MaemaeTime.주문전송해야함(Acc1, "0000", "", "", jm, 신정취.신규주문, qty, 0, side, "03", "", "000", "");
+
+                market(h.보유수량, "1");
+                WaitFor(() => h.보유수량 == 0);
+                market(10, "2");
+                WaitFor(() => h.보유수량 == 10);
+                Assert.Same(h, acc.보유찾기(Acc1, "035720"));
+                Assert.Equal(0, h.final.최고수익률);
+                Assert.Equal(FINAL.손절상태.미설정, h.final._손절상태);
+            }));
+        }
+
+        [Fact]
+        public void Hogamaemae_buy_cash_reserved_at_sending_follows_an_amend_comes_back_on_cancel_and_is_trimmed_to_the_fill()
         {
             Isolated.Run(() => WithClient(() =>
             {
@@ -107,6 +138,10 @@ namespace CYRETOR.Tests
                 Assert.Equal(cash - 10 * jm.하한가, acc.Cash);
                 WaitFor(() => acc.CntNone == 1);
                 Assert.Equal(cash - 10 * jm.하한가, acc.Cash);   // the reservation moved onto the order, not taken twice
+                long up = HOGASYS.GetUpN(jm.하한가, 2);
+                HogamemeHandler.ModifyOrder(Acc1, "005930", acc.ArrayNone[0].주문번호, 10, up, "2", "00", "KRX");
+                WaitFor(() => acc.CntNone == 1 && acc.ArrayNone[0].주문가격 == up);
+                Assert.Equal(주문가능금액(), acc.Cash);   // the amended order holds its new price
                 NONE n = acc.ArrayNone[0];
                 HogamemeHandler.CancelOrder(Acc1, "005930", n.주문번호, 10, n.주문가격, "2", "00", "KRX");
                 WaitFor(() => acc.CntNone == 0);
@@ -129,14 +164,7 @@ namespace CYRETOR.Tests
                 ClassLS.종목마스터조회();
                 WaitFor(() => Bootstrap.IsReady);
                 JM jm = GlobalSise.jmDic["005930"];
-                Func<long> brokerage = () =>
-                {
-                    long c = -1;
-                    typeof(ClassLS).GetMethod("예수금조회", Any).Invoke(null, new object[] { GlobaObvoro.GetAcc(Acc1), (Action<long>)(x => c = x), (Action<string>)(e => { }) });
-                    WaitFor(() => c >= 0);
-                    return c;
-                };
-                long before = brokerage();
+                long before = 주문가능금액();
                 var ordNos = new ConcurrentQueue<string>();
                 GlobalSise.OrderResultReceived += p => { if (p.success && p.신정취 == "신규") ordNos.Enqueue(p.주문번호); };
                 // Two buys the brokerage holds open before this start (as from an earlier run): no ask reaches the lower limit.

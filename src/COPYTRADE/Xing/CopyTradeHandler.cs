@@ -22,6 +22,7 @@ namespace COPYTRADE.Xing
             Choojong.운용자금재설정();
 
             GlobalSise.OrderResultReceived += Handle_OrderResult;
+            GlobalSise.SC0Received += p => { if (p.accNo == OBVORO.계좌번호 && OBVORO.GetDriver(p.주문번호).Length > 0) try { CopyTxt.WriteTxt_NoneDriverMap(); } catch { } };
             GlobalSise.SC1Received += Handle_SC1;
             GlobalSise.SC3Received += Handle_SC3;
             GlobalSise.SC4Received += Handle_SC4;
