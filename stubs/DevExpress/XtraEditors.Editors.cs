@@ -671,7 +671,6 @@ namespace DevExpress.XtraEditors
             {
                 Text = item.Caption;
                 AutoSize = item.AutoWidth;
-                Appearance = item.CheckBoxOptions.Style == CheckBoxStyle.SvgToggle1 ? System.Windows.Forms.Appearance.Button : System.Windows.Forms.Appearance.Normal;
                 CheckAlign = item.GlyphAlignment == HorzAlignment.Far ? ContentAlignment.MiddleRight
                     : item.GlyphAlignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
                 AppearanceSync.Apply(item.Appearance, this);
@@ -680,15 +679,24 @@ namespace DevExpress.XtraEditors
             finally { applying = false; }
         }
 
-        /// <summary>Radio styles and custom check images are drawn over the standard box.</summary>
+        bool Toggle => item.CheckBoxOptions.Style == CheckBoxStyle.SvgToggle1;
+
+        /// <summary>A toggle's switch is twice as wide as a check box.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var s = base.GetPreferredSize(proposedSize);
+            return Toggle ? new Size(s.Width + 13, Math.Max(s.Height, 15)) : s;
+        }
+
+        /// <summary>Radio and toggle styles and custom check images are drawn over the standard box.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             bool radio = item.CheckBoxOptions.IsRadio;
             Image img = item.CheckBoxOptions.Style == CheckBoxStyle.Custom ? item.ImageOptions.ImageChecked : null;
-            if (!radio && img == null) { base.OnPaint(e); return; }
+            if (!radio && !Toggle && img == null) { base.OnPaint(e); return; }
             using (var b = new SolidBrush(BackColor)) e.Graphics.FillRectangle(b, ClientRectangle);
             EditorPaint.DrawCheck(e.Graphics, ClientRectangle, Checked, radio, item.GlyphAlignment, Text, Font,
-                Enabled ? ForeColor : SystemColors.GrayText, img);
+                Enabled ? ForeColor : SystemColors.GrayText, img, Toggle);
             if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -1, -1));
         }
     }

@@ -113,21 +113,36 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Check box (or radio circle) glyph plus caption inside <paramref name="r"/>.</summary>
+        /// <summary>Check box (or radio circle, or toggle switch) glyph plus caption inside <paramref name="r"/>.</summary>
         public static void DrawCheck(Graphics g, Rectangle r, bool isChecked, bool radio, HorzAlignment glyphAlign, string caption,
-            Font font, Color fore, Image checkedImage)
+            Font font, Color fore, Image checkedImage, bool toggle = false)
         {
-            int size = Math.Min(13, Math.Max(0, r.Height - 2));
+            int size = Math.Min(13, Math.Max(0, r.Height - 2)), w = toggle ? size * 2 : size;
             bool hasText = !string.IsNullOrEmpty(caption);
             int x;
-            if (glyphAlign == HorzAlignment.Far) x = r.Right - size - 2;
-            else if (glyphAlign == HorzAlignment.Center || (!hasText && glyphAlign == HorzAlignment.Default)) x = r.X + (r.Width - size) / 2;
+            if (glyphAlign == HorzAlignment.Far) x = r.Right - w - 2;
+            else if (glyphAlign == HorzAlignment.Center || (!hasText && glyphAlign == HorzAlignment.Default)) x = r.X + (r.Width - w) / 2;
             else x = r.X + 2;
-            var box = new Rectangle(x, r.Y + (r.Height - size) / 2, size, size);
+            var box = new Rectangle(x, r.Y + (r.Height - size) / 2, w, size);
             var old = g.SmoothingMode;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             if (checkedImage != null && isChecked)
                 g.DrawImage(checkedImage, box);
+            else if (toggle)
+            {
+                // A switch: a blue track with the knob at the right when on, a grey one with the knob at the left when off.
+                using (var track = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    track.AddArc(box.X, box.Y, size, size, 90, 180);
+                    track.AddArc(box.Right - size, box.Y, size, size, 270, 180);
+                    track.CloseFigure();
+                    g.FillPath(isChecked ? Brushes.RoyalBlue : Brushes.LightGray, track);
+                    g.DrawPath(isChecked ? Pens.RoyalBlue : Pens.DimGray, track);
+                }
+                var knob = Rectangle.Inflate(new Rectangle(isChecked ? box.Right - size : box.X, box.Y, size, size), -2, -2);
+                g.FillEllipse(Brushes.White, knob);
+                g.DrawEllipse(Pens.DimGray, knob);
+            }
             else if (radio)
             {
                 g.FillEllipse(Brushes.White, box);

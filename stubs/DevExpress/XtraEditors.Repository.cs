@@ -153,6 +153,8 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask => mask ?? (mask = new MaskProperties());
 
         public override string GetDisplayText(object value) => FormatValue(value, displayFormat);
+        /// <summary>Text as painted in a cell: one PasswordChar per character when one is set.</summary>
+        internal string PaintText(string text) => passwordChar == '\0' || string.IsNullOrEmpty(text) ? text : new string(passwordChar, text.Length);
         protected override Control CreateEditorCore() => new TextEdit(this);
     }
 
@@ -362,7 +364,7 @@ namespace DevExpress.XtraEditors.Repository
         public override void DrawCell(Graphics g, Rectangle bounds, object value, Font font, Color foreColor, HorzAlignment align)
         {
             EditorPaint.DrawCheck(g, bounds, IsChecked(value), checkBoxOptions.IsRadio, glyphAlignment, caption, font ?? Control.DefaultFont, foreColor,
-                imageOptions?.ImageChecked);
+                imageOptions?.ImageChecked, checkBoxOptions.Style == CheckBoxStyle.SvgToggle1);
         }
         protected override Control CreateEditorCore() => new CheckEdit(this);
     }

@@ -593,7 +593,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (textLike)
             {
                 var dflt = ColumnView.IsNumber(e.CellValue) ? HorzAlignment.Far : HorzAlignment.Near;
-                DrawText(e.Cache, a, e.DisplayText, Rectangle.Inflate(e.Bounds, -3, 0), dflt);
+                DrawText(e.Cache, a, item is RepositoryItemTextEdit te ? te.PaintText(e.DisplayText) : e.DisplayText, Rectangle.Inflate(e.Bounds, -3, 0), dflt);
             }
             else
             {
@@ -758,6 +758,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void HandleMouseDown(MouseEventArgs e)
         {
             if (IsEditing) CloseEditor();
+            filterRowFocused = false;
             var hi = CalcHitInfo(e.Location);
             downHit = hi; downPoint = e.Location;
             var dx = Dx(e);
@@ -978,7 +979,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             switch (e.KeyCode)
             {
                 case Keys.Up: if (focusedRow > 0) MoveFocusKey(focusedRow - 1, e); return true;
-                case Keys.Down: if (focusedRow < rows - 1) MoveFocusKey(focusedRow + 1, e); return true;
+                case Keys.Down: if (filterRowFocused) MoveFocusKey(0, e); else if (focusedRow < rows - 1) MoveFocusKey(focusedRow + 1, e); return true;
                 case Keys.PageUp: MoveFocusKey(Math.Max(0, focusedRow - l.fullRows), e); return true;
                 case Keys.PageDown: MoveFocusKey(Math.Min(rows - 1, focusedRow + l.fullRows), e); return true;
                 case Keys.Home: if (e.Control) { MoveFocusKey(0, e); return true; } MoveColumn(-1000); return true;
@@ -1003,6 +1004,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void MoveFocusKey(int h, KeyEventArgs e)
         {
             if (h < 0) return;
+            filterRowFocused = false;
             FocusedRowHandle = h;
             if (IsMultiSelect && focusedRow == h)
             {
@@ -1039,6 +1041,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         bool rowModified, closingEditor, editReadOnly;
         int modifiedRow = GridControl.InvalidRowHandle;
         TextBox filterEditor;
+        /// <summary>Set when the filter editor closes by a key: Down then goes to the first data row (until a data row is focused).</summary>
+        bool filterRowFocused;
 
         /// <summary>The in-place editor being shown (null when none, or when it is not a BaseEdit).</summary>
         public BaseEdit ActiveEditor => activeEditor as BaseEdit;
@@ -1212,17 +1216,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             filterEditor = tb;
             void Apply() { c.autoFilterText = tb.Text; ApplyFilterChange(); }
             tb.TextChanged += (s, e) => { if (c.OptionsFilter.ImmediateUpdateAutoFilter) Apply(); };
-            tb.KeyDown += (s, e) =>
+            bool closed = false;
+            void Close()
             {
-                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) { if (e.KeyCode == Keys.Escape) tb.Text = ""; Apply(); GridControl.Focus(); e.SuppressKeyPress = true; }
-            };
-            tb.Leave += (s, e) =>
-            {
-                Apply();
+                if (closed) return;
+                closed = true;
                 if (filterEditor == tb) filterEditor = null;
                 tb.Parent?.Controls.Remove(tb);
                 GridControl?.BeginInvoke(new Action(tb.Dispose));
+            }
+            tb.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || e.KeyCode == Keys.Down)
+                {
+                    if (e.KeyCode == Keys.Escape) tb.Text = "";
+                    Apply(); filterRowFocused = true; e.SuppressKeyPress = true;
+                    // The box goes first: the grid would hand the focus back to its child box.
+                    Close(); GridControl.Focus();
+                    // Down goes on to the grid, which moves into the first data row.
+                    if (e.KeyCode == Keys.Down) HandleKeyDown(new KeyEventArgs(e.KeyData));
+                }
             };
+            tb.Leave += (s, e) => { Apply(); Close(); };
             GridControl.Controls.Add(tb);
             tb.BringToFront(); tb.Focus(); tb.SelectAll();
         }
