@@ -1000,13 +1000,18 @@ namespace RankingServerStandIn
             return store.Rows("pmchart.txt").Where(x => Codec.ToInt(x[1]) <= now);
         }
 
-        /// <summary>Each stock's day so far (the brokerage stand-in's DayPath from its last daily close), with its open and high.</summary>
-        readonly Dictionary<string, (DayPath path, long open, long high)> today = new Dictionary<string, (DayPath, long, long)>();
+        /// <summary>
+        /// Each stock's day so far (the brokerage stand-in's DayPath from its last daily close): its open and high
+        /// (the previous close before 09:00, then from the session's first price), the signal on now and the
+        /// signals fired today.
+        /// </summary>
+        readonly Dictionary<string, (DayPath path, long open, long high, string on, string fired)> today = new Dictionary<string, (DayPath, long, long, string, string)>();
 
         /// <summary>
-        /// 고점신호 from the day's prices so far: near the day's high (the price within 0.5% of it, up from
-        /// the open) or falling from it (2% or more under it, the high having fired earlier). One line a
-        /// stock with a signal: code|peak now|sell now|signals now|signals fired today.
+        /// 고점신호 from the session's prices so far, step by step: near the day's high (the price within 0.5% of
+        /// it, up from the open) or falling from it (2% or more under it, the high having fired earlier). One
+        /// line a stock that fired today: code|peak now|sell now|signals now|signals fired today (names, in
+        /// the order they first fired).
         /// </summary>
         Codec.Body HighSignalFrame()
         {
@@ -1014,15 +1019,22 @@ namespace RankingServerStandIn
             DateTime now = Clock();
             foreach (var kv in store.Candles.ByCode)
             {
+                long close = kv.Value[kv.Value.Count - 1].Close;
                 if (!today.TryGetValue(kv.Key, out var d) || d.path.At.Date != now.Date)
-                    d = (new DayPath(kv.Key, kv.Value[kv.Value.Count - 1].Close, now), 0, 0);
-                while (d.path.Next(now) != null) { if (d.open == 0) d.open = d.path.Price; d.high = Math.Max(d.high, d.path.Price); }
+                    d = (new DayPath(kv.Key, close, now), close, close, "", "");
+                while (d.path.Next(now) != null)
+                {
+                    if (d.path.At.TimeOfDay < DayPath.OpenTime) continue;
+                    if (d.path.At.TimeOfDay == DayPath.OpenTime) d.open = d.high = d.path.Price;
+                    d.high = Math.Max(d.high, d.path.Price);
+                    double off = (d.path.Price - d.high) * 100.0 / d.high;
+                    string sig = off >= -0.5 && d.path.Price > d.open ? "고가근접" : off <= -2 && d.fired.Contains("고가근접") ? "고가이탈" : "";
+                    d.on = sig.Length > 0 ? sig + " " + off.ToString("0.0", Inv) + "%" : "";
+                    if (sig.Length > 0 && !d.fired.Contains(sig)) d.fired += (d.fired.Length > 0 ? "," : "") + sig;
+                }
                 today[kv.Key] = d;
-                if (d.high <= 0) continue;
-                double off = (d.path.Price - d.high) * 100.0 / d.high;
-                bool peak = off >= -0.5 && d.path.Price > d.open, sell = off <= -2;
-                if (!peak && !sell) continue;
-                sb.Append(kv.Key).Append(peak ? "|1|0|고가근접 " : "|0|1|고가이탈 ").Append(off.ToString("0.0", Inv)).Append(sell ? "%|고가근접\n" : "%|\n");
+                if (d.fired.Length == 0) continue;
+                sb.Append(kv.Key).Append(d.on.StartsWith("고가근접") ? "|1|0|" : d.on.Length > 0 ? "|0|1|" : "|0|0|").Append(d.on).Append('|').Append(d.fired).Append('\n');
             }
             return new Codec.Body("고점신호").Text(sb.ToString());
         }

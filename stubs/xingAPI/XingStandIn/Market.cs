@@ -113,9 +113,11 @@ namespace XingStandIn
             s.Volume += vol;
             s.Value += vol * s.Price;
             if (s.LastUp) s.MsCnt++; else s.MdCnt++;
-            if (s.Open == 0) { s.Open = s.High = s.Low = s.Price; s.HighTime = t; }
-            if (s.Price > s.High) { s.High = s.Price; s.HighTime = t; }
-            if (s.Price < s.Low) s.Low = s.Price;
+            // the day's open, high and low: the previous close before 09:00, then from the session's first trade, as t8412's minutes
+            if (t.TimeOfDay < DayPath.OpenTime) s.Open = s.High = s.Low = s.PrevClose;
+            else if (s.HighTime < t.Date + DayPath.OpenTime) { s.Open = s.High = s.Low = s.Price; s.HighTime = t; }
+            else if (s.Price > s.High) { s.High = s.Price; s.HighTime = t; }
+            else if (s.Price < s.Low) s.Low = s.Price;
             s.Time = t;
             DateTime minute = new DateTime(t.Year, t.Month, t.Day, t.Hour, t.Minute, 0);
             Bar b = s.Minutes.Count > 0 ? s.Minutes[s.Minutes.Count - 1] : null;
