@@ -404,7 +404,7 @@ namespace CYRETOR
                         q.GetFieldDataLong(B, "price", i), 필드(q, B, "hogagb", i),
                         필드(q, B, "exchname", i).Contains("NXT") ? 거래소.NXT : 거래소.KRX,
                         medosu, 신용 ? loandt : "", singb, 신용, 0);
-                    if (none != null && side == MDMSGB.매수) none.예약금액 = rem * none.주문가격 * (신용 && jm?.신용증거금율 > 0 ? jm.신용증거금율 : 100) / 100;
+                    if (none != null && side == MDMSGB.매수) none.예약금액 = none.예약할금액(rem, none.주문가격);
                 }
                 string cts = 필드(q, "t0425OutBlock", "cts_ordno");
                 if (q.IsNext && cts.Length > 0) { 미체결조회(acc, cts, q); return; }

@@ -32,6 +32,9 @@ namespace CYRETOR
         /// <summary>주문 전에 예수금에서 떼어 둔 금액 중 남은 것 (ACCOUNT.매수예약, 접수 때 옮겨 온다).</summary>
         public long 예약금액 { get; set; }
 
+        /// <summary>매수 _수량 × _가격 에 예약할 금액: 신용은 종목의 증거금율 몫.</summary>
+        public long 예약할금액(long _수량, long _가격) => _수량 * _가격 * (Is신용 && jm?.신용증거금율 > 0 ? jm.신용증거금율 : 100) / 100;
+
         /// <summary>미체결 _수량 몫의 예약금액을 떼어 돌려준다 (체결/취소/거부로 미체결수량을 줄이기 전에 부른다).</summary>
         public long 예약금해제(long _수량)
         {
