@@ -306,6 +306,47 @@ namespace CYRETOR.Tests
         }
 
         [Fact]
+        public void An_open_chart_takes_live_trades_into_a_new_newest_minute_bar_after_flat_fillers_and_into_todays_day_bar()
+        {
+            Isolated.Run(() =>
+            {
+                JM jm = Market(1)[0];
+                CYRETOR.Trade.Ranking.Xing.RankingHandlers.Start();
+                OBVORO.SetCurrentJm(jm);
+                using (var f = new FrmChart())
+                {
+                    f.Show();
+                    var uc = f.Controls.OfType<ucChart>().Single();
+                    DateTime last = DateTime.Today.AddHours(10);   // t8412 stamps a bar with the end of its minute
+                    var day = new ClassChartItem { shcode = jm.종목코드, xaqNumber = 8410 };
+                    var min = new ClassChartItem { shcode = jm.종목코드, xaqNumber = 8412 };
+                    for (int i = 0; i < 30; i++)   // newest first, as the brokerage answers
+                    {
+                        day.chartList.Add(new ChartItem { date = DateTime.Today.AddDays(-i), open = 10000, high = 10300, low = 9900, close = 10000, jdiff_vol = 1000 });
+                        min.chartList.Add(new ChartItem { date = last.AddMinutes(-i), open = 10000, high = 10050, low = 9950, close = 10000, jdiff_vol = 10 });
+                    }
+                    Call(uc, "_fEbest_EbestChartReceive8410", day);
+                    Call(uc, "FEbest_EbestChartReceive8412", min);
+                    Application.DoEvents();
+
+                    // a trade at 10:02:30: no trade in 10:00 and 10:01, so two flat bars, then the 10:03 bar; then another in 10:02
+                    var minutes = ((DataSet2.chartDataTable)Get(uc, "chartDtMinute")).Rows.Cast<DataSet2.chartRow>();
+                    for (var end = DateTime.Now.AddSeconds(1.2); DateTime.Now < end; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    Assert.Equal(30, minutes.Count());   // a tick before the stock's first trade adds nothing
+                    foreach (var (sec, price) in new[] { (150, 10400), (170, 10450) })
+                    {
+                        GlobalSise.RaiseChegyul(new ChegyulPacket { 종목코드 = jm.종목코드, 거래소 = "KRX", 가격 = price, 시가 = 10000, 고가 = 10500, 저가 = 9900, 체결량 = 7, 누적거래량 = 5000, 체결시각 = last.AddSeconds(sec) });
+                        WaitFor(() => Get(uc, "FullCloseMinute") is double[] c && c.Length == 33 && c[32] == price, 5000);
+                    }
+                    Assert.Equal(new[] { last.AddMinutes(1), last.AddMinutes(2), last.AddMinutes(3) }, minutes.Skip(30).Select(r => r.dateTime));
+                    Assert.Equal(new[] { 10000.0, 10000.0, 10450.0 }, minutes.Skip(30).Select(r => r.close));
+                    var today = ((DataSet2.chartDataTable)Get(uc, "chartDtDay")).Rows.Cast<DataSet2.chartRow>().Last();
+                    Assert.Equal((10500.0, 10450.0, 5000.0), (today.high, today.close, today.jdiff_vol));
+                }
+            });
+        }
+
+        [Fact]
         public void A_stock_the_server_lists_as_listed_today_is_a_new_listing_with_its_listing_day_base()
         {
             Isolated.Run(() =>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using CYRETOR.Global.Value;
 
 namespace CYRETOR.Trade.Ranking
 {
@@ -189,20 +190,17 @@ namespace CYRETOR.Trade.Ranking
         #region 봉 (실시간 체결로 갱신)
         public CANDLE 일봉 { get; set; } = new CANDLE();
         public CANDLE 분봉1 { get; set; } = new CANDLE();
-        /// <summary>체결 한 건을 당일 일봉과 1분봉에 반영한다.</summary>
-        public void 봉반영(DateTime _time, long _price, long _qty)
+        /// <summary>
+        /// 체결 한 건을 당일 일봉과 1분봉에 반영한다. 일봉은 체결이 전하는 당일 시가/고가/저가/누적 거래량·대금(t8410 과 같은 값)이고,
+        /// 1분봉은 t8412 처럼 구간이 끝나는 시각으로 찍는다 (11:00:00~11:00:59 체결 → 11:01).
+        /// </summary>
+        public void 봉반영(DateTime _time, ChegyulPacket _p)
         {
+            long _price = (long)_p.가격, _qty = _p.체결량;
             if (_price <= 0) return;
-            DateTime day = _time.Date;
-            if (일봉.dateTime != day)
-                일봉 = new CANDLE { dateTime = day, open = _price, high = _price, low = _price, close = _price };
-            일봉.high = Math.Max(일봉.high, _price);
-            일봉.low = Math.Min(일봉.low, _price);
-            일봉.close = _price;
-            일봉.volume += _qty;
-            일봉.value += _price * _qty;
+            일봉 = new CANDLE { dateTime = _time.Date, open = (long)_p.시가, high = (long)_p.고가, low = (long)_p.저가, close = _price, volume = _p.누적거래량, value = _p.누적거래대금 };
 
-            DateTime minute = new DateTime(_time.Year, _time.Month, _time.Day, _time.Hour, _time.Minute, 0);
+            DateTime minute = new DateTime(_time.Year, _time.Month, _time.Day, _time.Hour, _time.Minute, 0).AddMinutes(1);
             if (분봉1.dateTime != minute)
                 분봉1 = new CANDLE { dateTime = minute, open = _price, high = _price, low = _price, close = _price };
             분봉1.high = Math.Max(분봉1.high, _price);

@@ -24,8 +24,8 @@ namespace CYRETOR.Trade.Ranking
         JM jm;
         HAVE have;
         /// <summary>
-        /// Row order in the daily and minute tables is set by the receive handlers. Index 0 holds
-        /// the most recently inserted row.
+        /// The daily and minute tables hold the oldest bar at index 0 and the newest last: the
+        /// receive handlers insert each reply's bars (newest first) at index 0, and Ti_Tick appends.
         /// </summary>
         DataSet2.chartDataTable chartDtDay = new DataSet2.chartDataTable();
         DataSet2.chartDataTable chartDtMinute = new DataSet2.chartDataTable();
@@ -190,6 +190,11 @@ namespace CYRETOR.Trade.Ranking
             vGridControlMd.DataSource = this.haveList;
          
             this.차트다시그리기타이머초기화();
+
+            // The live bars (Ti_Tick) follow the trades once a second.
+            ti.Interval = 1000;
+            ti.Tick += Ti_Tick;
+            ti.Start();
         }
 
 
@@ -202,6 +207,8 @@ namespace CYRETOR.Trade.Ranking
             // panel keeps receiving stock and trade-setting events and keeps a reference to itself
             // alive through them.
             isClosing = true;
+            ti.Stop();
+            ti.Tick -= Ti_Tick;
             OBVORO.JmChanged -= OBVORO_JmChanged;
             winChartViewerDay.MouseWheel -= WinChartViewerDay_MouseWheel;
             winChartViewerMinute.MouseWheel -= WinChartViewerMinute_MouseWheel;
@@ -457,19 +464,20 @@ namespace CYRETOR.Trade.Ranking
                         lastMinute.close = jm.ranking.분봉1.close;
                         lastMinute.jdiff_vol = jm.ranking.분봉1.volume;
                         lastMinute.value = jm.ranking.분봉1.value;
+                        SoojungApplyMinute();
                     }
-                    else
+                    else if (jm.ranking.분봉1.dateTime > lastMinute.dateTime)
                     {
-                        // The gap between the live bar and the last row is counted in seconds.
+                        // The gap between the live bar and the last row is counted in minutes.
                         // Each whole step beyond the first adds one flat filler row. Example: a
                         // gap of 3 adds 2 filler rows.
-                        int gap = (int)(jm.ranking.분봉1.dateTime - lastMinute.dateTime).TotalSeconds;
+                        int gap = (int)(jm.ranking.분봉1.dateTime - lastMinute.dateTime).TotalMinutes;
                         if (gap > 1)
                         {
                             for (int k = 1; k < gap; k++)
                             {
                                 DataSet2.chartRow emptyRow = chartDtMinute.NewchartRow();
-                                emptyRow.dateTime = jm.ranking.분봉1.dateTime;
+                                emptyRow.dateTime = lastMinute.dateTime.AddMinutes(k);
                                 // Filler rows repeat the previous close for open, high, low and
                                 // close, with zero volume and value, so the gap draws as flat,
                                 // empty bars.
@@ -492,10 +500,8 @@ namespace CYRETOR.Trade.Ranking
                         newRow.close = jm.ranking.분봉1.close;
                         newRow.jdiff_vol = jm.ranking.분봉1.volume;
                         newRow.value = jm.ranking.분봉1.value;
-                        chartDtMinute.Rows.InsertAt(newRow, 0);
+                        chartDtMinute.Rows.Add(newRow);
                         totalCntMinute = chartDtMinute.Rows.Count;
-                        // Only this branch rebuilds the minute arrays. An in-place update above
-                        // changes the row but waits for the next rebuild to show.
                         SoojungApplyMinute();
                     }
                 }

@@ -117,7 +117,7 @@ namespace CYRETOR.Trade.Ranking.Xing
             _매도누적[p.종목코드] = p.매도누적체결건수;
             bool isMs = (p.매수누적체결건수 - prevMs) >= (p.매도누적체결건수 - prevMd);
             jm.ranking.체결반영(now, isMs, price, p.체결량);
-            jm.ranking.봉반영(p.체결시각 == DateTime.MinValue ? now : p.체결시각, price, p.체결량);
+            jm.ranking.봉반영(p.체결시각 == DateTime.MinValue ? now : p.체결시각, p);
 
             규모갱신(jm, p);
             Vi예상검사(jm, price);
