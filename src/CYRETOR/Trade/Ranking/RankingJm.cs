@@ -196,18 +196,18 @@ namespace CYRETOR.Trade.Ranking
         /// </summary>
         public void 봉반영(DateTime _time, ChegyulPacket _p)
         {
-            long _price = (long)_p.가격, _qty = _p.체결량;
-            if (_price <= 0) return;
-            일봉 = new CANDLE { dateTime = _time.Date, open = (long)_p.시가, high = (long)_p.고가, low = (long)_p.저가, close = _price, volume = _p.누적거래량, value = _p.누적거래대금 };
+            long price = (long)_p.가격, qty = _p.체결량;
+            if (price <= 0) return;
+            일봉 = new CANDLE { dateTime = _time.Date, open = (long)_p.시가, high = (long)_p.고가, low = (long)_p.저가, close = price, volume = _p.누적거래량, value = _p.누적거래대금 };
 
             DateTime minute = new DateTime(_time.Year, _time.Month, _time.Day, _time.Hour, _time.Minute, 0).AddMinutes(1);
             if (분봉1.dateTime != minute)
-                분봉1 = new CANDLE { dateTime = minute, open = _price, high = _price, low = _price, close = _price };
-            분봉1.high = Math.Max(분봉1.high, _price);
-            분봉1.low = Math.Min(분봉1.low, _price);
-            분봉1.close = _price;
-            분봉1.volume += _qty;
-            분봉1.value += _price * _qty;
+                분봉1 = new CANDLE { dateTime = minute, open = price, high = price, low = price, close = price };
+            분봉1.high = Math.Max(분봉1.high, price);
+            분봉1.low = Math.Min(분봉1.low, price);
+            분봉1.close = price;
+            분봉1.volume += qty;
+            분봉1.value += price * qty;
         }
         #endregion
 
