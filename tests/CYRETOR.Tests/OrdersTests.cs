@@ -40,8 +40,10 @@ namespace CYRETOR.Tests
         static long 주문가능금액()
         {
             long c = -1;
-            typeof(ClassLS).GetMethod("예수금조회", Any).Invoke(null, new object[] { GlobaObvoro.GetAcc(Acc1), (Action<long>)(x => c = x), (Action<string>)(e => { }) });
-            WaitFor(() => c >= 0);
+            string why = null;
+            typeof(ClassLS).GetMethod("예수금조회", Any).Invoke(null, new object[] { GlobaObvoro.GetAcc(Acc1), (Action<long>)(x => c = x), (Action<string>)(e => why = e) });
+            WaitFor(() => c >= 0 || why != null);
+            Assert.Null(why);
             return c;
         }
 

@@ -74,6 +74,7 @@ namespace XingStandIn
 
         public bool Connect(IntPtr hWnd, string ip, int port, int startMsg, int timeoutMs)
         {
+            WinMsg.OpenRelay();   // the client connects from the thread its receive windows are on
             lock (Sync)
             {
                 if (hWnd != IntPtr.Zero) _mainWnd = hWnd;

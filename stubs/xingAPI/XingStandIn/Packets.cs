@@ -2,11 +2,13 @@
 // Window messages and the unmanaged packets they carry (RECV_PACKET, MSG_PACKET, RECV_REAL_PACKET,
 // laid out as XingApiLib/XASess.cs reads them, Pack=1), posted into the client's message window.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace XingStandIn
 {
@@ -15,26 +17,54 @@ namespace XingStandIn
         public const int DISCONNECT = 1, RECEIVE_DATA = 3, RECEIVE_REAL_DATA = 4, LOGIN = 5, TIMEOUT = 7;
         public const int DATA = 1, MESSAGE = 2, SYSTEM_ERROR = 3, RELEASE = 4;
 
-        private static MethodInfo _xplatPost;
+        private const BindingFlags Internal = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        /// <summary>The relay window's own message: hand on the oldest waiting message.</summary>
+        private const int RELAY = 0x8000;
+
+        private static MethodInfo _xplatPost, _xplatSend;
         private static Type _msgType;
+        private static Relay _relay;
+        /// <summary>Mono: the messages posted and not yet handed on, oldest first.</summary>
+        private static readonly ConcurrentQueue<Message> _waiting = new ConcurrentQueue<Message>();
 
         [DllImport("user32.dll", EntryPoint = "PostMessage")]
         private static extern bool Win32PostMessage(IntPtr h, int msg, IntPtr w, IntPtr l);
 
-        /// <summary>Queues a message for the window: Mono's own window system (XplatUI), or user32 on Windows.</summary>
+        /// <summary>
+        /// Queues a message for the window, behind every message posted before it: user32 on Windows. Mono's own window
+        /// system (XplatUI) does not keep that order (a full queue that has wrapped round grows with its newest messages
+        /// ahead of older ones, so a request's release could come before its data), so there the message waits in
+        /// order here and Mono's queue gets a carrier for the relay window, which hands on the oldest waiting message.
+        /// </summary>
         public static bool Post(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
         {
             if (hWnd == IntPtr.Zero) return false;
-            if (_xplatPost == null && _msgType == null)
+            if (_relay == null) return Win32PostMessage(hWnd, msg, wParam, lParam);
+            _waiting.Enqueue(Message.Create(hWnd, msg, wParam, lParam));
+            return (bool)_xplatPost.Invoke(null, new object[] { _relay.Handle, Enum.ToObject(_msgType, RELAY), IntPtr.Zero, IntPtr.Zero });
+        }
+
+        /// <summary>Mono: opens the relay window on the calling thread, which must be the one the client's windows are on.</summary>
+        public static void OpenRelay()
+        {
+            if (_relay != null || Type.GetType("Mono.Runtime") == null) return;
+            Type t = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            _msgType = t.Assembly.GetType("System.Windows.Forms.Msg");
+            _xplatPost = t.GetMethod("PostMessage", Internal, null, new[] { typeof(IntPtr), _msgType, typeof(IntPtr), typeof(IntPtr) }, null);
+            _xplatSend = t.GetMethod("SendMessage", Internal, null, new[] { typeof(Message).MakeByRefType() }, null);
+            _relay = new Relay();
+        }
+
+        /// <summary>Each carrier hands on one message, the oldest, so the order the carriers come in does not matter.</summary>
+        private sealed class Relay : NativeWindow
+        {
+            public Relay() { CreateHandle(new CreateParams { Caption = "XingStandInRelay" }); }
+
+            protected override void WndProc(ref Message m)
             {
-                Type t = typeof(System.Windows.Forms.Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-                _xplatPost = t?.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic,
-                    null, new[] { typeof(IntPtr), t.Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null);
-                _msgType = _xplatPost?.GetParameters()[1].ParameterType ?? typeof(int);
+                if (m.Msg == RELAY && _waiting.TryDequeue(out Message next)) _xplatSend.Invoke(null, new object[] { next });
+                else base.WndProc(ref m);
             }
-            if (_xplatPost != null)
-                return (bool)_xplatPost.Invoke(null, new object[] { hWnd, Enum.ToObject(_msgType, msg), wParam, lParam });
-            return Win32PostMessage(hWnd, msg, wParam, lParam);
         }
     }
 
