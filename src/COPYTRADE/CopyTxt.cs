@@ -579,6 +579,10 @@ namespace COPYTRADE
                     if (cAcc == null || !cAcc.jmTradeDic.TryGetValue(it.종목코드, out jmTrade)) { skipped++; continue; }
 
                     long need = target;
+                    foreach (var hv in jmTrade.haveByLoanDate.Values)
+                        if (hv.copy.TryGet운전자(drv, out var held)) need -= held.보유수량;
+                    if (need <= 0) { skipped++; continue; }
+                    long needStart = need;
                     // Only holdings with unassigned shares are used. Cash holdings (empty loan
                     // date) come first, then loan dates in ascending text order, which is
                     // chronological for yyyyMMdd.
@@ -619,7 +623,7 @@ namespace COPYTRADE
 
                     // An item counts as processed if at least one share moved, even if the target
                     // was not reached.
-                    if (need < target) processed++;
+                    if (need < needStart) processed++;
                     else skipped++;
                 }
             }
