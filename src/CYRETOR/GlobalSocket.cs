@@ -54,6 +54,9 @@ namespace CYRETOR
         // F 보유분 1시간 주기 송신 타이머
         private static System.Windows.Forms.Timer _fPushTimer;
 
+        // 송신 직렬화 — 프레임이 섞이지 않도록 한 번에 하나만 쓴다
+        private static readonly object _sendLock = new object();
+
         /// <summary>
         /// Two characters, so exactly 4 bytes at offset 16 of the login frame. A longer value would
         /// break that fixed slot.
@@ -884,8 +887,11 @@ namespace CYRETOR
             {
                 // Any send, not just a poll, resets the poll interval.
                 서버전송시각 = DateTime.Now;
-                nstrmRead.WriteAsync(_bytes, 0, _bytes.Length);
-                nstrmRead.Flush();
+                lock (_sendLock)
+                {
+                    nstrmRead.Write(_bytes, 0, _bytes.Length);
+                    nstrmRead.Flush();
+                }
             }
             catch (Exception ex)
             {
