@@ -69,11 +69,11 @@ namespace CYRETOR
                 // old length.
                 KospiDates = Expand(KospiDates, DateTime.Today);
                 KospiClose = Expand(KospiClose, close);
-                KospiOpen  = Expand(KospiOpen,  open > 0 ? open : close);
-                KospiHigh  = Expand(KospiHigh,  high > 0 ? high : close);
+                KospiOpen  = KospiOpen == null ? null : Expand(KospiOpen,  open > 0 ? open : close);
+                KospiHigh  = KospiHigh == null ? null : Expand(KospiHigh,  high > 0 ? high : close);
                 // Example: on a new day, open 0, high 2,650, low 0 and close 2,640 give O 2,640, H
                 // 2,650, L 2,640, C 2,640.
-                KospiLow   = Expand(KospiLow,   low  > 0 ? low  : close);
+                KospiLow   = KospiLow  == null ? null : Expand(KospiLow,   low  > 0 ? low  : close);
             }
         }
 
@@ -92,9 +92,9 @@ namespace CYRETOR
             {
                 KosdaqDates = Expand(KosdaqDates, DateTime.Today);
                 KosdaqClose = Expand(KosdaqClose, close);
-                KosdaqOpen  = Expand(KosdaqOpen,  open > 0 ? open : close);
-                KosdaqHigh  = Expand(KosdaqHigh,  high > 0 ? high : close);
-                KosdaqLow   = Expand(KosdaqLow,   low  > 0 ? low  : close);
+                KosdaqOpen  = KosdaqOpen == null ? null : Expand(KosdaqOpen,  open > 0 ? open : close);
+                KosdaqHigh  = KosdaqHigh == null ? null : Expand(KosdaqHigh,  high > 0 ? high : close);
+                KosdaqLow   = KosdaqLow  == null ? null : Expand(KosdaqLow,   low  > 0 ? low  : close);
             }
         }
 
