@@ -134,7 +134,7 @@ namespace CYRETOR
 		    memoDisplayAppearance.Options.UseTextOptions = true;
 		    memoDisplayAppearance.TextOptions.HAlignment = HorzAlignment.Near;
 		    memoDisplayAppearance.TextOptions.VAlignment = VertAlignment.Top;
-		    memoDisplayAppearance.TextOptions.WordWrap = WordWrap.NoWrap;
+		    memoDisplayAppearance.TextOptions.WordWrap = WordWrap.Wrap;
 		    memoDisplayAppearance.TextOptions.Trimming = Trimming.None;
 
 		    int oneLine = Math.Max(1, (int)Math.Ceiling(memoDisplayAppearance.CalcTextSize(e.Cache, "가", 1000).Height));
