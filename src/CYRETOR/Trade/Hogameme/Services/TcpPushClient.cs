@@ -105,6 +105,10 @@ namespace CYRETOR.Trade.Hogameme.Services
             try { _client?.Close(); } catch { }
             _client = null;
             _stream = null;
+
+            // 이전 수신 스레드가 끝날 때까지 대기 (수신 스레드 자신에서 호출된 경우 제외)
+            Thread t = _recvThread;
+            if (t != null && t != Thread.CurrentThread) t.Join();
         }
 
         /// <summary>kind 로 시작하는 메시지 전송 (payload 없을 수 있음).</summary>
