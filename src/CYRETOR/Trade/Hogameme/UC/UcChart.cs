@@ -494,7 +494,7 @@ namespace CYRETOR.Trade.Hogameme.UC
                 encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(bmi));
                 encoder.Save(ms);
                 ms.Position = 0;
-                return new Bitmap(ms);
+                using (var tmp = new Bitmap(ms)) return new Bitmap(tmp);
             }
         }
 
