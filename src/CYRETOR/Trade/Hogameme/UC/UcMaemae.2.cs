@@ -451,7 +451,7 @@ namespace CYRETOR.Trade.Hogameme.UC
                 {
                     _vm.ModifyMichegyulAtPrice(_dragSide, _dragSrcPrice, row.가격);
                 }
-                catch (Exception ex) { Debug.WriteLine("[정정] " + ex.Message); }
+                catch (Exception ex) { Debug.WriteLine("[정정] " + ex.Message); XtraMessageBox.Show(this, ex.Message, "정정"); }
             }
             else
             {
@@ -461,11 +461,11 @@ namespace CYRETOR.Trade.Hogameme.UC
                     // A click fires on any row with a positive price, pending order or not.
                     // MouseDown's pending-quantity check only gates drags. The VM method is looked
                     // up by name, so renaming it silently disables the click.
-                    try { _vm.GetType().GetMethod("OneClickSell")?.Invoke(_vm, new object[] { row.가격 }); } catch { }
+                    try { _vm.GetType().GetMethod("OneClickSell")?.Invoke(_vm, new object[] { row.가격 }); } catch (Exception ex) { XtraMessageBox.Show(this, (ex.InnerException ?? ex).Message, "매도"); }
                 }
                 else if (hi.Column.FieldName == "미체결매수표시")
                 {
-                    try { _vm.GetType().GetMethod("OneClickBuy")?.Invoke(_vm, new object[] { row.가격 }); } catch { }
+                    try { _vm.GetType().GetMethod("OneClickBuy")?.Invoke(_vm, new object[] { row.가격 }); } catch (Exception ex) { XtraMessageBox.Show(this, (ex.InnerException ?? ex).Message, "매수"); }
                 }
             }
         }
