@@ -257,7 +257,7 @@ namespace CYRETOR.Trade.Hogameme.UC
             this.btnCurPrice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCurPrice.Appearance.Font = new System.Drawing.Font("굴림", 9F);
             this.btnCurPrice.Appearance.Options.UseFont = true;
-            this.btnCurPrice.Location = new System.Drawing.Point(-219, 5);
+            this.btnCurPrice.Location = new System.Drawing.Point(376, 5);
             this.btnCurPrice.Margin = new System.Windows.Forms.Padding(1, 3, 1, 3);
             this.btnCurPrice.Name = "btnCurPrice";
             this.btnCurPrice.Size = new System.Drawing.Size(63, 23);
