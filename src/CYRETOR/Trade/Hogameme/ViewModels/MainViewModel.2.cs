@@ -681,6 +681,13 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
 			string buyEtf = RotPickBuyEtf(buyUnd);
 			double buyP = buyEtf == "" ? 0 : RotPrice(buyEtf);
 			double shortfall = _rotSoldValue - _rotBoughtValue;
+			// When the leftover is below the pick's price, the cheapest priced ETF it covers is bought instead.
+			if (buyEtf != "" && shortfall < buyP)
+				foreach (string e in RotEtfsOf(buyUnd))
+				{
+					double pe = RotPrice(e);
+					if (pe > 0 && pe <= shortfall && pe < buyP) { buyEtf = e; buyP = pe; }
+				}
 			// A buy is made only when the leftover value covers at least one share of the pick.
 			if (buyEtf != "" && buyP > 0 && shortfall >= buyP)
 			{
