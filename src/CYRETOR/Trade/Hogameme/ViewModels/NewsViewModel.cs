@@ -126,8 +126,8 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
         public void AddNews(IEnumerable<NewsItem> news)
         {
             foreach (var n in news) { _allNews.Add(n); IndexItem(n); }   // 인덱스도 같이(append)
-            // This keeps the last MaxAllNews entries in list order, removing from the front.
-            if (_allNews.Count > MaxAllNews) { _allNews.RemoveRange(0, _allNews.Count - MaxAllNews); RebuildIndex(); }
+            // This keeps the first MaxAllNews entries in list order, removing from the end.
+            if (_allNews.Count > MaxAllNews) { _allNews.RemoveRange(MaxAllNews, _allNews.Count - MaxAllNews); RebuildIndex(); }
             TotalCount = _allNews.Count;
             ApplyFilter();
         }
@@ -449,10 +449,10 @@ namespace CYRETOR.Trade.Hogameme.ViewModels
                 // new list, i.e. rows were only prepended. For example, with 5 old and 7 new rows,
                 // new[2] must equal old[0].
                 int add = newDisplay.Count - Items.Count;
-                // Inserting from add-1 down to 0 keeps the new rows in their order. The 300-row
-                // cap that follows counts rows, not stories.
+                // Inserting from add-1 down to 0 keeps the new rows in their order. The trim
+                // that follows keeps Items the same length as newDisplay.
                 for (int i = add - 1; i >= 0; i--) Items.Insert(0, newDisplay[i]);             // 새 뉴스 → 맨 앞에
-                while (Items.Count > 300) Items.RemoveAt(Items.Count - 1);                      // 300건 창 고정
+                while (Items.Count > newDisplay.Count) Items.RemoveAt(Items.Count - 1);         // 표시 목록 길이에 맞춤
             }
             else
             {
