@@ -38,14 +38,14 @@ public class ObvoroItem : BindableBase
     public string 보유수량표시 => 보유수량.ToString("#,0");
 
     public long 매도가능수량 { get => GetValue<long>(); set { if(SetValue(value))
-        RaisePropertiesChanged(nameof(매도가능수량표시)); } }
+        RaisePropertiesChanged(nameof(매도가능수량표시), nameof(Is손절도달)); } }
     public string 매도가능수량표시 => 매도가능수량.ToString("#,0");
 
     public string 대출일 { get; set; } = "";
 
     public long 평균단가 { get => GetValue<long>(); set { if(SetValue(value))
         RaisePropertiesChanged(nameof(평균단가표시), nameof(평가손익), nameof(평가손익표시),
-                               nameof(수익률), nameof(수익률표시), nameof(IsProfit)); } }
+                               nameof(수익률), nameof(수익률표시), nameof(IsProfit), nameof(Is손절도달)); } }
     public string 평균단가표시 => 평균단가.ToString("#,0");
 
     public long 현재가 { get => GetValue<long>(); set { if(SetValue(value)) {
