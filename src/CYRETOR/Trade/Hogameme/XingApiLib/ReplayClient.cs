@@ -48,6 +48,7 @@ namespace CYRETOR.Trade.Hogameme.XingApiLib
         private string _authToken = "";
         private double _speed = 1.0;
         private int _injectCount = 0;
+        private string? _lastReplayJson;
 
         /// <summary>
         /// Replay 서버에 연결
@@ -131,6 +132,7 @@ namespace CYRETOR.Trade.Hogameme.XingApiLib
             // Does nothing when not connected; no error is raised.
             if (!IsConnected) return;
             string json = $"{{\"action\":\"replay\",\"date\":\"{date}\",\"start_time\":\"{startTime}\",\"end_time\":\"{endTime}\"}}";
+            _lastReplayJson = json;
             byte[] buf = Encoding.UTF8.GetBytes(json);
             await _stream!.WriteAsync(buf, 0, buf.Length);
             await _stream.FlushAsync();
@@ -141,6 +143,7 @@ namespace CYRETOR.Trade.Hogameme.XingApiLib
         public async Task SendStopAsync()
         {
             if (!IsConnected) return;
+            _lastReplayJson = null;
             byte[] buf = Encoding.UTF8.GetBytes("{\"action\":\"stop\"}");
             await _stream!.WriteAsync(buf, 0, buf.Length);
             await _stream.FlushAsync();
@@ -427,6 +430,12 @@ namespace CYRETOR.Trade.Hogameme.XingApiLib
                     Log("Replay: 재연결 성공!");
                     // Same order as ConnectAsync: authenticate before the loop starts reading.
                     await SendAuthAsync(_authToken, ct);
+                    if (_lastReplayJson != null)
+                    {
+                        byte[] rbuf = Encoding.UTF8.GetBytes(_lastReplayJson);
+                        await _stream.WriteAsync(rbuf, 0, rbuf.Length, ct);
+                        await _stream.FlushAsync(ct);
+                    }
                     await ReceiveLoop(ct);
                     break; // ReceiveLoop 정상 종료(취소) 시 중단
                 }
