@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 namespace CYRETOR.Trade.Ranking
 {
@@ -261,7 +262,8 @@ namespace CYRETOR.Trade.Ranking
                         // Acts on the focused row, which MouseDown moved to the clicked row before
                         // showing the menu. A hidden ETF is also unfollowed.
                         _viewItem.etf제외여부 = true;
-                        _viewItem.추종etf여부 = false;
+                        if (_viewItem.추종etf여부)
+                            _viewItem.추종etf여부 = false;
                     }
                 }
                 dgvEtf.RefreshData();
@@ -523,7 +525,7 @@ namespace CYRETOR.Trade.Ranking
                 else
                 {
                     int intValue1, intValue2;
-                    if (int.TryParse(value1, out intValue1) && int.TryParse(value2, out intValue2))
+                    if (int.TryParse(value1, NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out intValue1) && int.TryParse(value2, NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out intValue2))
                     {
                         e.Result = intValue1.CompareTo(intValue2);
                     }
