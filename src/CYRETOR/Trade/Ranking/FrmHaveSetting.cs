@@ -555,7 +555,7 @@ namespace CYRETOR.Trade.Ranking
 
                                     // A blank, unparsable, zero or negative fixed price sends
                                     // nothing and shows no message.
-                                    if (bdMdPrice > 0)
+                                    if (bdMdPrice > 0 && iCntMd > 0)
                                     {
                                         // 매도가능수량 is reduced before sending. A second click then
                                         // clamps against what is left rather than the full amount.
@@ -701,7 +701,7 @@ namespace CYRETOR.Trade.Ranking
         /// </summary>
         private void repositoryItemButtonEdit1_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            GridView view = sender as GridView;
+            GridView view = dgvHaveSetting;
             if (view != null)
             {
                 if (view.FocusedRowHandle > -1)
