@@ -45,13 +45,13 @@ namespace CYRETOR.Trade.Ranking
             // thread.
             BeginInvoke((MethodInvoker)delegate
             {
-                // If a lines window is already open, this arrival only closes it and shows
-                // nothing. The next arrival opens a fresh window.
+                // If a lines window is already open, this arrival closes it and then opens a
+                // fresh window with the new data.
                 foreach (Form form in Application.OpenForms)
                     if (form.GetType() == typeof(FrmSetNewLines))
                     {
                         form.Close();
-                        return;
+                        break;
                     }
 
                 FrmSetNewLines frmSetNewLines = new FrmSetNewLines(_DicLines);
