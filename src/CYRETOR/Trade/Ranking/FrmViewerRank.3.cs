@@ -503,19 +503,19 @@ namespace CYRETOR.Trade.Ranking
 
         #region 연동:dgv_DoubleClick
         /// <summary>
-        /// The hit test always uses dgvUp and the mouse position, whichever grid raised the event,
-        /// so the column checks and row reads in the branches below refer to dgvUp.
+        /// The hit test uses the grid that raised the event and the mouse position, so the column
+        /// checks and row reads in the branches below refer to that grid.
         /// </summary>
         private void dgv_DoubleClick(object sender, EventArgs e)
         {
-            
-            Point pt = this.dgvUp.GridControl.PointToClient(Control.MousePosition);
-            GridHitInfo hi = this.dgvUp.CalcHitInfo(pt);
+            GridView view = sender as GridView ?? this.dgvUp;
+            Point pt = view.GridControl.PointToClient(Control.MousePosition);
+            GridHitInfo hi = view.CalcHitInfo(pt);
             if (hi.Column != null && (hi.InRow || hi.InRowCell))
             {
                 if (hi.Column.FieldName == "remainMd" || hi.Column.FieldName == "remainMs")
                 {
-                    DataRow dr = dgvUp.GetDataRow(hi.RowHandle);
+                    DataRow dr = view.GetDataRow(hi.RowHandle);
                     if (dr != null)
                     {
                         JM jm = dr["classJm"] as JM;
@@ -525,7 +525,7 @@ namespace CYRETOR.Trade.Ranking
                 }
                 else if (hi.Column.FieldName == "nws")
                 {
-                    DataRow dr = dgvUp.GetDataRow(hi.RowHandle);
+                    DataRow dr = view.GetDataRow(hi.RowHandle);
                     JM jm = dr?["classJm"] as JM;
                     if (jm != null) FrmStockQuadRank.ShowFor(this, jm.종목코드, jm.종목명);
                 }
@@ -706,7 +706,7 @@ namespace CYRETOR.Trade.Ranking
                     {
                         dgvThemaJm.Focus();
                     }
-                    else if (dgv == this.dgvDown)
+                    else if (dgv == this.dgvDown && dgvHigab != null)
                     {
                         dgvHigab.Focus();
                     }
