@@ -297,11 +297,11 @@ namespace CYRETOR.Trade.Ranking
                         else
                         {
                             bool isExist = false;
-                            // 기준가 must be positive to avoid dividing by zero. rate is the trigger
-                            // price as a percentage of 기준가: 10,800 over 10,000 gives 108.
+                            // 기준가 must be positive to avoid dividing by zero. rate is the percent
+                            // change of the trigger price from 기준가: 10,800 over 10,000 gives 8.
                             if (_jm.기준가 > 0)
                             {
-                                double rate = (double)_jm.vi발동가격 * 100 / (double)_jm.기준가;
+                                double rate = ((double)_jm.vi발동가격 - (double)_jm.기준가) * 100 / (double)_jm.기준가;
                                 if (rate > 7)
                                 {
                                     // Types "1" and "3" are listed only when the trigger price is
@@ -585,12 +585,12 @@ namespace CYRETOR.Trade.Ranking
         {
             if (e.RowHandle > -1)
             {
-                if (e.Column.Caption != "rank" || e.Column.Caption != "memoRank")
+                if (e.Column.FieldName == "rank" || e.Column.FieldName == "memoRank")
                 {
                     JM jm = dgvUp.GetRowCellValue(e.RowHandle, "classJm") as JM;
                     if (jm != null)
                     {
-                        // Both grade and memo are read and saved together whatever cell changed.
+                        // Both grade and memo are read and saved together whichever of them changed.
                         // When both are empty the first argument is true and both are saved as
                         // empty strings.
                         string rank = dgvUp.GetRowCellValue(e.RowHandle, "rank").ToString().Trim();
