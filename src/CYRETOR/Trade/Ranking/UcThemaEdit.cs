@@ -270,6 +270,7 @@ namespace CYRETOR.Trade.Ranking
 
                     if (MYSQL.테마삭제(_id) > 0)
                     {
+                        foreach (DataRow child in dr.GetChildRows("thema_jm")) child.Delete();
                         dr.Delete();
                         // Only stock rows already in the Deleted state are removed from the
                         // database and the viewer. This loop must run before AcceptChanges below,
@@ -523,7 +524,13 @@ namespace CYRETOR.Trade.Ranking
 
                 string _themaId = drview["themaid"].ToString();
 
-                int themaid = Convert.ToInt32(_themaId);
+                int themaid;
+                if (!int.TryParse(_themaId, out themaid))
+                {
+                    drview.Delete();
+                    theJmBindingSource.EndEdit();
+                    return;
+                }
 
                 RANKDataSet.themaRow trow = themaDt.FindByid(themaid);
                 if (trow != null)
