@@ -785,7 +785,11 @@ namespace CYRETOR.Trade.Ranking
                 spinCntViewDay.Value = totalCntDay;
                 spinCntDay.Value = totalCntDay;
                 hScrollBarDay.LargeChange = (int)spinCntViewDay.Value;
+                int oldValue = hScrollBarDay.Value;
                 hScrollBarDay.Value = totalCntDay - (int)spinCntViewDay.Value;
+                // Setting the same scroll value raises no ValueChanged event, so redraw here.
+                if (oldValue == hScrollBarDay.Value)
+                    CreateChartDay();
             }
         }
 
