@@ -322,7 +322,7 @@ namespace CYRETOR.Trade.Ranking
                 {
                     // When both prices are set this call runs last, so its margins replace the
                     // ones set just above.
-                    mainChartMinute.xAxis().setMargin((표시기준가격청산.ToString("#,#").Length * 7 + 7), 5 + 추가좌측마진Day);
+                    mainChartMinute.xAxis().setMargin((표시기준가격청산.ToString("#,#").Length * 7 + 7), 5 + 추가좌측마진Minute);
                     ww(표시기준가격청산);
                 }
 
