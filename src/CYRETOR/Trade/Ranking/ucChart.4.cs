@@ -152,7 +152,7 @@ namespace CYRETOR.Trade.Ranking
 
                 // 일단 봉의 갯수가 화면에 표시되고 있는 갯수를 벗어나지 않게 무조건 동일하게 맞춰준다.
                 기존우측벨류Minute = hScrollBarMinute.Value + hScrollBarMinute.LargeChange - 1;
-                int diffValue = hScrollBarMinute.Value;
+                int diffValue = (int)spinCntViewMinute.Value;
                 spinCntViewMinute.Value = diffValue;
                 hScrollBarMinute.LargeChange = diffValue;
 
