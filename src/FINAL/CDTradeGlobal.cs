@@ -65,7 +65,7 @@ namespace FINAL
 						if (주문수량 > 가능수량) 주문수량 = 가능수량;
 						if (가능수량 > 0)
 						{
-							OBVORO.SendOrder("신규", "2", jm.종목코드, "", "03", 주문수량, 0, "KRX");
+							OBVORO.SendOrder("신규", "2", jm.종목코드, "", "03", 주문수량, 0, cd.거래소명);
 							다음CD매매시각설정하기(cd);
 						}
 						else//가능수량이 0
@@ -229,7 +229,7 @@ namespace FINAL
 					var result = CalculateCd(수량, jm.final.CD매수총시간);
 					long avgCount = result.Item1;
 					long avgPeriod = result.Item2;
-					value = new CDTrade(account, jm, true, CD매매유형.선정매수, avgPeriod, avgCount, false, 0, 금액혹은수량, _거래소명);
+					value = new CDTrade(account, jm, true, CD매매유형.선정매수, avgPeriod, avgCount, false, 0, 수량, _거래소명);
 				}
 				CdBuyTrades.TryAdd(new ValueTuple<ACCOUNT, string>(account, jm.종목코드), value);
 			}
