@@ -76,7 +76,7 @@ namespace FINAL
 			{
 				// TotalBetAmount counts in units of 10,000. Example: 500 gives a 5,000,000 budget;
 				// with 1,200,000 used, 3,800,000 remains, unless cash is lower.
-				if (((long)MyGlobal.TotalBetAmount * 10000) > MyGlobal.cash)
+				if ((((long)MyGlobal.TotalBetAmount * 10000) - 사용금액) > MyGlobal.cash)
 				{
 					return MyGlobal.cash;
 				}

@@ -174,6 +174,10 @@ namespace CYRETOR.Tests
                 // what the account holds is already spent from the budget
                 long usable = 20000000 - acc.ArrayHave.Take(acc.CntHave).Sum(h => h.평균매수단가 * h.보유수량);
                 Assert.Equal(usable, CashGlobal.사용가능금액반환());
+                // a budget above the cash (4,000만) leaves out what is spent too: 40,000,000 less the holdings, below the cash
+                MyGlobal.TotalBetAmount = 4000;
+                Assert.Equal(usable + 20000000, CashGlobal.사용가능금액반환());
+                MyGlobal.TotalBetAmount = 2000;
 
                 var orders = new List<(string code, long qty)>();
                 GlobalSise.SC0Received += p => { if (p.accNo == acc.계좌번호 && p.매도수구분 == "2") orders.Add((p.종목코드, p.주문수량)); };
