@@ -462,8 +462,8 @@ namespace FINAL
 					JM jm = candRow.jmClass as JM;
 					if (jm == null) return;
 
-					// The cast to long drops the fraction first: 2.7 becomes 2.0.
-					double val = (double)((long)spin.Value);
+					// The decimal spin value is converted with its fraction kept: 2.7 stays 2.7.
+					double val = (double)spin.Value;
 					jm.final.StopLossRate = val;
 					현재종목지정및종목정보디스플레이(jm);
 				}
