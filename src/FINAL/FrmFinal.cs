@@ -843,7 +843,7 @@ namespace FINAL
 
                             // Cash is checked only when the amendment costs more than the original
                             // order. Lowering a price or a sell amendment never blocks here.
-                            if (abs > 0)
+                            if (abs > 0 && !(dr as FINAL.Viewer.DataSetViewer.NONERow).매매구분.Contains("매도"))
                             {
                                 if (!CashGlobal.현금충분여부반환(abs))
                                 {
