@@ -87,7 +87,7 @@ namespace FINAL
             {
                 if (kv.Value != null && kv.Value.Nday > 1
                     && MyGlobal.JmDic.TryGetValue(kv.Key, out CYRETOR.JM jm))
-                    ApplyIndivNDayFromDayList(jm, kv.Value.Nday - 1);
+                    ApplyIndivNDayFromDayList(jm, kv.Value.Nday);
             }
         }
 
