@@ -154,7 +154,7 @@ namespace FINAL.Xing
             if (!isSell)
             {
                 // ── 매수 체결: CashGlobal 기반 ──────────────────────────
-                long orderPrice = have?.평균매수단가 ?? p.체결가격;
+                long orderPrice = p.체결가격;
                 CashGlobal.사용금액가산(orderPrice * p.체결수량);
                 return;
             }
