@@ -512,7 +512,7 @@ namespace XingApiLib
                 CreateHandle(new CreateParams { Caption = "XingApiMsgWnd" });
             }
 
-            // 창 스레드에서 실행한다. 10초 안에 끝나지 않으면 기다리지 않고 돌아온다.
+            // 창 스레드에서 실행한다. 10초 안에 시작되지 않으면 실행을 취소하고 돌아온다.
             public void SafeInvoke(Action a)
             {
                 // 데드락 방지: 이미 창 스레드 위에서 실행 중이면 marshal 없이 인라인 실행
@@ -527,14 +527,19 @@ namespace XingApiLib
                 using (var ev = new ManualResetEventSlim(false))
                 {
                     Exception ex = null;
+                    int state = 0; // 0: 대기, 1: 실행 중, 2: 취소됨
                     // The exception is captured here and rethrown on the caller's thread; Set in
                     // finally releases the waiter even when the action throws.
-                    _pending = () => { try { a(); } catch (Exception e) { ex = e; } finally { ev.Set(); } };
+                    _pending = () => { if (Interlocked.CompareExchange(ref state, 1, 0) != 0) return; try { a(); } catch (Exception e) { ex = e; } finally { ev.Set(); } };
                     PostMessage(Handle, WM_INVOKE, IntPtr.Zero, IntPtr.Zero);
                     if (!ev.Wait(10000))
                     {
-                        System.Diagnostics.Debug.WriteLine("[SafeInvoke] 10초 타임아웃! 데드락 의심");
-                        return; // 타임아웃 상황에서는 ex 검사를 건너뜀 (예외 전파 방지)
+                        if (Interlocked.CompareExchange(ref state, 2, 0) == 0)
+                        {
+                            System.Diagnostics.Debug.WriteLine("[SafeInvoke] 10초 타임아웃! 데드락 의심");
+                            return; // 타임아웃 상황에서는 ex 검사를 건너뜀 (예외 전파 방지)
+                        }
+                        ev.Wait();
                     }
                     if (ex != null) throw ex;
                 }
