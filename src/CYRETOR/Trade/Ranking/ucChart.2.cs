@@ -759,7 +759,7 @@ namespace CYRETOR.Trade.Ranking
                 spinCntViewDay.Refresh();
 
                 기존우측벨류Day = hScrollBarDay.Value + hScrollBarDay.LargeChange - 1;
-                int showValue = hScrollBarDay.Value;
+                int showValue = (int)spinCntViewDay.Value;
                 spinCntViewDay.Value = showValue;
                 hScrollBarDay.LargeChange = showValue;
                 신벨류Day = 기존우측벨류Day - showValue + 1;
