@@ -759,7 +759,7 @@ namespace CYRETOR.Trade.Ranking
                 spinCntViewDay.Refresh();
 
                 기존우측벨류Day = hScrollBarDay.Value + hScrollBarDay.LargeChange - 1;
-                int showValue = hScrollBarDay.Value;
+                int showValue = (int)spinCntViewDay.Value;
                 spinCntViewDay.Value = showValue;
                 hScrollBarDay.LargeChange = showValue;
                 신벨류Day = 기존우측벨류Day - showValue + 1;
@@ -785,7 +785,11 @@ namespace CYRETOR.Trade.Ranking
                 spinCntViewDay.Value = totalCntDay;
                 spinCntDay.Value = totalCntDay;
                 hScrollBarDay.LargeChange = (int)spinCntViewDay.Value;
+                int oldValue = hScrollBarDay.Value;
                 hScrollBarDay.Value = totalCntDay - (int)spinCntViewDay.Value;
+                // Setting the same scroll value raises no ValueChanged event, so redraw here.
+                if (oldValue == hScrollBarDay.Value)
+                    CreateChartDay();
             }
         }
 
