@@ -11,7 +11,7 @@ using static CYRETOR.Tests.RankingModuleTests;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue #20: the Ranking module's automatic buys. The buy settings of a stock (FrmHoga) buy when a trade passes
+    /// The Ranking module's automatic buys. The buy settings of a stock (FrmHoga) buy when a trade passes
     /// their price, or when a Final candidate enters the trade-count rank; the 자동매매설정 presets (FrmAutoMM) buy a
     /// ranked stock that meets them. With no brokerage client, every buy comes back as a refused order and a log line.
     /// </summary>

@@ -6,7 +6,7 @@ using static CYRETOR.Tests.LoginTests;
 
 namespace CYRETOR.Tests
 {
-    /// <summary>Issue #14: orders of 호가매매 against the xingAPI stand-in, through the program's own order path.</summary>
+    /// <summary>Orders of 호가매매 against the xingAPI stand-in, through the program's own order path.</summary>
     public class BrokerTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using Xunit;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue 13: CopyTrade on the account 55501234502 (30,000,000 won, 10 × 247540 at 251,000), its drivers' trades
+    /// CopyTrade on the account 55501234502 (30,000,000 won, 10 × 247540 at 251,000), its drivers' trades
     /// played by the ranking-server stand-in from its tape (A holds 100 × 005930 and 20 × 247540 there).
     /// </summary>
     public class CopyTradeTests

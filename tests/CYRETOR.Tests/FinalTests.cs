@@ -11,7 +11,7 @@ using static CYRETOR.Tests.RankingModuleTests;
 
 namespace CYRETOR.Tests
 {
-    /// <summary>Issue 12: the Final module (FINAL/FrmFinal, FinalEngine, FinalHandler, OBVORO, CDTradeGlobal).</summary>
+    /// <summary>The Final module (FINAL/FrmFinal, FinalEngine, FinalHandler, OBVORO, CDTradeGlobal).</summary>
     public class FinalTests
     {
         /// <summary>What the host's Final button and FrmFinal's constructor do, without the window: the account, the Final

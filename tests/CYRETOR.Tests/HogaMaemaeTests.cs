@@ -11,7 +11,7 @@ using Xunit;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue 14: 호가매매 opened from the host on the xingAPI stand-in's accounts (55501234501: 100,000,000 won and
+    /// 호가매매 opened from the host on the xingAPI stand-in's accounts (55501234501: 100,000,000 won and
     /// 100 × 삼성전자; 55501234502: 30,000,000 won), driven through its view model as FrmHogaMain and UcMaemae call it.
     /// </summary>
     public class HogaMaemaeTests

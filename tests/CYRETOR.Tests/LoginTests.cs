@@ -10,7 +10,7 @@ using Xunit;
 
 namespace CYRETOR.Tests
 {
-    /// <summary>Issue #3: login, account selection and verification, stock master, account query, settings.
+    /// <summary>Login, account selection and verification, stock master, account query, settings.
     /// The real XingApiClient talks to the xingAPI stand-in (demo/demo1234; 55501234501 pw 0000, 55501234502 pw 1111).</summary>
     public class LoginTests
     {

@@ -13,7 +13,7 @@ using static CYRETOR.Tests.RankingModuleTests;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue #9 (and #14's cash and sellable items): orders through MaemaeTime/ClassLS to the xingAPI stand-in and back as
+    /// Orders, with cash and sellable quantities, through MaemaeTime/ClassLS to the xingAPI stand-in and back as
     /// SC0-SC4 into holdings, open orders and cash; P/L from ticks and the auto-sell; FrmHoga's book; tick rounding.
     /// </summary>
     public class OrdersTests

@@ -14,7 +14,7 @@ using static CYRETOR.Tests.RankingServerTests;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issues 10 and 11 (client side): FrmViewerRank2, the Choochool breakout labels and alerts, the start-up
+    /// The Ranking tools, client side: FrmViewerRank2, the Choochool breakout labels and alerts, the start-up
     /// data, FrmFollowEtf's picker, the Ranking menu's 계좌지정, the trade-alert windows, FrmJan and the theme editor.
     /// </summary>
     public class RankingToolsTests

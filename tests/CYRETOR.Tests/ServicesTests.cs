@@ -14,7 +14,7 @@ using static CYRETOR.Tests.RankingModuleTests;
 namespace CYRETOR.Tests
 {
     /// <summary>
-    /// Issue 15 and 11.1-11.2: the Telegram and OpenAI jobs against the stand-ins (stubs/Services). Their domains stay
+    /// The Telegram and OpenAI jobs against the stand-ins (stubs/Services). Their domains stay
     /// alive (see Isolated.Run), so each Telegram stand-in gets a port of its own: a bot left polling in an earlier
     /// domain can't take a later test's updates. OpenAI is on the port the test assembly's App.config names (39192).
     /// </summary>
