@@ -160,37 +160,37 @@ namespace CYRETOR.Trade.Ranking
             mainChartDay.yAxis().setTickDensity(40);
 
             // A value of 0 means no line is set, and only positive values are drawn.
-            long abb = 0;
-            long abbch = 0;
+            long 표시기준가격 = 0;
+            long 표시기준가격청산 = 0;
             if (have != null)
             {
                 if (have.ranking.조건_특정호가 > 0)
                 {
-                    abb = have.ranking.조건_특정호가;
+                    표시기준가격 = have.ranking.조건_특정호가;
 
                 }
                 if (have.ranking.조건_특정호가청산 > 0)
                 {
-                    abbch = have.ranking.조건_특정호가청산;
+                    표시기준가격청산 = have.ranking.조건_특정호가청산;
                 }
             }
 
             //(특정라인 있을 경우) 특정라인 표시    
-            if (abb > 0 || abbch > 0)
+            if (표시기준가격 > 0 || 표시기준가격청산 > 0)
             {
-                if (abb > 0)
+                if (표시기준가격 > 0)
                 {
                     // The left margin grows with the price label's width: 7 px per character plus
                     // 7. Example: 12345 formats as "12,345", 6 characters, giving 49 px. When both
                     // lines exist, the exit-line call comes second and its margin wins.
-                    mainChartDay.xAxis().setMargin(abb.ToString("#,#").Length * 7 + 7, 5 + 추가좌측마진Day);
-                    ws(abb);
+                    mainChartDay.xAxis().setMargin(표시기준가격.ToString("#,#").Length * 7 + 7, 5 + 추가좌측마진Day);
+                    AddMarkLineMsDay(표시기준가격);
                 }
 
-                if (abbch > 0)
+                if (표시기준가격청산 > 0)
                 {
-                    mainChartDay.xAxis().setMargin(abbch.ToString("#,#").Length * 7 + 7, 5 + 추가좌측마진Day);
-                    wt(abbch);
+                    mainChartDay.xAxis().setMargin(표시기준가격청산.ToString("#,#").Length * 7 + 7, 5 + 추가좌측마진Day);
+                    AddMarkLineMdDay(표시기준가격청산);
                 }
             }
             else
@@ -203,7 +203,7 @@ namespace CYRETOR.Trade.Ranking
             {
                 if(sanghanga > 0)
                 {
-                    wu(sanghanga);
+                    AddMarkSangDay(sanghanga);
                 }
             }           
 

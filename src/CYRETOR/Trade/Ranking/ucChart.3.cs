@@ -316,14 +316,14 @@ namespace CYRETOR.Trade.Ranking
                     // Leading room for the price label, at 7 px per character plus 7, the same
                     // rule as in 표시개수측정Day.
                     mainChartMinute.xAxis().setMargin((표시기준가격.ToString("#,#").Length * 7 + 7), 5 + 추가좌측마진Minute);
-                    wv(표시기준가격);
+                    AddMarkLineMsMinute(표시기준가격);
                 }
                 if (표시기준가격청산 > 0)
                 {
                     // When both prices are set this call runs last, so its margins replace the
                     // ones set just above.
                     mainChartMinute.xAxis().setMargin((표시기준가격청산.ToString("#,#").Length * 7 + 7), 5 + 추가좌측마진Minute);
-                    ww(표시기준가격청산);
+                    AddMarkLineMdMinute(표시기준가격청산);
                 }
 
             }
@@ -336,7 +336,7 @@ namespace CYRETOR.Trade.Ranking
             ////// 라인차트
             if (isLineSanghanga && sanghanga > 0)
             {
-                wx(sanghanga);
+                AddMarkSangMinute(sanghanga);
             }
             // 적색 상승 캔들과 청색 하락 캔들을 추가합니다.
             CandleStickLayer layer = c_Minute.addCandleStick(13510920, 13510920);                       // 적색전환 : 13510920   청색전환 : 1074109

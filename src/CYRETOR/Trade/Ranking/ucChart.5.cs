@@ -11,7 +11,7 @@ namespace CYRETOR.Trade.Ranking
 {
     public partial class ucChart : DevExpress.XtraEditors.XtraUserControl
     {
-        private void ws(Double value)
+        private void AddMarkLineMsDay(Double value)
         {
 
             // Each call adds another mark, so the same value passed twice gives two lines. "#,#"
@@ -25,7 +25,7 @@ namespace CYRETOR.Trade.Ranking
             // The line is drawn under the chart layers, so the price data stays visible over it.
             mark.setDrawOnTop(false);
         }
-        private void wt(Double value)
+        private void AddMarkLineMdDay(Double value)
         {
             Mark mark = mainChartDay.yAxis().addMark(value, intColorLineMd, value.ToString("#,#"));
             mark.setLineWidth(intMarkTickNessMdLine);
@@ -34,7 +34,7 @@ namespace CYRETOR.Trade.Ranking
             mark.setDrawOnTop(false);
 
         }
-        private void wu(Double value)
+        private void AddMarkSangDay(Double value)
         {
             Mark mark = mainChartDay.yAxis().addMark(value, intColorSang, value.ToString("#,#"));
             mark.setLineWidth(intMarkTickNessSang);
@@ -43,7 +43,7 @@ namespace CYRETOR.Trade.Ranking
             mark.setDrawOnTop(false);
 
         }
-        private void wv(Double value)
+        private void AddMarkLineMsMinute(Double value)
         {
             // These are the same mark settings as the daily-chart methods, but on the minute
             // chart.
@@ -53,7 +53,7 @@ namespace CYRETOR.Trade.Ranking
             mark.setAlignment(Chart.Right);
             mark.setDrawOnTop(false);
         }
-        private void ww(Double value)
+        private void AddMarkLineMdMinute(Double value)
         {
             Mark mark = mainChartMinute.yAxis().addMark(value, intColorLineMd, value.ToString("#,#"));
             mark.setLineWidth(intMarkTickNessMdLine);
@@ -62,7 +62,7 @@ namespace CYRETOR.Trade.Ranking
             mark.setDrawOnTop(false);
 
         }
-        private void wx(Double value)
+        private void AddMarkSangMinute(Double value)
         {
             Mark mark = mainChartMinute.yAxis().addMark(value, intColorSang, value.ToString("#,#"));
             mark.setLineWidth(intMarkTickNessSang);
