@@ -24,7 +24,7 @@ namespace CYRETOR.Trade.Ranking
         }
 
 
-        private void wm(long _hoga, ref ki state)
+        private void 호가행추가(long _hoga, ref 호가행번호 state)
         {
             var hoga = new HOGAUNITDISP();
 
@@ -47,7 +47,7 @@ namespace CYRETOR.Trade.Ranking
         }
 
 
-        private struct ki
+        private struct 호가행번호
         {
             public int idx;
 

@@ -397,11 +397,11 @@ namespace CYRETOR.Trade.Ranking
             hogaDspList.Clear();
             if (currentJm != null && currentJm.상한가 > 0 && currentJm.하한가 > 0 && currentJm.기준가 > 0)
             {
-                ki state = new ki { idx = -1 };
+                호가행번호 state = new 호가행번호 { idx = -1 };
                 long p = HOGASYS.HogaArrangeDown(currentJm.상한가);
                 while (p >= currentJm.하한가 && p > 0)
                 {
-                    if (!hogaDspDic.ContainsKey(p)) wm(p, ref state);
+                    if (!hogaDspDic.ContainsKey(p)) 호가행추가(p, ref state);
                     long next = HOGASYS.HogaArrangeDown(p - 1);
                     if (next >= p) break;
                     p = next;

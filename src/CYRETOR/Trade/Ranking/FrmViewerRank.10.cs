@@ -92,7 +92,7 @@ namespace CYRETOR.Trade.Ranking
         }
 
         /// <summary>Sends the holdings to Telegram (tiHave at 08:00, 11:00 and 14:00).</summary>
-        private void xf()
+        private void 보유텔레전송()
         {
             AddHoldingsToTelegram();
         }

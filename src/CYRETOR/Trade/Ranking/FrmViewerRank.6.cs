@@ -735,7 +735,7 @@ namespace CYRETOR.Trade.Ranking
                     System.DateTime.Now.Minute < 59)
                 {
                     보유텔레전송예정08 = false;
-                    xf();
+                    보유텔레전송();
                 }
             }
             if (보유텔레전송예정11)
@@ -744,7 +744,7 @@ namespace CYRETOR.Trade.Ranking
                     System.DateTime.Now.Minute < 10)
                 {
                     보유텔레전송예정11 = false;
-                    xf();
+                    보유텔레전송();
                 }
             }
             if (보유텔레전송예정14)
@@ -753,7 +753,7 @@ namespace CYRETOR.Trade.Ranking
                  System.DateTime.Now.Minute < 10)
                 {
                     보유텔레전송예정14 = false;
-                    xf();
+                    보유텔레전송();
                 }
             }
 
