@@ -2,7 +2,7 @@ namespace FINAL
 {
 	public partial class FrmFinal
 	{
-		// Designer fields for the controls that InitializeComponent (FrmFinal.3.cs) creates.
+		// Designer fields for the controls that InitializeComponent (FrmFinal.InitializeComponent.cs) creates.
 		private System.ComponentModel.IContainer components = null;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkJmAuto;
 		private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit SpinJmMsAmount;
