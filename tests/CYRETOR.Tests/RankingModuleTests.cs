@@ -183,8 +183,9 @@ namespace CYRETOR.Tests
                 }
                 Vi(jms[1], "1", 11000);   // static, above its reference: a row
                 Vi(jms[2], "1", 9000);    // static, below its reference: none
-                Vi(jms[3], "2", 2000);    // dynamic at 20 % of the base: none
-                Vi(jms[4], "2", 11000);   // dynamic at 110 %: a row, on top
+                Vi(jms[3], "2", 9000);    // dynamic, 10 % down: none
+                Vi(jms[5], "2", 11000);   // dynamic, 10 % up: none
+                Vi(jms[4], "2", 12800);   // dynamic, 28 % up: a row, on top
                 Assert.Equal(new[] { jms[4].종목코드, jms[1].종목코드 }, vi.Rows.Cast<RANKDataSet.viRow>().Select(r => r.shCode));
                 Assert.StartsWith("   -1:5", vi[1].jmName);   // the two-minute countdown
                 Vi(jms[1], "0", 0);

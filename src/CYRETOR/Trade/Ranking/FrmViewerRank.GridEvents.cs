@@ -269,11 +269,11 @@ namespace CYRETOR.Trade.Ranking
 							// stocks produce no VI row at all.
 							if (_jm.기준가 > 0)
 							{
-								// _rate is the trigger price as a percentage of the base price,
-								// not the change from it. For example, base 10,000 and trigger
-								// 10,800 give 108, so it passes the > 7 check. The "2" branch
-								// further requires more than 26.
-								double _rate = (_jm.vi발동가격 * 100) / _jm.기준가;
+								// _rate is the trigger price's change from the base price in
+								// percent. For example, base 10,000 and trigger 10,800 give 8,
+								// so it passes the > 7 check. The "2" branch further requires
+								// more than 26.
+								double _rate = ((_jm.vi발동가격 - _jm.기준가) * 100) / _jm.기준가;
 								if (_rate > 7)
 								{
 									// Kinds "1" and "3" count as high only when the trigger price
