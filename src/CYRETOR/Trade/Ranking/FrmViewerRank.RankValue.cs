@@ -58,9 +58,8 @@ namespace CYRETOR.Trade.Ranking
             // the else branch and clears the grid. The lookup needs an exact double key match.
             if (double.TryParse(this.CobPrice.Text, out _dPrice) && dicV10sMs.TryGetValue(_dPrice, out ValueList _vl) && _vl != null)
             {
-                // The row cap here is the number of price keys in dicV10sMs, not the length of
-                // _vl. With 3 price keys, at most 3 rows are written. The 5s grid has no such cap.
-                int _max_rnk = dicV10sMs.Keys.Count;
+                // The row cap here is the length of _vl, the ranked stocks at the selected price.
+                int _max_rnk = _vl.Count;
                 // Selected index 9 gives 10 rows. With no selection (-1) this starts at 0 and
                 // drops to -1 after the first row, so the loop stops with one row still written.
                 int _max_clnt_rnk = CobClnt.SelectedIndex + 1;
