@@ -151,14 +151,11 @@ namespace CYRETOR.Trade.Ranking
 
                         if (e.Button == System.Windows.Forms.MouseButtons.Right)
                         {
-                            // The menu caption follows the current selection and only falls back
-                            // to the clicked row when none exists.
-                            if (have == null)
-                            {
-                                var focuseJm = view.GetRow(hitInfo.RowHandle) as HAVE;
-                                if (focuseJm == null) return;
-                                else have = focuseJm;
-                            }
+                            // The menu caption follows the clicked row, the row the lock
+                            // handlers act on.
+                            var focuseJm = view.GetRow(hitInfo.RowHandle) as HAVE;
+                            if (focuseJm == null) return;
+                            else have = focuseJm;
 
                             DevExpress.XtraGrid.Menu.ViewMenu menu = new DevExpress.XtraGrid.Menu.ViewMenu(view);
 
