@@ -380,7 +380,8 @@ namespace CYRETOR.Trade.Ranking
                     // true sends to fetch the following page.
                     chartCtsDate_Day = _chartItems.chart_cts_date;
                     totalCntDay = chartDtDay.Rows.Count;
-                    SoojungApplyDay();
+                    // An answer with no bars leaves an empty table, which 최대최소구하기Day cannot read.
+                    if (totalCntDay > 0) SoojungApplyDay();
                 }
                 
             }));
@@ -422,7 +423,7 @@ namespace CYRETOR.Trade.Ranking
                     // stored for the next paged request.
                     chartCtsTime_Minute = _chartItems.chart_cts_time;
                     totalCntMinute = chartDtMinute.Rows.Count;
-                    SoojungApplyMinute();
+                    if (totalCntMinute > 0) SoojungApplyMinute();
                 }
             }));
         }
