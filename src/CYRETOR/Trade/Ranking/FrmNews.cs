@@ -163,7 +163,7 @@ namespace CYRETOR.Trade.Ranking
             newsList.Insert(0, _NWS);
             // A repeated UNIQID makes Dictionary.Add throw, after the row has already been added
             // to newsList.
-            newsDic.Add(_NWS.UNIQID, _NWS);
+            lock (newsDic) newsDic.Add(_NWS.UNIQID, _NWS);
             // Preloaded news passes false, so it gets no body request and no spoken alert.
             if (_isNew)
             {
@@ -678,9 +678,12 @@ namespace CYRETOR.Trade.Ranking
                             resultContent = resultContent.Replace("1. ", "").Replace("2. ", "").Replace("3. ", "");
                             resultContent = resultContent.Replace(".", ".\n\r");
                             NEWS nns;
+                            bool found;
                             // A reply whose ID is not in newsDic changes nothing. That includes
-                            // news dropped by the exclude list.
-                            if (newsDic.TryGetValue(nonsID, out nns))
+                            // news dropped by the exclude list. The UI thread adds to newsDic
+                            // while this runs on the GPT worker, so both sides lock it.
+                            lock (newsDic) found = newsDic.TryGetValue(nonsID, out nns);
+                            if (found)
                             {
                                 nns.재탕 = 재탕;
                                 nns.진행 = 진행;
