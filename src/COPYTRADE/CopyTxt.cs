@@ -101,10 +101,10 @@ namespace COPYTRADE
                 writer.WriteLine("REAL:" + (MySetting.이베스트실서버여부 == true ? "1" : "0"));
                 writer.WriteLine("AUTOLOGIN:" + MySetting.임시자동로그인);
                 writer.WriteLine("ID:" + MySetting.이베스트아이디);
-                writer.WriteLine("PW:" + MySetting.이베스트비밀번호);
-                writer.WriteLine("SERPW:" + MySetting.이베스트인증비밀번호);
+                writer.WriteLine("PW:" + GlobalSetting.비밀번호암호화(MySetting.이베스트비밀번호));
+                writer.WriteLine("SERPW:" + GlobalSetting.비밀번호암호화(MySetting.이베스트인증비밀번호));
                 writer.WriteLine("A:" + OBVORO.계좌번호);
-                writer.WriteLine("P:" + OBVORO.계좌비밀번호);
+                writer.WriteLine("P:" + GlobalSetting.비밀번호암호화(OBVORO.계좌비밀번호));
             }
         }
 
@@ -139,16 +139,16 @@ namespace COPYTRADE
                                     MySetting.이베스트아이디 = parts[1];
                                     break;
                                 case "PW":
-                                    MySetting.이베스트비밀번호 = parts[1];
+                                    MySetting.이베스트비밀번호 = GlobalSetting.비밀번호복호화(parts[1]);
                                     break;
                                 case "SERPW":
-                                    MySetting.이베스트인증비밀번호 = parts[1];
+                                    MySetting.이베스트인증비밀번호 = GlobalSetting.비밀번호복호화(parts[1]);
                                     break;
                                 case "A":
                                     MySetting.임시계좌번호 = parts[1];
                                     break;
                                 case "P":
-                                    MySetting.임시계좌비밀번호 = parts[1];
+                                    MySetting.임시계좌비밀번호 = GlobalSetting.비밀번호복호화(parts[1]);
                                     break;
                             }
                         }

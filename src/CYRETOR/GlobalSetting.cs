@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 
@@ -38,9 +39,9 @@ namespace CYRETOR
             GlobalLsLogin.AutoLogin = Get(d, "AUTOLOGIN") == "1";
             GlobalLsLogin.AutoAssignAcc = Get(d, "AUTOASSIGN") == "1";
             GlobalLsLogin.LoginId = Get(d, "ID");
-            GlobalLsLogin.LoginPw = Get(d, "PW");
-            GlobalLsLogin.CertPw = Get(d, "CERTPW");
-            GlobalLsLogin.AcctPw = Get(d, "ACCTPW");
+            GlobalLsLogin.LoginPw = 비밀번호복호화(Get(d, "PW"));
+            GlobalLsLogin.CertPw = 비밀번호복호화(Get(d, "CERTPW"));
+            GlobalLsLogin.AcctPw = 비밀번호복호화(Get(d, "ACCTPW"));
             GlobalLsLogin.ExcludedAccounts = Get(d, "EXCLUDED");
             // 보유를 운전자 F 로 서버에 올리는 계좌 (카피트레이드)
             COPYTRADE.Choojong.운전자F계좌 = Get(d, "F_DRIVER_ACC");
@@ -51,7 +52,7 @@ namespace CYRETOR
             return true;
         }
 
-        /// <summary>GlobalLsLogin 값을 저장한다. 자동로그인이 꺼져 있으면 비밀번호는 저장하지 않는다.</summary>
+        /// <summary>GlobalLsLogin 값을 저장한다. 자동로그인이 꺼져 있으면 비밀번호는 저장하지 않고, 켜져 있으면 암호화해 저장한다.</summary>
         public static void SaveAccountSetting()
         {
             bool keepPw = GlobalLsLogin.AutoLogin;
@@ -61,9 +62,9 @@ namespace CYRETOR
                 "AUTOLOGIN=" + (GlobalLsLogin.AutoLogin ? "1" : "0"),
                 "AUTOASSIGN=" + (GlobalLsLogin.AutoAssignAcc ? "1" : "0"),
                 "ID=" + (GlobalLsLogin.LoginId ?? ""),
-                "PW=" + (keepPw ? GlobalLsLogin.LoginPw ?? "" : ""),
-                "CERTPW=" + (keepPw ? GlobalLsLogin.CertPw ?? "" : ""),
-                "ACCTPW=" + (keepPw ? GlobalLsLogin.AcctPw ?? "" : ""),
+                "PW=" + (keepPw ? 비밀번호암호화(GlobalLsLogin.LoginPw) : ""),
+                "CERTPW=" + (keepPw ? 비밀번호암호화(GlobalLsLogin.CertPw) : ""),
+                "ACCTPW=" + (keepPw ? 비밀번호암호화(GlobalLsLogin.AcctPw) : ""),
                 "EXCLUDED=" + (GlobalLsLogin.ExcludedAccounts ?? ""),
                 "F_DRIVER_ACC=" + (COPYTRADE.Choojong.운전자F계좌 ?? ""),
                 "REAL_HOST=" + GlobalLsLogin.실서버주소,
@@ -71,6 +72,18 @@ namespace CYRETOR
                 "PORT=" + GlobalLsLogin.서버포트,
             };
             WriteLines(AccountFile, lines);
+        }
+
+        /// <summary>저장할 비밀번호: 현재 Windows 사용자의 DPAPI 로 암호화한 Base64. 빈 값은 빈 값.</summary>
+        public static string 비밀번호암호화(string pw) =>
+            string.IsNullOrEmpty(pw) ? "" : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pw), null, DataProtectionScope.CurrentUser));
+
+        /// <summary>비밀번호암호화 의 역. 풀리지 않는 값(암호화 전에 평문으로 저장된 파일)은 그대로 돌려준다.</summary>
+        public static string 비밀번호복호화(string saved)
+        {
+            if (string.IsNullOrEmpty(saved)) return "";
+            try { return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser)); }
+            catch (Exception) { return saved; }
         }
         #endregion
 

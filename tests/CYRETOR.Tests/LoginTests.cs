@@ -195,6 +195,8 @@ namespace CYRETOR.Tests
                     Get<CheckBox>(f, "chkAutoAcc").Checked = true;
                     Get<Button>(f, "btnSave").PerformClick();
                 }
+                // the kept passwords are not readable in the file
+                Assert.DoesNotContain(File.ReadAllLines(Path.Combine(GlobalSetting.ProfileDir, "account_setting.ini")), l => l == "PW=demo1234" || l == "ACCTPW=0000");
             }));
             Isolated.Run(() => WithClient(() =>
             {

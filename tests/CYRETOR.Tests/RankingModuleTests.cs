@@ -232,9 +232,11 @@ namespace CYRETOR.Tests
                 var f = Open(out FrmViwer host);
                 string acc = System.IO.Path.Combine(GlobalSetting.Ranking_DIR, "acc.txt");
                 DateTime before = DateTime.Now.AddSeconds(-1);
+                OBVORO.계좌비밀번호 = "0000";   // the Ranking account's password
                 f.Close();
                 Assert.False(f.IsDisposed || f.Visible);
                 Assert.True(System.IO.File.GetLastWriteTime(acc) >= before);
+                Assert.DoesNotContain("P:0000", System.IO.File.ReadAllLines(acc));
 
                 Bootstrap.IsShuttingDown = true;
                 f.Close();

@@ -215,12 +215,12 @@ namespace CYRETOR.Trade.Ranking
                                 case "AUTOLOGIN": MySetting.임시자동로그인 = kvPair[1]; break;
                                 case "AUTOACC": MySetting.임시자동계좌설정 = kvPair[1]; break;
                                 case "ID": MySetting.이베스트아이디 = kvPair[1]; break;
-                                case "PW": MySetting.이베스트비밀번호 = kvPair[1]; break;
-                                case "SERPW": MySetting.이베스트인증비밀번호 = kvPair[1]; break;
+                                case "PW": MySetting.이베스트비밀번호 = GlobalSetting.비밀번호복호화(kvPair[1]); break;
+                                case "SERPW": MySetting.이베스트인증비밀번호 = GlobalSetting.비밀번호복호화(kvPair[1]); break;
                                 case "A": MySetting.임시계좌번호 = kvPair[1]; break;
                                 case "B": MySetting.임시계좌번호_B = kvPair[1]; break;
                                 // One stored "P" entry fills both account password fields.
-                                case "P": MySetting.임시계좌비밀번호 = kvPair[1]; MySetting.임시계좌비밀번호_B = kvPair[1]; break;
+                                case "P": MySetting.임시계좌비밀번호 = MySetting.임시계좌비밀번호_B = GlobalSetting.비밀번호복호화(kvPair[1]); break;
                                 default: break;
                             }
                         }
@@ -250,12 +250,12 @@ namespace CYRETOR.Trade.Ranking
                 writer.WriteLine("AUTOLOGIN:" + MySetting.임시자동로그인);
                 writer.WriteLine("AUTOACC:" + MySetting.임시자동계좌설정);
                 writer.WriteLine("ID:" + MySetting.이베스트아이디);
-                writer.WriteLine("PW:" + MySetting.이베스트비밀번호);
-                writer.WriteLine("SERPW:" + MySetting.이베스트인증비밀번호);
+                writer.WriteLine("PW:" + GlobalSetting.비밀번호암호화(MySetting.이베스트비밀번호));
+                writer.WriteLine("SERPW:" + GlobalSetting.비밀번호암호화(MySetting.이베스트인증비밀번호));
 
 
                 writer.WriteLine("A:" + OBVORO.계좌번호);
-                writer.WriteLine("P:" + OBVORO.계좌비밀번호);
+                writer.WriteLine("P:" + GlobalSetting.비밀번호암호화(OBVORO.계좌비밀번호));
             }
         }
         public static void WriteEtfExep(Dictionary<String, JM> etfDic)
